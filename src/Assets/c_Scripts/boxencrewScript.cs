@@ -1,0 +1,928 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using Array = UnityScript.Lang.Array;
+using Random = UnityEngine.Random;
+
+[Serializable]
+public class boxencrewScript : MonoBehaviour
+{
+	public interfaceScript ifS_;
+
+	public dbScript dbScript_;
+
+	public Texture2D boxenstop_bg;
+
+	public Texture2D bmpReifen;
+
+	private Rect[] windows;
+
+	private Vector2 scrollPersonal;
+
+	private int selPersonal;
+
+	private int selPosition;
+
+	private int gesamtLeistung;
+
+	private float boxtime1;
+
+	private float boxtime2;
+
+	private float boxtime3;
+
+	private float boxtime4;
+
+	private float boxtime5;
+
+	private float boxtime6;
+
+	public float boxtimeComplete;
+
+	private float boxtimeFastest;
+
+	private float boxtimeDurchschnitt;
+
+	public boxencrewScript()
+	{
+		windows = new Rect[30];
+		scrollPersonal = Vector2.zero;
+		selPersonal = -1;
+		selPosition = -1;
+	}
+
+	public virtual void Start()
+	{
+		ifS_ = (interfaceScript)((Component)this.gameObject.transform).GetComponent(typeof(interfaceScript));
+		dbScript_ = (dbScript)((Component)this.gameObject.transform).GetComponent(typeof(dbScript));
+		windows[0] = ifS_.StandardRect();
+		windows[1] = new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height);
+	}
+
+	public virtual void Update()
+	{
+		windows[0] = ifS_.StandardRect();
+		windows[1] = new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height);
+	}
+
+	public virtual void OnGUI()
+	{
+		string menue = ifS_.menue;
+		string text = menue;
+		if (text == "Menue_Boxencrew")
+		{
+			GUI.skin = ifS_.guiSkinNull;
+			windows[0] = GUI.Window(200, windows[0], Menue_Boxencrew, string.Empty);
+		}
+		string messageBox = ifS_.messageBox;
+		string text2 = messageBox;
+		if (text2 == "MB_SetBoxencrew")
+		{
+			GUI.skin = ifS_.guiSkinNull;
+			windows[1] = GUI.Window(201, windows[1], id => MB_SetBoxencrew(), string.Empty);
+			GUI.BringWindowToFront(201);
+		}
+	}
+
+	public virtual void SF_MenueBoxencrew()
+	{
+		if (ifS_.startFunction)
+		{
+			selPersonal = -1;
+			selPosition = -1;
+			scrollPersonal = new Vector2((float)0, (float)0);
+			ifS_.car1CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(ifS_.myTeam[ifS_.tID]), "teams");
+			Quaternion val = ifS_.car1_.transform.rotation;
+			val.eulerAngles = new Vector3((float)0, (float)0, (float)0);
+			ifS_.car1_.transform.rotation = val;
+			ifS_.car1CarTeileScript.ShowChassis(false);
+			ifS_.car1CarTeileScript.ShowMotor(false);
+			ifS_.car1CarTeileScript.ShowFelgen(true);
+			ifS_.car1CarTeileScript.ShowReifen(true);
+			ifS_.car1CarTeileScript.ShowFahrer(true);
+			ifS_.car1CarTeileScript.ShowBremssystem(true);
+			ifS_.car1CarTeileScript.ShowAufhaengung(true);
+			ifS_.car1CarTeileScript.ShowLenksystem(true);
+			ifS_.car1CarTeileScript.ShowElektronik(true);
+			ifS_.car1CarTeileScript.ShowTank(false);
+			ifS_.car1CarTeileScript.ShowAbgassystem(true);
+			ifS_.car1CarTeileScript.ShowKers(true);
+			ifS_.car1CarTeileScript.ShowNase(true);
+			ifS_.car1CarTeileScript.ShowAirbox(true);
+			ifS_.car1CarTeileScript.ShowDeflektor(true);
+			ifS_.car1CarTeileScript.ShowUnterboden(true);
+			ifS_.car1CarTeileScript.ShowFlipup(true);
+			ifS_.car1CarTeileScript.ShowSeitenkasten(true);
+			ifS_.car1CarTeileScript.ShowFrontfluegel(true);
+			ifS_.car1CarTeileScript.ShowHeckfluegel(true);
+			ifS_.car1CarTeileScript.SetSponsorHeckfluegel(vINT(ifS_.myTeam[ifS_.tSponsor1]) - 1);
+			ifS_.car1CarTeileScript.SetSponsorAirbox(vINT(ifS_.myTeam[ifS_.tSponsor2]) - 1);
+			ifS_.car1CarTeileScript.SetSponsorSeitenkasten(vINT(ifS_.myTeam[ifS_.tSponsor3]) - 1);
+			ifS_.car1CarTeileScript.SetSponsorNase(vINT(ifS_.myTeam[ifS_.tSponsor4]) - 1);
+			ifS_.car1CarTeileScript.SetSponsorFrontfluegel(vINT(ifS_.myTeam[ifS_.tSponsor5]) - 1);
+			ifS_.startFunction = false;
+		}
+	}
+
+	public virtual void Menue_Boxencrew(int windowID)
+	{
+		SF_MenueBoxencrew();
+		ifS_.Tutorial(ifS_.textScript_.textD[1402]);
+		int pos = (int)0;
+		Array team = new Array();
+		team = dbScript_.GetDatabase("mitarbeiter", "WHERE Job = 7 AND AktTeam = '" + RuntimeServices.op_Addition(EscapeSql(ifS_.myTeam[ifS_.tName]), "'"));
+		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
+		ifS_.SetColor(ifS_.colorGrey);
+		GUI.Label(new Rect((float)30, (float)45, (float)1024, (float)50), ifS_.textScript_.textD[360]);
+		ifS_.Tab1(new Array(ifS_.textScript_.textD[1502]), new Array("null"), windows[pos]);
+		ifS_.Tab2(new Array(ifS_.textScript_.textD[1502]), new Array("null"), windows[pos]);
+		ifS_.Absatz(ifS_.textScript_.textD[361], 40, 155);
+		GUI.BeginGroup(new Rect((float)110, (float)50, (float)1024, (float)768));
+		ifS_.cameraRTT_.transform.position = new Vector3((float)0, (float)7.149682, (float)0.274714);
+		Quaternion val = ifS_.cameraRTT_.transform.rotation;
+		val.eulerAngles = new Vector3((float)90, (float)90, (float)0);
+		ifS_.cameraRTT_.transform.rotation = val;
+		ifS_.SetColor(Color.white);
+		GUI.DrawTexture(new Rect((float)0, (float)0, (float)700, (float)700), (Texture)(object)ifS_.renderTexture, ScaleMode.StretchToFill, true, (float)0);
+		GUI.EndGroup();
+		gesamtLeistung = 0;
+		GUI.BeginGroup(new Rect((float)220, (float)208, (float)1024, (float)768));
+		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
+		GUI.skin = ifS_.guiSkinButton;
+		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)0;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		if (GUI.Button(new Rect((float)0, (float)22, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)1;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		if (GUI.Button(new Rect((float)0, (float)44, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)2;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		int num = (int)0;
+		while (num < team.length)
+		{
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[0]))
+			{
+				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[1]))
+			{
+				GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[2]))
+			{
+				GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[0]))
+			{
+				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[1]))
+			{
+				GUI.Label(new Rect((float)176, (float)23, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[2]))
+			{
+				GUI.Label(new Rect((float)176, (float)45, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			num += ifS_.pSize;
+		}
+		ifS_.SetColor(Color.white);
+		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect((float)154, (float)22, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect((float)154, (float)44, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.SetWrite(5, "UL", Color.red);
+		if (ifS_.boxenaufstellung[0] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		if (ifS_.boxenaufstellung[1] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		if (ifS_.boxenaufstellung[2] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		ifS_.SetColor(ifS_.colorGrey);
+		if (boxtimeFastest == boxtime1)
+		{
+			ifS_.SetColor(Color.green);
+		}
+		if (boxtimeComplete == boxtime1)
+		{
+			ifS_.SetColor(Color.red);
+		}
+		ifS_.Draw(new Rect((float)0, (float)65, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)65, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)65, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime1, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.EndGroup();
+		GUI.BeginGroup(new Rect((float)540, (float)208, (float)1024, (float)768));
+		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
+		GUI.skin = ifS_.guiSkinButton;
+		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)3;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		if (GUI.Button(new Rect((float)0, (float)22, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)4;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		if (GUI.Button(new Rect((float)0, (float)44, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)5;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		num = (int)0;
+		while (num < team.length)
+		{
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[3]))
+			{
+				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[4]))
+			{
+				GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[5]))
+			{
+				GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[3]))
+			{
+				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[4]))
+			{
+				GUI.Label(new Rect((float)176, (float)23, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[5]))
+			{
+				GUI.Label(new Rect((float)176, (float)45, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			num += ifS_.pSize;
+		}
+		ifS_.SetColor(Color.white);
+		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect((float)154, (float)22, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect((float)154, (float)44, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.SetWrite(5, "UL", Color.red);
+		if (ifS_.boxenaufstellung[3] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		if (ifS_.boxenaufstellung[4] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		if (ifS_.boxenaufstellung[5] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		ifS_.SetColor(ifS_.colorGrey);
+		if (boxtimeFastest == boxtime2)
+		{
+			ifS_.SetColor(Color.green);
+		}
+		if (boxtimeComplete == boxtime2)
+		{
+			ifS_.SetColor(Color.red);
+		}
+		ifS_.Draw(new Rect((float)0, (float)65, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)65, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)65, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime2, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.EndGroup();
+		GUI.BeginGroup(new Rect((float)220, (float)510, (float)1024, (float)768));
+		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
+		GUI.skin = ifS_.guiSkinButton;
+		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)6;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		if (GUI.Button(new Rect((float)0, (float)22, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)7;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		if (GUI.Button(new Rect((float)0, (float)44, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)8;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		num = (int)0;
+		while (num < team.length)
+		{
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[6]))
+			{
+				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[7]))
+			{
+				GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[8]))
+			{
+				GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[6]))
+			{
+				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[7]))
+			{
+				GUI.Label(new Rect((float)176, (float)23, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[8]))
+			{
+				GUI.Label(new Rect((float)176, (float)45, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			num += ifS_.pSize;
+		}
+		ifS_.SetColor(Color.white);
+		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect((float)154, (float)22, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect((float)154, (float)44, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.SetWrite(5, "UL", Color.red);
+		if (ifS_.boxenaufstellung[6] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		if (ifS_.boxenaufstellung[7] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		if (ifS_.boxenaufstellung[8] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		ifS_.SetColor(ifS_.colorGrey);
+		if (boxtimeFastest == boxtime3)
+		{
+			ifS_.SetColor(Color.green);
+		}
+		if (boxtimeComplete == boxtime3)
+		{
+			ifS_.SetColor(Color.red);
+		}
+		ifS_.Draw(new Rect((float)0, (float)65, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)65, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)65, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime3, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.EndGroup();
+		GUI.BeginGroup(new Rect((float)540, (float)510, (float)1024, (float)768));
+		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
+		GUI.skin = ifS_.guiSkinButton;
+		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)9;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		if (GUI.Button(new Rect((float)0, (float)22, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)10;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		if (GUI.Button(new Rect((float)0, (float)44, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)11;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		num = (int)0;
+		while (num < team.length)
+		{
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[9]))
+			{
+				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[10]))
+			{
+				GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[11]))
+			{
+				GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[9]))
+			{
+				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[10]))
+			{
+				GUI.Label(new Rect((float)176, (float)23, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[11]))
+			{
+				GUI.Label(new Rect((float)176, (float)45, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			num += ifS_.pSize;
+		}
+		ifS_.SetColor(Color.white);
+		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect((float)154, (float)22, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect((float)154, (float)44, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.SetWrite(5, "UL", Color.red);
+		if (ifS_.boxenaufstellung[9] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		if (ifS_.boxenaufstellung[10] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		if (ifS_.boxenaufstellung[11] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		ifS_.SetColor(ifS_.colorGrey);
+		if (boxtimeFastest == boxtime4)
+		{
+			ifS_.SetColor(Color.green);
+		}
+		if (boxtimeComplete == boxtime4)
+		{
+			ifS_.SetColor(Color.red);
+		}
+		ifS_.Draw(new Rect((float)0, (float)65, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)65, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)65, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime4, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.EndGroup();
+		GUI.BeginGroup(new Rect((float)750, (float)390, (float)1024, (float)768));
+		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
+		GUI.skin = ifS_.guiSkinButton;
+		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)12;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		num = (int)0;
+		while (num < team.length)
+		{
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[12]))
+			{
+				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[12]))
+			{
+				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			num += ifS_.pSize;
+		}
+		ifS_.SetColor(Color.white);
+		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.SetWrite(5, "UL", Color.red);
+		if (ifS_.boxenaufstellung[12] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		ifS_.SetColor(ifS_.colorGrey);
+		if (boxtimeFastest == boxtime5)
+		{
+			ifS_.SetColor(Color.green);
+		}
+		if (boxtimeComplete == boxtime5)
+		{
+			ifS_.SetColor(Color.red);
+		}
+		ifS_.Draw(new Rect((float)0, (float)21, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)21, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)21, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime5, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.EndGroup();
+		GUI.BeginGroup(new Rect((float)30, (float)390, (float)1024, (float)768));
+		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
+		GUI.skin = ifS_.guiSkinButton;
+		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		{
+			ifS_.messageBox = "MB_SetBoxencrew";
+			selPosition = (int)13;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		num = (int)0;
+		while (num < team.length)
+		{
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[13]))
+			{
+				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[13]))
+			{
+				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
+			}
+			num += ifS_.pSize;
+		}
+		ifS_.SetColor(Color.white);
+		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.SetWrite(5, "UL", Color.red);
+		if (ifS_.boxenaufstellung[13] == -1)
+		{
+			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+		}
+		ifS_.SetColor(ifS_.colorGrey);
+		if (boxtimeFastest == boxtime6)
+		{
+			ifS_.SetColor(Color.green);
+		}
+		if (boxtimeComplete == boxtime6)
+		{
+			ifS_.SetColor(Color.red);
+		}
+		ifS_.Draw(new Rect((float)0, (float)21, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)21, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
+		GUI.Label(new Rect((float)2, (float)21, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime6, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.EndGroup();
+		GUI.BeginGroup(new Rect((float)780, (float)180, (float)1024, (float)768));
+		ifS_.SetColor(ifS_.colorGrey);
+		ifS_.Draw(new Rect((float)0, (float)0, (float)180, (float)19), ifS_.liste_balken);
+		ifS_.SetColor(Color.grey);
+		ifS_.Draw(new Rect((float)0, (float)20, (float)180, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect((float)0, (float)40, (float)180, (float)40), ifS_.liste_bg);
+		ifS_.Draw(new Rect((float)0, (float)81, (float)180, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect((float)0, (float)101, (float)180, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect((float)0, (float)121, (float)180, (float)19), ifS_.liste_balken);
+		ifS_.SetColor(Color.white);
+		ifS_.Draw(new Rect((float)2, (float)2, (float)16, (float)16), ifS_.bmpInfo);
+		ifS_.SetWrite(1, "UL", ifS_.colorGrey);
+		GUI.Label(new Rect((float)20, (float)0, (float)300, (float)20), ifS_.textScript_.textD[377]);
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		GUI.Label(new Rect((float)5, (float)20, (float)300, (float)20), ifS_.textScript_.textD[282]);
+		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
+		GUI.Label(new Rect((float)5, (float)81, (float)300, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[1736], ":"));
+		GUI.Label(new Rect((float)5, (float)101, (float)300, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[1737], ":"));
+		GUI.Label(new Rect((float)5, (float)121, (float)300, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
+		GUI.Label(new Rect((float)5, (float)81, (float)172, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtimeFastest, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect((float)5, (float)101, (float)172, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtimeDurchschnitt, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect((float)5, (float)121, (float)172, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtimeComplete, (int)2), " "), ifS_.textScript_.textD[380]));
+		ifS_.SetWrite(1, "UR", ifS_.colorGrey);
+		GUI.Label(new Rect((float)5, (float)20, (float)150, (float)20), RuntimeServices.op_Addition(((object)gesamtLeistung).ToString(), " x"));
+		ifS_.SetColor(Color.white);
+		ifS_.Draw(new Rect((float)160, (float)20, (float)19, (float)19), ifS_.iconBoxencrew);
+		ifS_.SetColor(Color.white);
+		GUI.skin = ifS_.guiSkinButton;
+		if (GUI.Button(new Rect((float)30, (float)50, (float)120, (float)20), string.Empty))
+		{
+			GetBoxenzeit();
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		ifS_.SetWrite(5, "UC", ifS_.colorGrey);
+		GUI.Label(new Rect((float)30, (float)51, (float)120, (float)20), ifS_.textScript_.textD[378]);
+		GUI.EndGroup();
+		ifS_.SetColor(Color.white);
+		GUI.DrawTexture(new Rect((float)930, (float)170, (float)32, (float)32), (Texture)(object)bmpReifen, ScaleMode.StretchToFill, true, (float)0);
+	}
+
+	public virtual void MB_SetBoxencrew()
+	{
+		Rect gruppenRect = new Rect((float)0, (float)0, (float)1, (float)1);
+		Array team = new Array();
+		team = dbScript_.GetDatabase("mitarbeiter", "WHERE Job = 7 AND AktTeam = '" + RuntimeServices.op_Addition(EscapeSql(ifS_.myTeam[ifS_.tName]), "' ORDER BY Talent DESC"));
+		ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, (float)1));
+		ifS_.Draw(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), ifS_.liste_balken);
+		GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 250), (float)(Screen.height / 2 - 150), (float)500, (float)300));
+		GUI.skin = ifS_.guiSkinMessageBox;
+		ifS_.SetColor(Color.white);
+		GUI.Box(new Rect((float)0, (float)0, (float)500, (float)300), string.Empty);
+		ifS_.SetWrite(2, "UC", ifS_.colorGrey);
+		GUI.Label(new Rect((float)0, (float)23, (float)500, (float)300), ifS_.textScript_.textD[363]);
+		GUI.skin = ifS_.guiSkinButton;
+		gruppenRect = new Rect((float)20, (float)240, (float)140, (float)25);
+		ifS_.SetColor(Color.white);
+		if (GUI.Button(gruppenRect, string.Empty))
+		{
+			if (selPersonal > -1)
+			{
+				ifS_.sS_.PlaySound((int)8, 1f);
+				int i = (int)0;
+				for (; i < 14; i++)
+				{
+					if (ifS_.boxenaufstellung[i] == selPersonal)
+					{
+						ifS_.boxenaufstellung[i] = -1;
+					}
+				}
+				ifS_.boxenaufstellung[selPosition] = selPersonal;
+				ifS_.messageBox = string.Empty;
+				ifS_.startFunction = true;
+			}
+		}
+		ifS_.SetWrite(5, "MC", Color.black);
+		GUI.Label(gruppenRect, ifS_.textScript_.textD[1679]);
+		GUI.skin = ifS_.guiSkinButton;
+		gruppenRect = new Rect((float)180, (float)240, (float)140, (float)25);
+		ifS_.SetColor(Color.white);
+		if (GUI.Button(gruppenRect, string.Empty))
+		{
+			ifS_.messageBox = string.Empty;
+			ifS_.sS_.PlaySound((int)8, 1f);
+		}
+		ifS_.SetWrite(5, "MC", Color.black);
+		GUI.Label(gruppenRect, ifS_.textScript_.textD[46]);
+		GUI.skin = ifS_.guiSkinButton;
+		gruppenRect = new Rect((float)340, (float)240, (float)140, (float)25);
+		ifS_.SetColor(Color.white);
+		if (GUI.Button(gruppenRect, string.Empty))
+		{
+			ifS_.sS_.PlaySound((int)8, 1f);
+			ifS_.boxenaufstellung[selPosition] = -1;
+			ifS_.messageBox = string.Empty;
+			ifS_.startFunction = true;
+		}
+		ifS_.SetWrite(5, "MC", Color.black);
+		GUI.Label(gruppenRect, ifS_.textScript_.textD[1680]);
+		GUI.BeginGroup(new Rect((float)50, (float)60, (float)1024, (float)768));
+		ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.9f));
+		ifS_.Draw(new Rect((float)0, (float)0, (float)400, (float)150), ifS_.liste_bg);
+		ifS_.SetWrite(1, "UL", Color.white);
+		scrollPersonal = GUI.BeginScrollView(new Rect((float)0, (float)0, (float)400, (float)150), scrollPersonal, new Rect((float)0, (float)0, (float)380, (float)(160 + team.length / ifS_.pSize * 20)));
+		int y = (int)0;
+		int num = (int)0;
+		while (num < team.length)
+		{
+			if (!RuntimeServices.EqualityOperator(selPersonal, team[num + ifS_.pID]))
+			{
+				ifS_.SetColor(Color.grey);
+			}
+			else
+			{
+				ifS_.SetColor(ifS_.colorGrey);
+			}
+			ifS_.Draw(new Rect((float)0, (float)y, (float)900, (float)19), ifS_.liste_balken);
+			if (GUI.Button(new Rect((float)0, (float)y, (float)900, (float)19), string.Empty))
+			{
+				selPersonal = RuntimeServices.UnboxInt32(team[num + ifS_.pID]);
+				ifS_.sS_.PlaySound((int)8, 1f);
+			}
+			ifS_.SetColor(ifS_.colorGrey);
+			int i = (int)0;
+			while (i < 14)
+			{
+				if (RuntimeServices.EqualityOperator(ifS_.boxenaufstellung[i], team[num + ifS_.pID]))
+				{
+					ifS_.SetColor(Color.red);
+				}
+				i++;
+			}
+			GUI.Label(new Rect((float)5, (float)y, (float)500, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			ifS_.SetColor(Color.white);
+			for (int j = (int)0; j < vINT((object)team[num + ifS_.pTalent]); j++)
+			{
+				ifS_.Draw(new Rect((float)(200 + j * 22), (float)y, (float)20, (float)20), ifS_.iconBoxencrew);
+			}
+			y += (int)20;
+			num += ifS_.pSize;
+		}
+		GUI.EndScrollView();
+		GUI.EndGroup();
+		GUI.EndGroup();
+	}
+
+	public virtual void GetBoxenzeit()
+	{
+		Array team = new Array();
+		team = dbScript_.GetDatabase("mitarbeiter", "WHERE Job = 7 AND AktTeam = '" + RuntimeServices.op_Addition(EscapeSql(ifS_.myTeam[ifS_.tName]), "'"));
+		int num_FAhrzeug = (int)0;
+		int boxenTeam2 = (int)0;
+		int boxenTeam3 = (int)0;
+		int boxenTeam4 = (int)0;
+		int boxenTeam5 = (int)0;
+		int boxenTeam6 = (int)0;
+		int num = (int)0;
+		while (num < team.length)
+		{
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[0]))
+			{
+				num_FAhrzeug += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[1]))
+			{
+				num_FAhrzeug += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[2]))
+			{
+				num_FAhrzeug += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[3]))
+			{
+				boxenTeam2 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[4]))
+			{
+				boxenTeam2 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[5]))
+			{
+				boxenTeam2 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[6]))
+			{
+				boxenTeam3 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[7]))
+			{
+				boxenTeam3 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[8]))
+			{
+				boxenTeam3 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[9]))
+			{
+				boxenTeam4 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[10]))
+			{
+				boxenTeam4 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[11]))
+			{
+				boxenTeam4 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[12]))
+			{
+				boxenTeam5 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[13]))
+			{
+				boxenTeam6 += vINT((object)team[num + ifS_.pTalent]);
+			}
+			num += ifS_.pSize;
+		}
+		boxtime1 = BerechneBoxenzeit(num_FAhrzeug);
+		boxtime2 = BerechneBoxenzeit(boxenTeam2);
+		boxtime3 = BerechneBoxenzeit(boxenTeam3);
+		boxtime4 = BerechneBoxenzeit(boxenTeam4);
+		boxtime5 = BerechneBoxenzeit(boxenTeam5) * 0.33f;
+		boxtime6 = BerechneBoxenzeit(boxenTeam6) * 0.33f;
+		int num2 = (int)(boxtime1 * 1000f);
+		boxtime1 = (float)num2 / 1000f;
+		int num3 = (int)(boxtime2 * 1000f);
+		boxtime2 = (float)num3 / 1000f;
+		int num4 = (int)(boxtime3 * 1000f);
+		boxtime3 = (float)num4 / 1000f;
+		int num5 = (int)(boxtime4 * 1000f);
+		boxtime4 = (float)num5 / 1000f;
+		int num6 = (int)(boxtime5 * 1000f);
+		boxtime5 = (float)num6 / 1000f;
+		int num7 = (int)(boxtime6 * 1000f);
+		boxtime6 = (float)num7 / 1000f;
+		boxtimeComplete = (float)0;
+		if (!(boxtime1 <= boxtimeComplete))
+		{
+			boxtimeComplete = boxtime1;
+		}
+		if (!(boxtime2 <= boxtimeComplete))
+		{
+			boxtimeComplete = boxtime2;
+		}
+		if (!(boxtime3 <= boxtimeComplete))
+		{
+			boxtimeComplete = boxtime3;
+		}
+		if (!(boxtime4 <= boxtimeComplete))
+		{
+			boxtimeComplete = boxtime4;
+		}
+		if (!(boxtime5 <= boxtimeComplete))
+		{
+			boxtimeComplete = boxtime5;
+		}
+		if (!(boxtime6 <= boxtimeComplete))
+		{
+			boxtimeComplete = boxtime6;
+		}
+		boxtimeFastest = 999999.9f;
+		if (!(boxtime1 >= boxtimeFastest))
+		{
+			boxtimeFastest = boxtime1;
+		}
+		if (!(boxtime2 >= boxtimeFastest))
+		{
+			boxtimeFastest = boxtime2;
+		}
+		if (!(boxtime3 >= boxtimeFastest))
+		{
+			boxtimeFastest = boxtime3;
+		}
+		if (!(boxtime4 >= boxtimeFastest))
+		{
+			boxtimeFastest = boxtime4;
+		}
+		if (!(boxtime5 >= boxtimeFastest))
+		{
+			boxtimeFastest = boxtime5;
+		}
+		if (!(boxtime6 >= boxtimeFastest))
+		{
+			boxtimeFastest = boxtime6;
+		}
+		boxtimeDurchschnitt = boxtime1;
+		boxtimeDurchschnitt += boxtime2;
+		boxtimeDurchschnitt += boxtime3;
+		boxtimeDurchschnitt += boxtime4;
+		boxtimeDurchschnitt += boxtime5;
+		boxtimeDurchschnitt += boxtime6;
+		boxtimeDurchschnitt /= (float)6;
+	}
+
+	public virtual float BerechneBoxenzeit(int i)
+	{
+		float zeit = (float)10;
+		for (int j = (int)0; j < i; j++)
+		{
+			zeit -= (float)Random.Range(0.3f, 0.4f);
+		}
+		return (float)((zeit != 10) ? zeit : 60);
+	}
+
+	public virtual int vINT(object o)
+	{
+		return RuntimeServices.UnboxInt32(o);
+	}
+
+	public virtual string ShowNumber(float number, int decimalPlaces)
+	{
+		float basis = (float)10f;
+		int potenz;
+		if (decimalPlaces == 0)
+		{
+			potenz = (int)0;
+		}
+		else
+		{
+			potenz = decimalPlaces;
+		}
+		float zehnteZahl = Mathf.Pow(basis, (float)potenz);
+		string output = (Mathf.Round(Mathf.Round(number * zehnteZahl * (float)100) / (float)100) / zehnteZahl).ToString();
+		if (output.IndexOf(".") < (int)0)
+		{
+			return RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, "."), zehnteZahl.ToString().Substring((int)1));
+		}
+		return RuntimeServices.op_Addition(output, zehnteZahl.ToString().Substring(output.Length - output.IndexOf(".")));
+	}
+
+	private string EscapeSql(object value)
+	{
+		if (value == null)
+		{
+			return string.Empty;
+		}
+		return value.ToString().Replace("'", "''");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class textScript : MonoBehaviour {
+
+	public virtual void Main () {
+	
+	}
+}

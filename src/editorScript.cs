@@ -1,0 +1,1835 @@
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using System;
+using Mono.Data.Sqlite;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Array = UnityScript.Lang.Array;
+
+[Serializable]
+public class editorScript : MonoBehaviour
+{
+    public interfaceScript ifS_;
+    public dbScript dbScript_;
+    public forschungScript fS_;
+    public teamgelaendeScript tgS_;
+    private Rect[] windows = new Rect[10];
+    private int filterUebersicht;
+    private Vector2 scrollDriver = Vector2.zero;
+    private Vector2 scrollTeams = Vector2.zero;
+    private Vector2 scrollFarben = Vector2.zero;
+    private int selDriver = -1;
+    private int selTeam = -1;
+    private string inputFahrerName = String.Empty;
+    private string inputFahrerVorname = String.Empty;
+    private int nationFahrer;
+    private int alterFahrer;
+    private int geburtstagFahrer = 1;
+    private int gewichtFahrer;
+    private int klasseFahrer;
+    private int startsFahrer;
+    private int siegeFahrer;
+    private int polesFahrer;
+    private int schnellsteRundenFahrer;
+    private int weltmeisterschaftenFahrer;
+    private int gesamtpunkteFahrer;
+    private int vertragsendeFahrer = 2013;
+    private int talentFahrer;
+    private int Kurvenfahrt;
+    private int Starter;
+    private int Vorsichtig;
+    private int Ueberholexperte;
+    private int Blocker;
+    private int Regenfahrer;
+    private int Teamgeist;
+    private int Reifenschonend;
+    private int Spritsparend;
+    private int Qualifikationsexperte;
+    private int Sponsormagnet;
+    private int Fanliebling;
+    private int Siegeswillen;
+    private int Egoist;
+    private int Reifenliebhaber;
+    private int Teamduellant;
+    private int fotoFahrer;
+    private string aktTeamFahrer = String.Empty;
+    private string inputTeamName = String.Empty;
+    private string inputTeamchef = String.Empty;
+    private string inputTeamStandort = String.Empty;
+    private int staerkeTeam;
+    private int nationTeam;
+    private int vermoegenTeam;
+    private int fanclubsTeam;
+    private int startTechTeam;
+    private int startGebaeudeTeam;
+    private int logoTeam;
+    private int startsTeam;
+    private int siegeTeam;
+    private int polesTeam;
+    private int schnellsteRundenTeam;
+    private int weltmeisterschaftenTeam;
+    private int gesamtpunkteTeam;
+    private int ColorAirbox;
+    private int ColorDeflektor;
+    private int ColorDiffusor;
+    private int ColorFlipup;
+    private int ColorFrontfluegel;
+    private int ColorHeckfluegel;
+    private int ColorNase;
+    private int ColorSeitenkasten;
+    private int ColorSpiegel;
+    public Texture2D bmpBackground;
+    public Texture2D bmpMenue;
+    public Texture2D bmpMinus;
+    public Texture2D bmpPlus;
+    public Texture2D bmpColor;
+    public Texture2D bmpSelect;
+
+    public virtual void Start()
+    {
+        ifS_ = (interfaceScript) gameObject.transform.GetComponent(typeof(interfaceScript));
+        dbScript_ = (dbScript) gameObject.transform.GetComponent(typeof(dbScript));
+        fS_ = (forschungScript) gameObject.transform.GetComponent(typeof(forschungScript));
+        tgS_ = (teamgelaendeScript) gameObject.transform.GetComponent(typeof(teamgelaendeScript));
+        windows[0] = ifS_.StandardRect1024x768();
+        windows[1] = ifS_.StandardRect1024x768();
+        windows[2] = new Rect(0, 0, Screen.width, Screen.height);
+        windows[3] = ifS_.StandardRect1024x768();
+        windows[4] = ifS_.StandardRect1024x768();
+    }
+
+    public virtual void Update()
+    {
+        windows[0] = ifS_.StandardRect1024x768();
+        windows[1] = ifS_.StandardRect1024x768();
+        windows[2] = new Rect(0, 0, Screen.width, Screen.height);
+        windows[3] = ifS_.StandardRect1024x768();
+        windows[4] = ifS_.StandardRect1024x768();
+    }
+
+    public virtual void OnGUI()
+    {
+        if (!ifS_.inGame)
+            GUI.DrawTexture(new Rect((Screen.width - 1680) / 2, 0, 1680, 1050), bmpBackground, ScaleMode.StretchToFill, true, 0f);
+        string aktMenue = ifS_.menue;
+        if (aktMenue == "Menue_Editor")
+        {
+            GUI.skin = ifS_.guiSkinNull;
+            windows[0] = GUI.Window(200, windows[0], Menue_Editor, String.Empty);
+        }
+        else
+            if (aktMenue == "Menue_EditorFahrer")
+            {
+                GUI.skin = ifS_.guiSkinNull;
+                windows[1] = GUI.Window(201, windows[1], Menue_EditorFahrer, String.Empty);
+            }
+            else
+                if (aktMenue == "Menue_EditorTeam")
+                {
+                    GUI.skin = ifS_.guiSkinNull;
+                    windows[3] = GUI.Window(203, windows[3], Menue_EditorTeam, String.Empty);
+                }
+                else
+                    if (aktMenue == "Menue_EditorFarben")
+                    {
+                        GUI.skin = ifS_.guiSkinNull;
+                        windows[4] = GUI.Window(204, windows[4], Menue_EditorFarben, String.Empty);
+                    }
+
+        string aktMessageBox = ifS_.messageBox;
+        if (aktMessageBox == "MB_TeamZuweisen")
+        {
+            GUI.skin = ifS_.guiSkinNull;
+            windows[2] = GUI.Window(202, windows[2], windowID => MB_TeamZuweisen(), String.Empty);
+            GUI.BringWindowToFront(202);
+        }        
+    }
+
+    public virtual void MB_TeamZuweisen()
+    {
+        Rect button;
+        Array a = new Array();
+        a = dbScript_.GetDatabase("teams_database", "WHERE ID > 0");
+        ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, 1f));
+        ifS_.Draw(new Rect(0, 0, Screen.width, Screen.height), ifS_.liste_balken);
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 150, 500, 300));
+        GUI.skin = ifS_.guiSkinMessageBox;
+        ifS_.SetColor(Color.white);
+        GUI.Box(new Rect(0, 0, 500, 300), String.Empty);
+        ifS_.SetWrite(2, "UC", ifS_.colorGrey);
+        GUI.Label(new Rect(0, 23, 500, 300), ifS_.textScript_.textD[675]);
+        GUI.skin = ifS_.guiSkinButton;
+        button = new Rect(80, 230, 150, 25);
+        ifS_.SetColor(Color.white);
+        if (GUI.Button(button, String.Empty) && selTeam > -1)
+        {
+            ifS_.messageBox = String.Empty;
+            ifS_.startFunction = true;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        ifS_.SetWrite(1, "MC", Color.black);
+        GUI.Label(button, ifS_.textScript_.textD[96]);
+        GUI.skin = ifS_.guiSkinButton;
+        button = new Rect(280, 230, 150, 25);
+        ifS_.SetColor(Color.white);
+        if (GUI.Button(button, String.Empty))
+        {
+            ifS_.messageBox = String.Empty;
+            aktTeamFahrer = String.Empty;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        ifS_.SetWrite(1, "MC", Color.black);
+        GUI.Label(button, ifS_.textScript_.textD[676]);
+        GUI.BeginGroup(new Rect((float) 50, (float) 60, (float) 1024, (float) 768));
+        ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.9f));
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 400, (float) 150), ifS_.liste_bg);
+        ifS_.SetWrite(1, "UL", Color.white);
+        scrollTeams = GUI.BeginScrollView(new Rect((float) 0, (float) 0, (float) 400, (float) 150), scrollTeams, new Rect((float) 0, (float) 0, (float) 380, (float) (160 + a.length / ifS_.tSize * 20)));
+        int aktListe = 0;
+        for (int i = 0; i < a.length; i += ifS_.tSize)
+        {
+            if (RuntimeServices.EqualityOperator(selTeam, a[i + ifS_.tID]))
+                ifS_.SetColor(ifS_.colorGrey);
+            else
+                ifS_.SetColor(Color.grey);
+            ifS_.Draw(new Rect((float) 0, (float) aktListe, (float) 900, (float) 19), ifS_.liste_balken);
+            if (GUI.Button(new Rect((float) 0, (float) aktListe, (float) 900, (float) 19), String.Empty))
+            {
+                selTeam = RuntimeServices.UnboxInt32(a[i + ifS_.tID]);
+                aktTeamFahrer = vSTRING(a[i + ifS_.tName]);
+            }
+            ifS_.SetColor(ifS_.colorGrey);
+            GUI.Label(new Rect((float) 5, (float) aktListe, (float) 500, (float) 20), a[i + ifS_.tName].ToString());
+            aktListe += 20;
+        }
+
+        GUI.EndScrollView();
+        GUI.EndGroup();
+        GUI.EndGroup();
+    }
+
+    public virtual void SF_Editor()
+    {
+        if (!ifS_.startFunction)
+            return;
+        ifS_.startFunction = false;
+    }
+
+    public virtual void Menue_Editor(int windowID)
+    {
+        SF_Editor();
+        ifS_.SetColor(Color.white);
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 1024, (float) 768), bmpMenue);
+        ifS_.SetWrite(4, "UL", ifS_.colorGrey);
+        ifS_.SetColor(ifS_.colorWhite);
+        GUI.Label(new Rect((float) 30, (float) 190, (float) 1024, (float) 50), ifS_.textScript_.textD[667]);
+        ifS_.SetColor(new Color(1f, 1f, 1f, 0.2f));
+        GUI.Box(new Rect(338, 290, 240, 150), String.Empty);
+        GUI.BeginGroup(new Rect((float) 360, (float) 310, (float) 1024, (float) 768));
+        ifS_.SetColor(Color.white);
+        GUI.skin = ifS_.guiSkinButton;
+        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 30), String.Empty))
+        {
+            ifS_.menue = "Menue_EditorFahrer";
+            ifS_.startFunction = true;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        ifS_.SetWrite(1, "MC", ifS_.colorGrey);
+        GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 30), ifS_.textScript_.textD[237]);
+        ifS_.SetColor(Color.white);
+        GUI.skin = ifS_.guiSkinButton;
+        if (GUI.Button(new Rect((float) 0, (float) 40, (float) 200, (float) 30), String.Empty))
+        {
+            ifS_.menue = "Menue_EditorTeam";
+            ifS_.startFunction = true;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        ifS_.SetWrite(1, "MC", ifS_.colorGrey);
+        GUI.Label(new Rect((float) 0, (float) 40, (float) 200, (float) 30), ifS_.textScript_.textD[668]);
+        ifS_.SetColor(Color.white);
+        GUI.skin = ifS_.guiSkinButton;
+        if (GUI.Button(new Rect((float) 0, (float) 80, (float) 200, (float) 30), String.Empty))
+        {
+            ifS_.menue = "Menue_Mainmenue";
+            ifS_.startFunction = true;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        ifS_.SetWrite(1, "MC", ifS_.colorGrey);
+        GUI.Label(new Rect((float) 0, (float) 80, (float) 200, (float) 30), ifS_.textScript_.textD[453]);
+        GUI.EndGroup();
+    }
+
+    public virtual void SF_EditorFahrer()
+    {
+        if (!ifS_.startFunction)
+            return;
+        ifS_.startFunction = false;
+        Array a = new Array();
+        a = dbScript_.GetDatabase("driver_database", "WHERE ID = " + selDriver.ToString());
+        if (a.length > 0)
+        {
+            inputFahrerName = vSTRING(a[ifS_.fName]);
+            inputFahrerVorname = vSTRING(a[ifS_.fVorname]);
+            nationFahrer = RuntimeServices.UnboxInt32(a[ifS_.fNation]);
+            alterFahrer = RuntimeServices.UnboxInt32(a[ifS_.fAge]);
+            geburtstagFahrer = RuntimeServices.UnboxInt32(a[ifS_.fGeburtstag]);
+            gewichtFahrer = RuntimeServices.UnboxInt32(a[ifS_.fGewicht]);
+            klasseFahrer = RuntimeServices.UnboxInt32(a[ifS_.fKlasse]);
+            startsFahrer = RuntimeServices.UnboxInt32(a[ifS_.fStarts]);
+            siegeFahrer = RuntimeServices.UnboxInt32(a[ifS_.fSiege]);
+            polesFahrer = RuntimeServices.UnboxInt32(a[ifS_.fPoles]);
+            schnellsteRundenFahrer = RuntimeServices.UnboxInt32(a[ifS_.fSchnellsteRunden]);
+            weltmeisterschaftenFahrer = RuntimeServices.UnboxInt32(a[ifS_.fWMs]);
+            gesamtpunkteFahrer = RuntimeServices.UnboxInt32(a[ifS_.fGesamtpunkte]);
+            talentFahrer = RuntimeServices.UnboxInt32(a[ifS_.fTalent]);
+            Kurvenfahrt = RuntimeServices.UnboxInt32(a[ifS_.fKurvenfahrt]);
+            Starter = RuntimeServices.UnboxInt32(a[ifS_.fStarter]);
+            Vorsichtig = RuntimeServices.UnboxInt32(a[ifS_.fVorsichtig]);
+            Ueberholexperte = RuntimeServices.UnboxInt32(a[ifS_.fUeberholexperte]);
+            Blocker = RuntimeServices.UnboxInt32(a[ifS_.fBlocker]);
+            Regenfahrer = RuntimeServices.UnboxInt32(a[ifS_.fRegenfahrer]);
+            Teamgeist = RuntimeServices.UnboxInt32(a[ifS_.fTeamgeist]);
+            Reifenschonend = RuntimeServices.UnboxInt32(a[ifS_.fReifenschonend]);
+            Spritsparend = RuntimeServices.UnboxInt32(a[ifS_.fSpritsparend]);
+            Qualifikationsexperte = RuntimeServices.UnboxInt32(a[ifS_.fQualifikationsexperte]);
+            Sponsormagnet = RuntimeServices.UnboxInt32(a[ifS_.fSponsormagnet]);
+            Fanliebling = RuntimeServices.UnboxInt32(a[ifS_.fFanliebling]);
+            Siegeswillen = RuntimeServices.UnboxInt32(a[ifS_.fSiegeswillen]);
+            Egoist = RuntimeServices.UnboxInt32(a[ifS_.fEgoist]);
+            Reifenliebhaber = RuntimeServices.UnboxInt32(a[ifS_.fReifenliebhaber]);
+            Teamduellant = RuntimeServices.UnboxInt32(a[ifS_.fTeamduellant]);
+            fotoFahrer = RuntimeServices.UnboxInt32(a[ifS_.fPic]);
+            aktTeamFahrer = vSTRING(a[ifS_.fAktTeam]);
+            vertragsendeFahrer = RuntimeServices.UnboxInt32(a[ifS_.fVertragsende]);
+        }
+    }
+
+    public virtual void Menue_EditorFahrer(int windowID)
+    {
+        SF_EditorFahrer();
+        int aktZeile = 0;
+        ifS_.SetColor(Color.white);
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 1024, (float) 768), bmpMenue);
+        ifS_.SetWrite(4, "UL", ifS_.colorGrey);
+        ifS_.SetColor(ifS_.colorWhite);
+        GUI.Label(new Rect((float) 30, (float) 190, (float) 1024, (float) 50), ifS_.textScript_.textD[667]);
+        GUI.BeginGroup(new Rect((float) 25, (float) 240, (float) 1024, (float) 768));
+        ifS_.SetColor(Color.white);
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.listenueberschrift);
+        ifS_.SetWrite(1, "UL", Color.white);
+        GUI.Label(new Rect((float) 5, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[237]);
+        GUI.EndGroup();
+        GUI.BeginGroup(new Rect((float) 25, (float) 260, (float) 1024, (float) 768));
+        ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 200, (float) 270), ifS_.liste_bg);
+        Array a = new Array();
+        a = dbScript_.GetDatabase("driver_database", "WHERE ID > 0");
+        ifS_.SetWrite(0, "UL", Color.white);
+        scrollDriver = GUI.BeginScrollView(new Rect((float) 0, (float) 0, (float) 200, (float) 270), scrollDriver, new Rect((float) 0, (float) 0, (float) 180, (float) (270 + a.length / ifS_.fSize * 20)));
+        for (int i = 0, j = 0; j < a.length; i += 20, j += ifS_.fSize)
+            if (!(i - scrollDriver.y < -20) && !(i - scrollDriver.y > 280))
+            {
+                ifS_.SetColor(ifS_.colorGrey);
+                ifS_.Draw(new Rect((float) 0, (float) i, (float) 900, (float) 19), ifS_.liste_balken);
+                if (!RuntimeServices.EqualityOperator(selDriver, a[j + ifS_.fID]))
+                    ifS_.SetColor(Color.grey);
+                else
+                    ifS_.SetColor(Color.green);
+                ifS_.Draw(new Rect((float) 0, (float) i, (float) 900, (float) 19), ifS_.liste_balken);
+                if (GUI.Button(new Rect((float) 0, (float) i, (float) 900, (float) 19), String.Empty))
+                {
+                    ifS_.sS_.PlaySound(8, 1f);
+                    selDriver = RuntimeServices.UnboxInt32(a[j + ifS_.fID]);
+                    ifS_.startFunction = true;
+                }
+                ifS_.SetColor(ifS_.colorWhite);
+                GUI.Label(new Rect((float) 5, (float) i, (float) 740, (float) 200), a[j + ifS_.fVorname] + " " + a[j + ifS_.fName]);
+            }
+
+        GUI.EndScrollView();
+        GUI.EndGroup();
+        if (RuntimeServices.UnboxSingle(selDriver) > -1)
+        {
+            GUI.BeginGroup(new Rect((float) 680, (float) 200, (float) 1024, (float) 768));
+            ifS_.SetColor(Color.white);
+            ifS_.Draw(new Rect((float) 0, (float) 0, (float) 143, (float) 256), ifS_.foto);
+            ifS_.SetColor(Color.white);
+            ifS_.Draw(new Rect((float) 21, (float) 19, (float) 128, (float) 128), ifS_.driverPics[fotoFahrer]);
+            fotoFahrer = (int) GUI.HorizontalSlider(new Rect((float) 10, (float) 138, (float) 77, (float) 20), (float) fotoFahrer, (float) 0, (float) 199);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 90, (float) 133, (float) 20, (float) 20), String.Empty))
+            {
+                fotoFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 90, (float) 134, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 113, (float) 133, (float) 20, (float) 20), String.Empty))
+            {
+                fotoFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 113, (float) 134, (float) 16, (float) 16), bmpPlus);
+            if (fotoFahrer < 0)
+                fotoFahrer = 0;
+            if (fotoFahrer > 199)
+                fotoFahrer = 199;
+            GUI.EndGroup();
+            GUI.BeginGroup(new Rect((float) 640, (float) 360, (float) 1024, (float) 768));
+            ifS_.SetWrite(1, "UC", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 0, (float) 223, (float) 50), aktTeamFahrer);
+            if (aktTeamFahrer.Length <= 0)
+                GUI.Label(new Rect((float) 0, (float) 0, (float) 223, (float) 50), ifS_.textScript_.textD[674]);
+            else
+                klasseFahrer = 1;
+            ifS_.SetColor(Color.white);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 55, (float) 20, (float) 120, (float) 20), String.Empty))
+            {
+                ifS_.messageBox = "MB_TeamZuweisen";
+                ifS_.startFunction = true;
+                ifS_.sS_.PlaySound(8, 1f);
+                selTeam = -1;
+            }
+            ifS_.SetWrite(0, "MC", ifS_.colorGrey);
+            GUI.Label(new Rect((float) 55, (float) 20, (float) 120, (float) 20), ifS_.textScript_.textD[675]);
+            GUI.EndGroup();
+            GUI.BeginGroup(new Rect((float) 240, (float) 220, (float) 1024, (float) 768));
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[8]);
+            inputFahrerName = GUI.TextField(new Rect(100, 0, 200, 20), inputFahrerName, 25);
+            GUI.Label(new Rect((float) 0, (float) 30, (float) 1024, (float) 50), ifS_.textScript_.textD[452]);
+            inputFahrerVorname = GUI.TextField(new Rect(100, 30, 200, 20), inputFahrerVorname, 25);
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 60, (float) 1024, (float) 50), ifS_.textScript_.textD[11] + " (" + talentFahrer.ToString() + ")");
+            talentFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 65, (float) 100, (float) 20), (float) talentFahrer, (float) 0, (float) 100);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 60, (float) 20, (float) 20), String.Empty))
+            {
+                talentFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 61, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 60, (float) 20, (float) 20), String.Empty))
+            {
+                talentFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 61, (float) 16, (float) 16), bmpPlus);
+            if (talentFahrer < 0)
+                talentFahrer = 0;
+            if (talentFahrer > 100)
+                talentFahrer = 100;
+            ifS_.Sterne(100, 60, (float) talentFahrer);
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 80, (float) 1024, (float) 50), ifS_.textScript_.textD[336]);
+            nationFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 85, (float) 100, (float) 20), (float) nationFahrer, (float) 0, (float) 39);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 80, (float) 20, (float) 20), String.Empty))
+            {
+                nationFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 81, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 80, (float) 20, (float) 20), String.Empty))
+            {
+                nationFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 81, (float) 16, (float) 16), bmpPlus);
+            if (nationFahrer < 0)
+                nationFahrer = 0;
+            if (nationFahrer > 39)
+                nationFahrer = 39;
+            ifS_.RenderNation(nationFahrer, 100, 80);
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 100, (float) 1024, (float) 50), ifS_.textScript_.textD[13]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 100, (float) 1024, (float) 50), alterFahrer.ToString() + " " + ifS_.textScript_.textD[19]);
+            alterFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 105, (float) 100, (float) 20), (float) alterFahrer, (float) 18, (float) 50);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 100, (float) 20, (float) 20), String.Empty))
+            {
+                alterFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 101, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 100, (float) 20, (float) 20), String.Empty))
+            {
+                alterFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 101, (float) 16, (float) 16), bmpPlus);
+            if (alterFahrer < 18)
+                alterFahrer = 18;
+            if (alterFahrer > 50)
+                alterFahrer = 50;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 120, (float) 1024, (float) 50), ifS_.textScript_.textD[21]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 120, (float) 290, (float) 30), ifS_.GetDatum(geburtstagFahrer, false));
+            geburtstagFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 125, (float) 100, (float) 20), (float) geburtstagFahrer, (float) 1, (float) 365);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 120, (float) 20, (float) 20), String.Empty))
+            {
+                geburtstagFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 121, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 120, (float) 20, (float) 20), String.Empty))
+            {
+                geburtstagFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 121, (float) 16, (float) 16), bmpPlus);
+            if (geburtstagFahrer < 1)
+                geburtstagFahrer = 1;
+            if (geburtstagFahrer > 365)
+                geburtstagFahrer = 365;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 140, (float) 1024, (float) 50), ifS_.textScript_.textD[20]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 140, (float) 1024, (float) 50), gewichtFahrer.ToString() + " " + ifS_.textScript_.textD[22]);
+            gewichtFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 145, (float) 100, (float) 20), (float) gewichtFahrer, (float) 47, (float) 99);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 140, (float) 20, (float) 20), String.Empty))
+            {
+                gewichtFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 141, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 140, (float) 20, (float) 20), String.Empty))
+            {
+                gewichtFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 141, (float) 16, (float) 16), bmpPlus);
+            if (gewichtFahrer < 47)
+                gewichtFahrer = 47;
+            if (gewichtFahrer > 99)
+                gewichtFahrer = 99;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 160, (float) 1024, (float) 50), ifS_.textScript_.textD[12]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 160, (float) 1024, (float) 50), ifS_.GetKlasse(klasseFahrer));
+            klasseFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 165, (float) 100, (float) 20), (float) klasseFahrer, (float) 0, (float) 10);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 160, (float) 20, (float) 20), String.Empty))
+            {
+                klasseFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 161, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 160, (float) 20, (float) 20), String.Empty))
+            {
+                klasseFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 161, (float) 16, (float) 16), bmpPlus);
+            if (klasseFahrer < 0)
+                klasseFahrer = 0;
+            if (klasseFahrer > 10)
+                klasseFahrer = 10;
+            GUI.EndGroup();
+            GUI.BeginGroup(new Rect((float) 600, (float) 420, (float) 1024, (float) 768));
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 10, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[14]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 135, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[523] + " " + vertragsendeFahrer.ToString());
+            vertragsendeFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 5, (float) 100, (float) 20), (float) vertragsendeFahrer, (float) 2013, (float) 2033);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 0, (float) 20, (float) 20), String.Empty))
+            {
+                vertragsendeFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 1, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 0, (float) 20, (float) 20), String.Empty))
+            {
+                vertragsendeFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 1, (float) 16, (float) 16), bmpPlus);
+            if (vertragsendeFahrer < 2013)
+                vertragsendeFahrer = 2013;
+            if (vertragsendeFahrer > 2033)
+                vertragsendeFahrer = 2033;
+            GUI.EndGroup();
+            GUI.BeginGroup(new Rect((float) 240, (float) 420, (float) 1024, (float) 768));
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[32]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 0, (float) 1024, (float) 50), startsFahrer.ToString());
+            startsFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 5, (float) 100, (float) 20), (float) startsFahrer, (float) 0, (float) 1000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 0, (float) 20, (float) 20), String.Empty))
+            {
+                startsFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 1, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 0, (float) 20, (float) 20), String.Empty))
+            {
+                startsFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 1, (float) 16, (float) 16), bmpPlus);
+            if (startsFahrer < 0)
+                startsFahrer = 0;
+            if (startsFahrer > 1000)
+                startsFahrer = 1000;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 20, (float) 1024, (float) 50), ifS_.textScript_.textD[33]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 20, (float) 1024, (float) 50), siegeFahrer.ToString());
+            siegeFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 25, (float) 100, (float) 20), (float) siegeFahrer, (float) 0, (float) 1000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 20, (float) 20, (float) 20), String.Empty))
+            {
+                siegeFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 21, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 20, (float) 20, (float) 20), String.Empty))
+            {
+                siegeFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 21, (float) 16, (float) 16), bmpPlus);
+            if (siegeFahrer < 0)
+                siegeFahrer = 0;
+            if (siegeFahrer > 1000)
+                siegeFahrer = 1000;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 40, (float) 1024, (float) 50), ifS_.textScript_.textD[34]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 40, (float) 1024, (float) 50), polesFahrer.ToString());
+            polesFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 45, (float) 100, (float) 20), (float) polesFahrer, (float) 0, (float) 1000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 40, (float) 20, (float) 20), String.Empty))
+            {
+                polesFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 41, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 40, (float) 20, (float) 20), String.Empty))
+            {
+                polesFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 41, (float) 16, (float) 16), bmpPlus);
+            if (polesFahrer < 0)
+                polesFahrer = 0;
+            if (polesFahrer > 1000)
+                polesFahrer = 1000;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 60, (float) 1024, (float) 50), ifS_.textScript_.textD[669]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 60, (float) 1024, (float) 50), schnellsteRundenFahrer.ToString());
+            schnellsteRundenFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 65, (float) 100, (float) 20), (float) schnellsteRundenFahrer, (float) 0, (float) 1000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 60, (float) 20, (float) 20), String.Empty))
+            {
+                schnellsteRundenFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 61, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 60, (float) 20, (float) 20), String.Empty))
+            {
+                schnellsteRundenFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 61, (float) 16, (float) 16), bmpPlus);
+            if (schnellsteRundenFahrer < 0)
+                schnellsteRundenFahrer = 0;
+            if (schnellsteRundenFahrer > 1000)
+                schnellsteRundenFahrer = 1000;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 80, (float) 1024, (float) 50), ifS_.textScript_.textD[670]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 80, (float) 1024, (float) 50), weltmeisterschaftenFahrer.ToString());
+            weltmeisterschaftenFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 85, (float) 100, (float) 20), (float) weltmeisterschaftenFahrer, (float) 0, (float) 1000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 80, (float) 20, (float) 20), String.Empty))
+            {
+                weltmeisterschaftenFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 81, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 80, (float) 20, (float) 20), String.Empty))
+            {
+                weltmeisterschaftenFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 81, (float) 16, (float) 16), bmpPlus);
+            if (weltmeisterschaftenFahrer < 0)
+                weltmeisterschaftenFahrer = 0;
+            if (weltmeisterschaftenFahrer > 1000)
+                weltmeisterschaftenFahrer = 1000;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 100, (float) 1024, (float) 50), ifS_.textScript_.textD[37]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 100, (float) 1024, (float) 50), gesamtpunkteFahrer.ToString());
+            gesamtpunkteFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 105, (float) 100, (float) 20), (float) gesamtpunkteFahrer, (float) 0, (float) 3000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 100, (float) 20, (float) 20), String.Empty))
+            {
+                gesamtpunkteFahrer--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 101, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 100, (float) 20, (float) 20), String.Empty))
+            {
+                gesamtpunkteFahrer++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 101, (float) 16, (float) 16), bmpPlus);
+            if (gesamtpunkteFahrer < 0)
+                gesamtpunkteFahrer = 0;
+            if (gesamtpunkteFahrer > 3000)
+                gesamtpunkteFahrer = 3000;
+            GUI.EndGroup();
+            GUI.BeginGroup(new Rect((float) 612, (float) 450, (float) 1024, (float) 768));
+            ifS_.SetColor(new Color(1f, 1f, 1f, 0.3f));
+            ifS_.Draw(new Rect((float) 0, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[4]);
+            ifS_.Draw(new Rect((float) 44, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[13]);
+            ifS_.Draw(new Rect((float) 88, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[16]);
+            ifS_.Draw(new Rect((float) 132, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[15]);
+            ifS_.Draw(new Rect((float) 176, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[1]);
+            ifS_.Draw(new Rect((float) 220, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[7]);
+            ifS_.Draw(new Rect((float) 264, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[14]);
+            ifS_.Draw(new Rect((float) 308, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[9]);
+            ifS_.Draw(new Rect((float) 0, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[12]);
+            ifS_.Draw(new Rect((float) 44, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[6]);
+            ifS_.Draw(new Rect((float) 88, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[11]);
+            ifS_.Draw(new Rect((float) 132, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[3]);
+            ifS_.Draw(new Rect((float) 176, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[10]);
+            ifS_.Draw(new Rect((float) 220, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[2]);
+            ifS_.Draw(new Rect((float) 264, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[8]);
+            ifS_.Draw(new Rect((float) 308, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[1]);
+            int aktDriverSkill = 2000;
+            if (GUI.Button(new Rect((float) 0, (float) 0, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Kurvenfahrt, aktDriverSkill))
+                    Kurvenfahrt = 0;
+                else
+                    Kurvenfahrt = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 44, (float) 0, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Starter, aktDriverSkill))
+                    Starter = 0;
+                else
+                    Starter = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 88, (float) 0, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Vorsichtig, aktDriverSkill))
+                    Vorsichtig = 0;
+                else
+                    Vorsichtig = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 132, (float) 0, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Ueberholexperte, aktDriverSkill))
+                    Ueberholexperte = 0;
+                else
+                    Ueberholexperte = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 176, (float) 0, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Blocker, aktDriverSkill))
+                    Blocker = 0;
+                else
+                    Blocker = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 220, (float) 0, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Regenfahrer, aktDriverSkill))
+                    Regenfahrer = 0;
+                else
+                    Regenfahrer = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 264, (float) 0, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Teamgeist, aktDriverSkill))
+                    Teamgeist = 0;
+                else
+                    Teamgeist = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 308, (float) 0, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Reifenschonend, aktDriverSkill))
+                    Reifenschonend = 0;
+                else
+                    Reifenschonend = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 0, (float) 44, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Spritsparend, aktDriverSkill))
+                    Spritsparend = 0;
+                else
+                    Spritsparend = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 44, (float) 44, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Qualifikationsexperte, aktDriverSkill))
+                    Qualifikationsexperte = 0;
+                else
+                    Qualifikationsexperte = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 88, (float) 44, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Sponsormagnet, aktDriverSkill))
+                    Sponsormagnet = 0;
+                else
+                    Sponsormagnet = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 132, (float) 44, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Fanliebling, aktDriverSkill))
+                    Fanliebling = 0;
+                else
+                    Fanliebling = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 176, (float) 44, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Siegeswillen, aktDriverSkill))
+                    Siegeswillen = 0;
+                else
+                    Siegeswillen = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 220, (float) 44, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Egoist, aktDriverSkill))
+                    Egoist = 0;
+                else
+                    Egoist = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 264, (float) 44, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Reifenliebhaber, aktDriverSkill))
+                    Reifenliebhaber = 0;
+                else
+                    Reifenliebhaber = aktDriverSkill;
+            }
+            if (GUI.Button(new Rect((float) 308, (float) 44, (float) 42, (float) 42), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                if (RuntimeServices.EqualityOperator(Teamduellant, aktDriverSkill))
+                    Teamduellant = 0;
+                else
+                    Teamduellant = aktDriverSkill;
+            }
+            ifS_.SetColor(Color.white);
+            if (RuntimeServices.EqualityOperator(Kurvenfahrt, 0))
+                ifS_.Draw(new Rect((float) 0, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[4]);
+            if (RuntimeServices.EqualityOperator(Starter, 0))
+                ifS_.Draw(new Rect((float) 44, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[13]);
+            if (RuntimeServices.EqualityOperator(Vorsichtig, 0))
+                ifS_.Draw(new Rect((float) 88, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[16]);
+            if (RuntimeServices.EqualityOperator(Ueberholexperte, 0))
+                ifS_.Draw(new Rect((float) 132, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[15]);
+            if (RuntimeServices.EqualityOperator(Blocker, 0))
+                ifS_.Draw(new Rect((float) 176, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[1]);
+            if (RuntimeServices.EqualityOperator(Regenfahrer, 0))
+                ifS_.Draw(new Rect((float) 220, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[7]);
+            if (RuntimeServices.EqualityOperator(Teamgeist, 0))
+                ifS_.Draw(new Rect((float) 264, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[14]);
+            if (RuntimeServices.EqualityOperator(Reifenschonend, 0))
+                ifS_.Draw(new Rect((float) 308, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[9]);
+            if (RuntimeServices.EqualityOperator(Spritsparend, 0))
+                ifS_.Draw(new Rect((float) 0, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[12]);
+            if (RuntimeServices.EqualityOperator(Qualifikationsexperte, 0))
+                ifS_.Draw(new Rect((float) 44, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[6]);
+            if (RuntimeServices.EqualityOperator(Sponsormagnet, 0))
+                ifS_.Draw(new Rect((float) 88, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[11]);
+            if (RuntimeServices.EqualityOperator(Fanliebling, 0))
+                ifS_.Draw(new Rect((float) 132, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[3]);
+            if (RuntimeServices.EqualityOperator(Siegeswillen, 0))
+                ifS_.Draw(new Rect((float) 176, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[10]);
+            if (RuntimeServices.EqualityOperator(Egoist, 0))
+                ifS_.Draw(new Rect((float) 220, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[2]);
+            if (RuntimeServices.EqualityOperator(Reifenliebhaber, 0))
+                ifS_.Draw(new Rect((float) 264, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[8]);
+            if (RuntimeServices.EqualityOperator(Teamduellant, 0))
+                ifS_.Draw(new Rect((float) 308, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[1]);
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 0), (int) (450 + windows[aktZeile].y), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1100], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 44), (int) (450 + windows[aktZeile].y), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1101], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 88), (int) (450 + windows[aktZeile].y), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1102], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 132), (int) (450 + windows[aktZeile].y), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1103], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 176), (int) (450 + windows[aktZeile].y), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1104], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 220), (int) (450 + windows[aktZeile].y), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1105], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 264), (int) (450 + windows[aktZeile].y), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1106], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 308), (int) (450 + windows[aktZeile].y), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1107], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 0), (int) (450 + windows[aktZeile].y + 44), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1108], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 44), (int) (450 + windows[aktZeile].y + 44), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1109], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 88), (int) (450 + windows[aktZeile].y + 44), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1110], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 132), (int) (450 + windows[aktZeile].y + 44), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1111], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 176), (int) (450 + windows[aktZeile].y + 44), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1112], (int) (ifS_.Mouse.x - windows[aktZeile].x - 300), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 220), (int) (450 + windows[aktZeile].y + 44), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1113], (int) (ifS_.Mouse.x - windows[aktZeile].x - 350), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 264), (int) (450 + windows[aktZeile].y + 44), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1114], (int) (ifS_.Mouse.x - windows[aktZeile].x - 300), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 308), (int) (450 + windows[aktZeile].y + 44), 42, 42))
+                ifS_.SetHint(ifS_.textScript_.textD[1115], (int) (ifS_.Mouse.x - windows[aktZeile].x - 400), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
+            GUI.EndGroup();
+        }
+
+        GUI.BeginGroup(new Rect((float) 30, (float) 550, (float) 1024, (float) 768));
+        ifS_.SetColor(Color.white);
+        GUI.skin = ifS_.guiSkinButton;
+        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 100, (float) 20), String.Empty))
+        {
+            ifS_.sS_.PlaySound(8, 1f);
+            ifS_.menue = "Menue_Editor";
+            ifS_.startFunction = true;
+        }
+        ifS_.SetWrite(0, "MC", ifS_.colorGrey);
+        GUI.Label(new Rect((float) 0, (float) 0, (float) 100, (float) 20), ifS_.textScript_.textD[453]);
+        GUI.EndGroup();
+        GUI.BeginGroup(new Rect((float) 290, (float) 550, (float) 1024, (float) 768));
+        ifS_.SetColor(Color.white);
+        GUI.skin = ifS_.guiSkinButton;
+        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 20), String.Empty))
+        {
+            ifS_.sS_.PlaySound(8, 1f);
+            ifS_.startFunction = true;
+            dbScript_.OpenDatabase("driver_database");
+            int newDriverID = 0;
+            newDriverID = UnityEngine.Random.Range(1, 2000000000);
+            dbScript_.AddDriver(newDriverID, "-", "-", "driver_database");
+            selDriver = newDriverID;
+            dbScript_.CloseDatabase();
+        }
+        ifS_.SetWrite(0, "MC", ifS_.colorGrey);
+        GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[671]);
+        GUI.EndGroup();
+        GUI.BeginGroup(new Rect((float) 500, (float) 550, (float) 1024, (float) 768));
+        ifS_.SetColor(Color.white);
+        GUI.skin = ifS_.guiSkinButton;
+        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 20), String.Empty) && RuntimeServices.UnboxSingle(selDriver) > -1)
+        {
+            ifS_.sS_.PlaySound(8, 1f);
+            ifS_.startFunction = true;
+            dbScript_.OpenDatabase("driver_database");
+            dbScript_.DeleteDB("driver_database", "WHERE ID = " + RuntimeServices.UnboxInt32(selDriver).ToString());
+            dbScript_.CloseDatabase();
+            selDriver = -1;
+        }
+        ifS_.SetWrite(0, "MC", ifS_.colorGrey);
+        GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[672]);
+        GUI.EndGroup();
+        if (ifS_.MBLeftUp)
+        {
+            ifS_.startFunction = true;
+            dbScript_.OpenDatabase("driver_database");
+            string whereParameter = " WHERE ID = " + selDriver.ToString();
+            dbScript_.UpdateDB("driver_database", "Name = '" + SqlText(inputFahrerName) + "'" + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Vorname = '" + SqlText(inputFahrerVorname) + "'" + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Nation = " + nationFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Age = " + alterFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Geburtstag = " + geburtstagFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Gewicht = " + gewichtFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Klasse = " + klasseFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Starts = " + startsFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Siege = " + siegeFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Poles = " + polesFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "SchnellsteRunden = " + schnellsteRundenFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "WMs = " + weltmeisterschaftenFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Gesamtpunkte = " + gesamtpunkteFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Talent = " + talentFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Kurvenfahrt = " + Kurvenfahrt.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Starter = " + Starter.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Vorsichtig = " + Vorsichtig.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Ueberholexperte = " + Ueberholexperte.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Blocker = " + Blocker.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Regenfahrer = " + Regenfahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Teamgeist = " + Teamgeist.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Reifenschonend = " + Reifenschonend.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Spritsparend = " + Spritsparend.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Qualifikationsexperte = " + Qualifikationsexperte.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Sponsormagnet = " + Sponsormagnet.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Fanliebling = " + Fanliebling.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Siegeswillen = " + Siegeswillen.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Egoist = " + Egoist.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Reifenliebhaber = " + Reifenliebhaber.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Teamduellant = " + Teamduellant.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "Pic = " + fotoFahrer.ToString() + whereParameter);
+            dbScript_.UpdateDB("driver_database", "AktTeam = '" + SqlText(aktTeamFahrer) + "'" + whereParameter);
+            int aktGehalt = 10000 + talentFahrer * 1850;
+            if (Kurvenfahrt == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Starter == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Vorsichtig == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Ueberholexperte == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Blocker == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Regenfahrer == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Teamgeist == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Reifenschonend == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Spritsparend == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Qualifikationsexperte == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Sponsormagnet == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Fanliebling == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Siegeswillen == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Egoist == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Reifenliebhaber == 0)
+                aktGehalt = aktGehalt + 1000;
+            if (Teamduellant == 0)
+                aktGehalt = aktGehalt + 1000;
+            dbScript_.UpdateDB("driver_database", "Gehalt = " + aktGehalt + whereParameter);
+            if (aktTeamFahrer.Length > 0)
+                dbScript_.UpdateDB("driver_database", "Vertragsende = " + vertragsendeFahrer.ToString() + whereParameter);
+            dbScript_.CloseDatabase();
+        }
+        ifS_.Hint();
+    }
+
+    public virtual void SF_EditorTeam()
+    {
+        if (!ifS_.startFunction)
+            return;
+        ifS_.startFunction = false;
+        ifS_.car1CarTeileScript.ShowChassis(false);
+        ifS_.car1CarTeileScript.ShowMotor(false);
+        ifS_.car1CarTeileScript.ShowFelgen(true);
+        ifS_.car1CarTeileScript.ShowReifen(true);
+        ifS_.car1CarTeileScript.ShowFahrer(true);
+        ifS_.car1CarTeileScript.ShowBremssystem(true);
+        ifS_.car1CarTeileScript.ShowAufhaengung(true);
+        ifS_.car1CarTeileScript.ShowLenksystem(true);
+        ifS_.car1CarTeileScript.ShowElektronik(true);
+        ifS_.car1CarTeileScript.ShowTank(true);
+        ifS_.car1CarTeileScript.ShowAbgassystem(true);
+        ifS_.car1CarTeileScript.ShowKers(true);
+        ifS_.car1CarTeileScript.ShowNase(true);
+        ifS_.car1CarTeileScript.ShowAirbox(true);
+        ifS_.car1CarTeileScript.ShowDeflektor(true);
+        ifS_.car1CarTeileScript.ShowUnterboden(true);
+        ifS_.car1CarTeileScript.ShowFlipup(true);
+        ifS_.car1CarTeileScript.ShowSeitenkasten(true);
+        ifS_.car1CarTeileScript.ShowFrontfluegel(true);
+        ifS_.car1CarTeileScript.ShowHeckfluegel(true);
+        ifS_.car1CarTeileScript.SetSponsorHeckfluegel(-1);
+        ifS_.car1CarTeileScript.SetSponsorAirbox(-1);
+        ifS_.car1CarTeileScript.SetSponsorSeitenkasten(-1);
+        ifS_.car1CarTeileScript.SetSponsorNase(-1);
+        ifS_.car1CarTeileScript.SetSponsorFrontfluegel(-1);
+        Array a = new Array();
+        a = dbScript_.GetDatabase("teams_database", "WHERE ID = " + selTeam.ToString());
+        if (a.length > 0)
+        {
+            inputTeamName = vSTRING(a[ifS_.tName]);
+            inputTeamchef = vSTRING(a[ifS_.tSpielername]);
+            inputTeamStandort = vSTRING(a[ifS_.tStandort]);
+            staerkeTeam = RuntimeServices.UnboxInt32(a[ifS_.tStaerke]);
+            nationTeam = RuntimeServices.UnboxInt32(a[ifS_.tNation]);
+            vermoegenTeam = RuntimeServices.UnboxInt32(a[ifS_.tStartGeld]);
+            fanclubsTeam = RuntimeServices.UnboxInt32(a[ifS_.tStartFanclubs]);
+            startTechTeam = RuntimeServices.UnboxInt32(a[ifS_.tStartTech]);
+            startGebaeudeTeam = RuntimeServices.UnboxInt32(a[ifS_.tStartGebaeude]);
+            logoTeam = RuntimeServices.UnboxInt32(a[ifS_.tLogo]);
+            startsTeam = RuntimeServices.UnboxInt32(a[ifS_.tStarts]);
+            siegeTeam = RuntimeServices.UnboxInt32(a[ifS_.tSiege]);
+            polesTeam = RuntimeServices.UnboxInt32(a[ifS_.tPoles]);
+            schnellsteRundenTeam = RuntimeServices.UnboxInt32(a[ifS_.tSchnellsteRunden]);
+            weltmeisterschaftenTeam = RuntimeServices.UnboxInt32(a[ifS_.tWMs]);
+            gesamtpunkteTeam = RuntimeServices.UnboxInt32(a[ifS_.tGesamtpunkte]);
+        }
+    }
+
+    public virtual void Menue_EditorTeam(int windowID)
+    {
+        SF_EditorTeam();
+        int aktZeile = 0;
+        ifS_.SetColor(Color.white);
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 1024, (float) 768), bmpMenue);
+        ifS_.SetWrite(4, "UL", ifS_.colorGrey);
+        ifS_.SetColor(ifS_.colorWhite);
+        GUI.Label(new Rect((float) 30, (float) 190, (float) 1024, (float) 50), ifS_.textScript_.textD[667]);
+        if (RuntimeServices.UnboxSingle(selTeam) > -1)
+        {
+            GUI.BeginGroup(new Rect((float) 630, (float) 330, (float) 1024, (float) 200));
+            ifS_.cameraRTT_.transform.position = new Vector3(-4.486001f, 2.161407f, -2.12236f);
+            ifS_.cameraRTT_.transform.eulerAngles = new Vector3(29.22359f, 64.88736f, 0f);
+            ifS_.SetColor(Color.white);
+            GUI.DrawTexture(new Rect((float) 0, (float) - 50, (float) 256, (float) 256), ifS_.renderTexture, ScaleMode.StretchToFill, true, 0f);
+            GUI.EndGroup();
+        }
+        GUI.BeginGroup(new Rect((float) 25, (float) 240, (float) 1024, (float) 768));
+        ifS_.SetColor(Color.white);
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.listenueberschrift);
+        ifS_.SetWrite(1, "UL", Color.white);
+        GUI.Label(new Rect((float) 5, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[668]);
+        GUI.EndGroup();
+        GUI.BeginGroup(new Rect((float) 25, (float) 260, (float) 1024, (float) 768));
+        ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 200, (float) 270), ifS_.liste_bg);
+        Array a = new Array();
+        a = dbScript_.GetDatabase("teams_database", "WHERE ID > 0");
+        ifS_.SetWrite(0, "UL", Color.white);
+        scrollTeams = GUI.BeginScrollView(new Rect((float) 0, (float) 0, (float) 200, (float) 270), scrollTeams, new Rect((float) 0, (float) 0, (float) 180, (float) (270 + a.length / ifS_.tSize * 20)));
+        aktZeile = 0;
+        for (int i = 0; i < a.length; i += ifS_.tSize)
+        {
+            ifS_.SetColor(ifS_.colorGrey);
+            ifS_.Draw(new Rect((float) 0, (float) aktZeile, (float) 900, (float) 19), ifS_.liste_balken);
+            if (!RuntimeServices.EqualityOperator(selTeam, a[i + ifS_.tID]))
+                ifS_.SetColor(Color.grey);
+            else
+                ifS_.SetColor(Color.green);
+            ifS_.Draw(new Rect((float) 0, (float) aktZeile, (float) 900, (float) 19), ifS_.liste_balken);
+            if (GUI.Button(new Rect((float) 0, (float) aktZeile, (float) 900, (float) 19), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                selTeam = RuntimeServices.UnboxInt32(a[i + ifS_.tID]);
+                ifS_.startFunction = true;
+            }
+            ifS_.SetColor(ifS_.colorWhite);
+            GUI.Label(new Rect((float) 5, (float) aktZeile, (float) 740, (float) 200), a[i + ifS_.tName].ToString());
+            aktZeile += 20;
+        }
+
+        GUI.EndScrollView();
+        GUI.EndGroup();
+        if (RuntimeServices.UnboxSingle(selTeam) > -1)
+        {
+            ifS_.car1CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(selTeam), "teams_database");
+            GUI.BeginGroup(new Rect((float) 780, (float) 210, (float) 1024, (float) 768));
+            ifS_.SetWrite(1, "UC", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 0, (float) 95, (float) 50), ifS_.textScript_.textD[679]);
+            ifS_.SetColor(Color.white);
+            GUI.Box(new Rect((float) 17, (float) 20, (float) 66, (float) 66), String.Empty);
+            ifS_.RenderLogo(logoTeam, 17, 20, 64, 64);
+            logoTeam = (int) GUI.HorizontalSlider(new Rect((float) 0, (float) 90, (float) 100, (float) 20), (float) logoTeam, (float) 0, (float) 19);
+            GUI.EndGroup();
+            GUI.BeginGroup(new Rect((float) 240, (float) 220, (float) 1024, (float) 768));
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[201]);
+            inputTeamName = GUI.TextField(new Rect(100, 0, 200, 18), inputTeamName, 25);
+            GUI.Label(new Rect((float) 0, (float) 20, (float) 1024, (float) 50), ifS_.textScript_.textD[54]);
+            inputTeamchef = GUI.TextField(new Rect(100, 20, 200, 18), inputTeamchef, 25);
+            GUI.Label(new Rect((float) 0, (float) 40, (float) 1024, (float) 50), ifS_.textScript_.textD[53]);
+            inputTeamStandort = GUI.TextField(new Rect(100, 40, 200, 18), inputTeamStandort, 25);
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 60, (float) 1024, (float) 50), ifS_.textScript_.textD[50] + " (" + staerkeTeam.ToString() + ")");
+            staerkeTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 65, (float) 100, (float) 20), (float) staerkeTeam, (float) 0, (float) 100);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 60, (float) 20, (float) 20), String.Empty))
+            {
+                staerkeTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 61, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 60, (float) 20, (float) 20), String.Empty))
+            {
+                staerkeTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 61, (float) 16, (float) 16), bmpPlus);
+            if (staerkeTeam < 0)
+                staerkeTeam = 0;
+            if (staerkeTeam > 100)
+                staerkeTeam = 100;
+            ifS_.Sterne(100, 60, (float) staerkeTeam);
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 80, (float) 1024, (float) 50), ifS_.textScript_.textD[9]);
+            nationTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 85, (float) 100, (float) 20), (float) nationTeam, (float) 0, (float) 39);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 80, (float) 20, (float) 20), String.Empty))
+            {
+                nationTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 81, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 80, (float) 20, (float) 20), String.Empty))
+            {
+                nationTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 81, (float) 16, (float) 16), bmpPlus);
+            if (nationTeam < 0)
+                nationTeam = 0;
+            if (nationTeam > 39)
+                nationTeam = 39;
+            ifS_.RenderNation(nationTeam, 100, 80);
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 100, (float) 1024, (float) 50), ifS_.textScript_.textD[67]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 100, (float) 1024, (float) 50), ifS_.GetMoney(vermoegenTeam * 1000000));
+            vermoegenTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 105, (float) 100, (float) 20), (float) vermoegenTeam, (float) 0, (float) 300);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 100, (float) 20, (float) 20), String.Empty))
+            {
+                vermoegenTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 101, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 100, (float) 20, (float) 20), String.Empty))
+            {
+                vermoegenTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 101, (float) 16, (float) 16), bmpPlus);
+            if (vermoegenTeam < 0)
+                vermoegenTeam = 0;
+            if (vermoegenTeam > 300)
+                vermoegenTeam = 300;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 120, (float) 1024, (float) 50), ifS_.textScript_.textD[473]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 120, (float) 1024, (float) 50), fanclubsTeam.ToString());
+            fanclubsTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 125, (float) 100, (float) 20), (float) fanclubsTeam, (float) 0, (float) 500);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 120, (float) 20, (float) 20), String.Empty))
+            {
+                fanclubsTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 121, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 120, (float) 20, (float) 20), String.Empty))
+            {
+                fanclubsTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 121, (float) 16, (float) 16), bmpPlus);
+            if (fanclubsTeam < 0)
+                fanclubsTeam = 0;
+            if (fanclubsTeam > 500)
+                fanclubsTeam = 500;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 140, (float) 1024, (float) 50), ifS_.textScript_.textD[481]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 140, (float) 1024, (float) 50), ifS_.textScript_.textD[421 + startGebaeudeTeam]);
+            startGebaeudeTeam = (int) GUI.HorizontalSlider(new Rect((float) 230, (float) 145, (float) 70, (float) 20), (float) startGebaeudeTeam, (float) 0, (float) 7);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 140, (float) 20, (float) 20), String.Empty))
+            {
+                startGebaeudeTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 141, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 140, (float) 20, (float) 20), String.Empty))
+            {
+                startGebaeudeTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 141, (float) 16, (float) 16), bmpPlus);
+            if (startGebaeudeTeam < 0)
+                startGebaeudeTeam = 0;
+            if (startGebaeudeTeam > 7)
+                startGebaeudeTeam = 7;
+            GUI.EndGroup();
+            GUI.BeginGroup(new Rect((float) 240, (float) 390, (float) 1024, (float) 768));
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[32]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 0, (float) 1024, (float) 50), startsTeam.ToString());
+            startsTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 5, (float) 100, (float) 20), (float) startsTeam, (float) 0, (float) 5000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 0, (float) 20, (float) 20), String.Empty))
+            {
+                startsTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 1, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 0, (float) 20, (float) 20), String.Empty))
+            {
+                startsTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 1, (float) 16, (float) 16), bmpPlus);
+            if (startsTeam < 0)
+                startsTeam = 0;
+            if (startsTeam > 5000)
+                startsTeam = 5000;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 20, (float) 1024, (float) 50), ifS_.textScript_.textD[33]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 20, (float) 1024, (float) 50), siegeTeam.ToString());
+            siegeTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 25, (float) 100, (float) 20), (float) siegeTeam, (float) 0, (float) 2000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 20, (float) 20, (float) 20), String.Empty))
+            {
+                siegeTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 21, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 20, (float) 20, (float) 20), String.Empty))
+            {
+                siegeTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 21, (float) 16, (float) 16), bmpPlus);
+            if (siegeTeam < 0)
+                siegeTeam = 0;
+            if (siegeTeam > 2000)
+                siegeTeam = 2000;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 40, (float) 1024, (float) 50), ifS_.textScript_.textD[34]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 40, (float) 1024, (float) 50), polesTeam.ToString());
+            polesTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 45, (float) 100, (float) 20), (float) polesTeam, (float) 0, (float) 2000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 40, (float) 20, (float) 20), String.Empty))
+            {
+                polesTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 41, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 40, (float) 20, (float) 20), String.Empty))
+            {
+                polesTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 41, (float) 16, (float) 16), bmpPlus);
+            if (polesTeam < 0)
+                polesTeam = 0;
+            if (polesTeam > 2000)
+                polesTeam = 2000;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 60, (float) 1024, (float) 50), ifS_.textScript_.textD[669]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 60, (float) 1024, (float) 50), schnellsteRundenTeam.ToString());
+            schnellsteRundenTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 65, (float) 100, (float) 20), (float) schnellsteRundenTeam, (float) 0, (float) 2000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 60, (float) 20, (float) 20), String.Empty))
+            {
+                schnellsteRundenTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 61, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 60, (float) 20, (float) 20), String.Empty))
+            {
+                schnellsteRundenTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 61, (float) 16, (float) 16), bmpPlus);
+            if (schnellsteRundenTeam < 0)
+                schnellsteRundenTeam = 0;
+            if (schnellsteRundenTeam > 2000)
+                schnellsteRundenTeam = 2000;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 80, (float) 1024, (float) 50), ifS_.textScript_.textD[670]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 80, (float) 1024, (float) 50), weltmeisterschaftenTeam.ToString());
+            weltmeisterschaftenTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 85, (float) 100, (float) 20), (float) weltmeisterschaftenTeam, (float) 0, (float) 200);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 80, (float) 20, (float) 20), String.Empty))
+            {
+                weltmeisterschaftenTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 81, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 80, (float) 20, (float) 20), String.Empty))
+            {
+                weltmeisterschaftenTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 81, (float) 16, (float) 16), bmpPlus);
+            if (weltmeisterschaftenTeam < 0)
+                weltmeisterschaftenTeam = 0;
+            if (weltmeisterschaftenTeam > 200)
+                weltmeisterschaftenTeam = 200;
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 100, (float) 1024, (float) 50), ifS_.textScript_.textD[37]);
+            ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 100, (float) 100, (float) 1024, (float) 50), gesamtpunkteTeam.ToString());
+            gesamtpunkteTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 105, (float) 100, (float) 20), (float) gesamtpunkteTeam, (float) 0, (float) 5000);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 310, (float) 100, (float) 20, (float) 20), String.Empty))
+            {
+                gesamtpunkteTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 310, (float) 101, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 333, (float) 100, (float) 20, (float) 20), String.Empty))
+            {
+                gesamtpunkteTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 333, (float) 101, (float) 16, (float) 16), bmpPlus);
+            if (gesamtpunkteTeam < 0)
+                gesamtpunkteTeam = 0;
+            if (gesamtpunkteTeam > 5000)
+                gesamtpunkteTeam = 5000;
+            GUI.EndGroup();
+            GUI.BeginGroup(new Rect((float) 610, (float) 215, (float) 1024, (float) 768));
+            ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+            GUI.Label(new Rect((float) 0, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[480] + " (" + startTechTeam.ToString() + ")");
+            startTechTeam = (int) GUI.HorizontalSlider(new Rect((float) 3, (float) 75, (float) 100, (float) 20), (float) startTechTeam, (float) 0, (float) 105);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 110, (float) 70, (float) 20, (float) 20), String.Empty))
+            {
+                startTechTeam--;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 110, (float) 71, (float) 16, (float) 16), bmpMinus);
+            if (GUI.Button(new Rect((float) 133, (float) 70, (float) 20, (float) 20), String.Empty))
+            {
+                startTechTeam++;
+                ifS_.sS_.PlaySound(8, 1f);
+            }
+            ifS_.Draw(new Rect((float) 133, (float) 71, (float) 16, (float) 16), bmpPlus);
+            if (startTechTeam < 0)
+                startTechTeam = 0;
+            if (startTechTeam > 105)
+                startTechTeam = 105;
+            fS_.ForschungsHint(startTechTeam, 0, 20, Color.white);
+            GUI.EndGroup();
+        }
+
+        GUI.BeginGroup(new Rect((float) 290, (float) 550, (float) 1024, (float) 768));
+        ifS_.SetColor(Color.white);
+        GUI.skin = ifS_.guiSkinButton;
+        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 20), String.Empty))
+        {
+            ifS_.sS_.PlaySound(8, 1f);
+            ifS_.startFunction = true;
+            dbScript_.OpenDatabase("teams_database");
+            int newTeamID = 0;
+            newTeamID = UnityEngine.Random.Range(1, 2000000000);
+            dbScript_.AddTeam(newTeamID, "-", "teams_database");
+            selTeam = newTeamID;
+            dbScript_.CloseDatabase();
+        }
+        ifS_.SetWrite(0, "MC", ifS_.colorGrey);
+        GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[677]);
+        GUI.EndGroup();
+        GUI.BeginGroup(new Rect((float) 500, (float) 550, (float) 1024, (float) 768));
+        ifS_.SetColor(Color.white);
+        GUI.skin = ifS_.guiSkinButton;
+        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 20), String.Empty) && RuntimeServices.UnboxSingle(selTeam) > -1)
+        {
+            ifS_.sS_.PlaySound(8, 1f);
+            ifS_.startFunction = true;
+            dbScript_.OpenDatabase("teams_database");
+            dbScript_.DeleteDB("teams_database", "WHERE ID = " + RuntimeServices.UnboxInt32(selTeam).ToString());
+            dbScript_.CloseDatabase();
+            selTeam = -1;
+        }
+        ifS_.SetWrite(0, "MC", ifS_.colorGrey);
+        GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[678]);
+        GUI.EndGroup();
+        if (RuntimeServices.UnboxSingle(selTeam) > -1)
+        {
+            GUI.BeginGroup(new Rect((float) 660, (float) 490, (float) 1024, (float) 768));
+            ifS_.SetColor(Color.white);
+            GUI.skin = ifS_.guiSkinButton;
+            if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 20), String.Empty) && RuntimeServices.UnboxSingle(selTeam) > -1)
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                ifS_.startFunction = true;
+                ifS_.menue = "Menue_EditorFarben";
+            }
+            ifS_.SetWrite(0, "MC", ifS_.colorGrey);
+            GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[680]);
+            GUI.EndGroup();
+        }
+        GUI.BeginGroup(new Rect((float) 30, (float) 550, (float) 1024, (float) 768));
+        ifS_.SetColor(Color.white);
+        GUI.skin = ifS_.guiSkinButton;
+        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 100, (float) 20), String.Empty))
+        {
+            ifS_.menue = "Menue_Editor";
+            ifS_.startFunction = true;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        ifS_.SetWrite(0, "MC", ifS_.colorGrey);
+        GUI.Label(new Rect((float) 0, (float) 0, (float) 100, (float) 20), ifS_.textScript_.textD[453]);
+        GUI.EndGroup();
+        ifS_.Hint();
+        if (ifS_.MBLeftUp)
+        {
+            ifS_.startFunction = true;
+            dbScript_.OpenDatabase("teams_database");
+            string whereTeam = " WHERE ID = " + RuntimeServices.UnboxInt32(selTeam).ToString();
+            dbScript_.UpdateDB("teams_database", "Name = '" + SqlText(inputTeamName) + "'" + whereTeam);
+            dbScript_.UpdateDB("teams_database", "Spielername = '" + SqlText(inputTeamchef) + "'" + whereTeam);
+            dbScript_.UpdateDB("teams_database", "Standort = '" + SqlText(inputTeamStandort) + "'" + whereTeam);
+            dbScript_.UpdateDB("teams_database", "Staerke = " + staerkeTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "Nation = " + nationTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "StartFanclubs = " + fanclubsTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "StartTech = " + startTechTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "StartGebaeude = " + startGebaeudeTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "StartGeld = " + vermoegenTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "Logo = " + logoTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "Starts = " + startsTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "Siege = " + siegeTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "Poles = " + polesTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "SchnellsteRunden = " + schnellsteRundenTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "WMs = " + weltmeisterschaftenTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "Gesamtpunkte = " + gesamtpunkteTeam.ToString() + whereTeam);
+            dbScript_.UpdateDB("teams_database", "Sponsor1 = 0" + whereTeam);
+            dbScript_.CloseDatabase();
+        }
+    }
+
+    public virtual void SF_EditorFarben()
+    {
+        if (!ifS_.startFunction)
+            return;
+        ifS_.startFunction = false;
+        Array a = new Array();
+        a = dbScript_.GetDatabase("teams_database", "WHERE ID = " + RuntimeServices.UnboxInt32(selTeam).ToString());
+        if (a.length > 0)
+        {
+            ColorAirbox = RuntimeServices.UnboxInt32(a[ifS_.tColorAirbox]);
+            ColorDeflektor = RuntimeServices.UnboxInt32(a[ifS_.tColorDeflektor]);
+            ColorDiffusor = RuntimeServices.UnboxInt32(a[ifS_.tColorDiffusor]);
+            ColorFlipup = RuntimeServices.UnboxInt32(a[ifS_.tColorFlipup]);
+            ColorFrontfluegel = RuntimeServices.UnboxInt32(a[ifS_.tColorFrontfluegel]);
+            ColorHeckfluegel = RuntimeServices.UnboxInt32(a[ifS_.tColorHeckfluegel]);
+            ColorNase = RuntimeServices.UnboxInt32(a[ifS_.tColorNase]);
+            ColorSeitenkasten = RuntimeServices.UnboxInt32(a[ifS_.tColorSeitenkasten]);
+            ColorSpiegel = RuntimeServices.UnboxInt32(a[ifS_.tColorSpiegel]);
+        }
+        ifS_.car1CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(selTeam), "teams_database");
+    }
+
+    public virtual void Menue_EditorFarben(int windowID)
+    {
+        SF_EditorFarben();
+        ifS_.SetColor(Color.white);
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 1024, (float) 768), bmpMenue);
+        GUI.BeginGroup(new Rect((float) 350, (float) 230, (float) 1024, (float) 240));
+        ifS_.cameraRTT_.transform.position = new Vector3(-4.486001f, 2.161407f, -2.12236f);
+        ifS_.cameraRTT_.transform.eulerAngles = new Vector3(29.22359f, 64.88736f, 0f);
+        ifS_.SetColor(Color.white);
+        GUI.DrawTexture(new Rect((float) 0, (float) - 100, (float) 400, (float) 400), ifS_.renderTexture, ScaleMode.StretchToFill, true, 0f);
+        GUI.EndGroup();
+        ifS_.SetWrite(4, "UL", ifS_.colorGrey);
+        ifS_.SetColor(ifS_.colorWhite);
+        GUI.Label(new Rect((float) 30, (float) 190, (float) 1024, (float) 50), ifS_.textScript_.textD[667]);
+        ifS_.SetColor(Color.white);
+        ifS_.Draw(new Rect((float) 150, (float) 230, (float) 48, (float) 48), ifS_.forschungIcons[1]);
+        GUI.BeginGroup(new Rect((float) 30, (float) 250, (float) 1024, (float) 768));
+        ifS_.SetColor(ifS_.colorGrey);
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.SetColor(Color.grey);
+        ifS_.Draw(new Rect((float) 0, (float) 20, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect((float) 0, (float) 40, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect((float) 0, (float) 60, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect((float) 0, (float) 80, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect((float) 0, (float) 100, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect((float) 0, (float) 120, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect((float) 0, (float) 140, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect((float) 0, (float) 160, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect((float) 0, (float) 180, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect((float) 0, (float) 200, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.SetColor(Color.white);
+        if (RuntimeServices.EqualityOperator(filterUebersicht, 0))
+            ifS_.Draw(new Rect((float) 5, (float) 22, (float) 16, (float) 16), ifS_.checkbox_active);
+        else
+            ifS_.Draw(new Rect((float) 5, (float) 22, (float) 16, (float) 16), ifS_.checkbox);
+        if (RuntimeServices.EqualityOperator(filterUebersicht, 1))
+            ifS_.Draw(new Rect((float) 5, (float) 42, (float) 16, (float) 16), ifS_.checkbox_active);
+        else
+            ifS_.Draw(new Rect((float) 5, (float) 42, (float) 16, (float) 16), ifS_.checkbox);
+        if (RuntimeServices.EqualityOperator(filterUebersicht, 2))
+            ifS_.Draw(new Rect((float) 5, (float) 62, (float) 16, (float) 16), ifS_.checkbox_active);
+        else
+            ifS_.Draw(new Rect((float) 5, (float) 62, (float) 16, (float) 16), ifS_.checkbox);
+        if (RuntimeServices.EqualityOperator(filterUebersicht, 3))
+            ifS_.Draw(new Rect((float) 5, (float) 82, (float) 16, (float) 16), ifS_.checkbox_active);
+        else
+            ifS_.Draw(new Rect((float) 5, (float) 82, (float) 16, (float) 16), ifS_.checkbox);
+        if (RuntimeServices.EqualityOperator(filterUebersicht, 4))
+            ifS_.Draw(new Rect((float) 5, (float) 102, (float) 16, (float) 16), ifS_.checkbox_active);
+        else
+            ifS_.Draw(new Rect((float) 5, (float) 102, (float) 16, (float) 16), ifS_.checkbox);
+        if (RuntimeServices.EqualityOperator(filterUebersicht, 5))
+            ifS_.Draw(new Rect((float) 5, (float) 122, (float) 16, (float) 16), ifS_.checkbox_active);
+        else
+            ifS_.Draw(new Rect((float) 5, (float) 122, (float) 16, (float) 16), ifS_.checkbox);
+        if (RuntimeServices.EqualityOperator(filterUebersicht, 6))
+            ifS_.Draw(new Rect((float) 5, (float) 142, (float) 16, (float) 16), ifS_.checkbox_active);
+        else
+            ifS_.Draw(new Rect((float) 5, (float) 142, (float) 16, (float) 16), ifS_.checkbox);
+        if (RuntimeServices.EqualityOperator(filterUebersicht, 7))
+            ifS_.Draw(new Rect((float) 5, (float) 162, (float) 16, (float) 16), ifS_.checkbox_active);
+        else
+            ifS_.Draw(new Rect((float) 5, (float) 162, (float) 16, (float) 16), ifS_.checkbox);
+        if (RuntimeServices.EqualityOperator(filterUebersicht, 8))
+            ifS_.Draw(new Rect((float) 5, (float) 182, (float) 16, (float) 16), ifS_.checkbox_active);
+        else
+            ifS_.Draw(new Rect((float) 5, (float) 182, (float) 16, (float) 16), ifS_.checkbox);
+        if (RuntimeServices.EqualityOperator(filterUebersicht, 9))
+            ifS_.Draw(new Rect((float) 5, (float) 202, (float) 16, (float) 16), ifS_.checkbox_active);
+        else
+            ifS_.Draw(new Rect((float) 5, (float) 202, (float) 16, (float) 16), ifS_.checkbox);
+        ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+        GUI.Label(new Rect((float) 5, (float) 0, (float) 300, (float) 20), ifS_.textScript_.textD[367]);
+        ifS_.SetWrite(0, "UL", ifS_.colorWhite);
+        GUI.Label(new Rect((float) 25, (float) 20, (float) 300, (float) 20), ifS_.textScript_.textD[368]);
+        GUI.Label(new Rect((float) 25, (float) 40, (float) 300, (float) 20), ifS_.textScript_.textD[369]);
+        GUI.Label(new Rect((float) 25, (float) 60, (float) 300, (float) 20), ifS_.textScript_.textD[370]);
+        GUI.Label(new Rect((float) 25, (float) 80, (float) 300, (float) 20), ifS_.textScript_.textD[371]);
+        GUI.Label(new Rect((float) 25, (float) 100, (float) 300, (float) 20), ifS_.textScript_.textD[372]);
+        GUI.Label(new Rect((float) 25, (float) 120, (float) 300, (float) 20), ifS_.textScript_.textD[373]);
+        GUI.Label(new Rect((float) 25, (float) 140, (float) 300, (float) 20), ifS_.textScript_.textD[374]);
+        GUI.Label(new Rect((float) 25, (float) 160, (float) 300, (float) 20), ifS_.textScript_.textD[375]);
+        GUI.Label(new Rect((float) 25, (float) 180, (float) 300, (float) 20), ifS_.textScript_.textD[376]);
+        ifS_.SetWrite(1, "UL", ifS_.colorWhite);
+        GUI.Label(new Rect((float) 25, (float) 200, (float) 300, (float) 20), ifS_.textScript_.textD[659]);
+        if (GUI.Button(new Rect((float) 5, (float) 22, (float) 16, (float) 16), String.Empty))
+        {
+            filterUebersicht = 0;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        if (GUI.Button(new Rect((float) 5, (float) 42, (float) 16, (float) 16), String.Empty))
+        {
+            filterUebersicht = 1;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        if (GUI.Button(new Rect((float) 5, (float) 62, (float) 16, (float) 16), String.Empty))
+        {
+            filterUebersicht = 2;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        if (GUI.Button(new Rect((float) 5, (float) 82, (float) 16, (float) 16), String.Empty))
+        {
+            filterUebersicht = 3;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        if (GUI.Button(new Rect((float) 5, (float) 102, (float) 16, (float) 16), String.Empty))
+        {
+            filterUebersicht = 4;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        if (GUI.Button(new Rect((float) 5, (float) 122, (float) 16, (float) 16), String.Empty))
+        {
+            filterUebersicht = 5;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        if (GUI.Button(new Rect((float) 5, (float) 142, (float) 16, (float) 16), String.Empty))
+        {
+            filterUebersicht = 6;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        if (GUI.Button(new Rect((float) 5, (float) 162, (float) 16, (float) 16), String.Empty))
+        {
+            filterUebersicht = 7;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        if (GUI.Button(new Rect((float) 5, (float) 182, (float) 16, (float) 16), String.Empty))
+        {
+            filterUebersicht = 8;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        if (GUI.Button(new Rect((float) 5, (float) 202, (float) 16, (float) 16), String.Empty))
+        {
+            filterUebersicht = 9;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        GUI.EndGroup();
+        GUI.BeginGroup(new Rect((float) 40, (float) 480, (float) 1024, (float) 768));
+        ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
+        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 920, (float) 60), ifS_.liste_bg);
+        ifS_.SetWrite(1, "UL", Color.white);
+        scrollFarben = GUI.BeginScrollView(new Rect((float) 0, (float) 0, (float) 920, (float) 60), scrollFarben, new Rect((float) 0, (float) 0, (float) 1720, (float) 40));
+        for (int i = 0; i < 50; i++)
+        {
+            ifS_.SetColor(ifS_.car1CarColorScript.colors[i]);
+            ifS_.Draw(new Rect((float) (5 + i * 34), (float) 5, (float) 32, (float) 32), bmpColor);
+            ifS_.SetColor(Color.white);
+            int anzeigeFilter = filterUebersicht;
+            if (RuntimeServices.EqualityOperator(anzeigeFilter, 0))
+            {
+                if (RuntimeServices.EqualityOperator(ColorAirbox, i))
+                    ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+            }
+            else
+                if (RuntimeServices.EqualityOperator(anzeigeFilter, 1))
+                {
+                    if (RuntimeServices.EqualityOperator(ColorDeflektor, i))
+                        ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                }
+                else
+                    if (RuntimeServices.EqualityOperator(anzeigeFilter, 2))
+                    {
+                        if (RuntimeServices.EqualityOperator(ColorDiffusor, i))
+                            ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                    }
+                    else
+                        if (RuntimeServices.EqualityOperator(anzeigeFilter, 3))
+                        {
+                            if (RuntimeServices.EqualityOperator(ColorFlipup, i))
+                                ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                        }
+                        else
+                            if (RuntimeServices.EqualityOperator(anzeigeFilter, 4))
+                            {
+                                if (RuntimeServices.EqualityOperator(ColorFrontfluegel, i))
+                                    ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                            }
+                            else
+                                if (RuntimeServices.EqualityOperator(anzeigeFilter, 5))
+                                {
+                                    if (RuntimeServices.EqualityOperator(ColorHeckfluegel, i))
+                                        ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                }
+                                else
+                                    if (RuntimeServices.EqualityOperator(anzeigeFilter, 6))
+                                    {
+                                        if (RuntimeServices.EqualityOperator(ColorNase, i))
+                                            ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                    }
+                                    else
+                                        if (RuntimeServices.EqualityOperator(anzeigeFilter, 7))
+                                        {
+                                            if (RuntimeServices.EqualityOperator(ColorSeitenkasten, i))
+                                                ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                        }
+                                        else
+                                            if (RuntimeServices.EqualityOperator(anzeigeFilter, 8))
+                                            {
+                                                if (RuntimeServices.EqualityOperator(ColorSpiegel, i))
+                                                    ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                            }
+                                            else
+                                                if (RuntimeServices.EqualityOperator(anzeigeFilter, 9))
+                                                {
+                                                    if (RuntimeServices.EqualityOperator(ColorSeitenkasten, i))
+                                                        ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                                }
+
+            if (GUI.Button(new Rect((float) (5 + i * 34), (float) 5, (float) 32, (float) 32), String.Empty))
+            {
+                ifS_.sS_.PlaySound(8, 1f);
+                int auswahlFilter = filterUebersicht;
+                if (RuntimeServices.EqualityOperator(auswahlFilter, 0))
+                    ColorAirbox = i;
+                else
+                    if (RuntimeServices.EqualityOperator(auswahlFilter, 1))
+                        ColorDeflektor = i;
+                    else
+                        if (RuntimeServices.EqualityOperator(auswahlFilter, 2))
+                            ColorDiffusor = i;
+                        else
+                            if (RuntimeServices.EqualityOperator(auswahlFilter, 3))
+                                ColorFlipup = i;
+                            else
+                                if (RuntimeServices.EqualityOperator(auswahlFilter, 4))
+                                    ColorFrontfluegel = i;
+                                else
+                                    if (RuntimeServices.EqualityOperator(auswahlFilter, 5))
+                                        ColorHeckfluegel = i;
+                                    else
+                                        if (RuntimeServices.EqualityOperator(auswahlFilter, 6))
+                                            ColorNase = i;
+                                        else
+                                            if (RuntimeServices.EqualityOperator(auswahlFilter, 7))
+                                                ColorSeitenkasten = i;
+                                            else
+                                                if (RuntimeServices.EqualityOperator(auswahlFilter, 8))
+                                                    ColorSpiegel = i;
+                                                else
+                                                    if (RuntimeServices.EqualityOperator(auswahlFilter, 9))
+                                                    {
+                                                        ColorAirbox = i;
+                                                        ColorDeflektor = i;
+                                                        ColorDiffusor = i;
+                                                        ColorFlipup = i;
+                                                        ColorFrontfluegel = i;
+                                                        ColorHeckfluegel = i;
+                                                        ColorNase = i;
+                                                        ColorSeitenkasten = i;
+                                                        ColorSpiegel = i;
+                                                    }
+
+                ifS_.startFunction = true;
+                dbScript_.OpenDatabase("teams_database");
+                string whereTeam = " WHERE ID = " + RuntimeServices.UnboxInt32(selTeam).ToString();
+                dbScript_.UpdateDB("teams_database", "ColorAirbox = " + ColorAirbox.ToString() + whereTeam);
+                dbScript_.UpdateDB("teams_database", "ColorDeflektor = " + ColorDeflektor.ToString() + whereTeam);
+                dbScript_.UpdateDB("teams_database", "ColorDiffusor = " + ColorDiffusor.ToString() + whereTeam);
+                dbScript_.UpdateDB("teams_database", "ColorFlipup = " + ColorFlipup.ToString() + whereTeam);
+                dbScript_.UpdateDB("teams_database", "ColorFrontfluegel = " + ColorFrontfluegel.ToString() + whereTeam);
+                dbScript_.UpdateDB("teams_database", "ColorHeckfluegel = " + ColorHeckfluegel.ToString() + whereTeam);
+                dbScript_.UpdateDB("teams_database", "ColorNase = " + ColorNase.ToString() + whereTeam);
+                dbScript_.UpdateDB("teams_database", "ColorSeitenkasten = " + ColorSeitenkasten.ToString() + whereTeam);
+                dbScript_.UpdateDB("teams_database", "ColorSpiegel = " + ColorSpiegel.ToString() + whereTeam);
+                dbScript_.CloseDatabase();
+            }
+        }
+
+        GUI.EndScrollView();
+        GUI.EndGroup();
+        GUI.BeginGroup(new Rect((float) 30, (float) 550, (float) 1024, (float) 768));
+        ifS_.SetColor(Color.white);
+        GUI.skin = ifS_.guiSkinButton;
+        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 100, (float) 20), String.Empty))
+        {
+            ifS_.menue = "Menue_EditorTeam";
+            ifS_.startFunction = true;
+            ifS_.sS_.PlaySound(8, 1f);
+        }
+        ifS_.SetWrite(0, "MC", ifS_.colorGrey);
+        GUI.Label(new Rect((float) 0, (float) 0, (float) 100, (float) 20), ifS_.textScript_.textD[453]);
+        GUI.EndGroup();
+    }
+
+    private string SqlText(string text)
+    {
+        return (text ?? String.Empty).Replace("'", "''");
+    }
+
+    public virtual int vINT(object o)
+    {
+        return RuntimeServices.UnboxInt32(o);
+    }
+
+    public virtual float vFLOAT(object o)
+    {
+        return RuntimeServices.UnboxSingle(o);
+    }
+
+    public virtual string vSTRING(object o)
+    {
+        object value = o;
+        if (!(o is string))
+            value = RuntimeServices.Coerce(value, typeof(string));
+        return (string) value;
+    }
+}
