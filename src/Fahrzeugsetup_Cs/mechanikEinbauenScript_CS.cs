@@ -10,7 +10,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 		return RuntimeServices.EqualityOperator(wert, vergleich);
 	}
 
-	public void MB_MechanikEinbauen()
+	public void MB_MechanikEinbauen(int windowID)
 	{
 		var i = 0;
 		var dbCommand = String.Empty;

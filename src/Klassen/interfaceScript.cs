@@ -4,11 +4,6 @@ using UnityEngine;
 
 public partial class interfaceScript : MonoBehaviour
 {
-	private static string SqlText(object value)
-	{
-		return Convert.ToString(value).Replace("'", "''");
-	}
-
 	public virtual void CalcDay()
 	{
 		bool isTrue = true;

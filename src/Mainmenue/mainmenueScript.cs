@@ -84,7 +84,7 @@ public partial class mainmenueScript : MonoBehaviour
 		for (i=0; i < 19; i++){ifS_.finanzenAusgabenJahr[i] = 0; ifS_.finanzenEinnahmenJahr[i] = 0; ifS_.finanzenVermoegenJahr[i] = 0;}
 		for (i=0; i < 30; i++){ifS_.sponsorInteresse[i] = 0; ifS_.sponsorPflege[i] = 0; ifS_.sponsorBonus[i] = 0;}
 		for (i=0; i < 5; i++){ifS_.sponsorGrundbetrag[i] = 0; ifS_.sponsorRennantritt[i] = 0; ifS_.sponsorSiegpraemie[i] = 0; ifS_.sponsorLaufzeit[i] = 0;}
-		for (i=0; i < 19; i++){ifS_.fanartikelUmsatz[i] = 0; ifS_.fanartikelVerkauf[i] = 0;}
+		for (i=0; i < 12; i++){ifS_.fanartikelUmsatz[i] = 0; ifS_.fanartikelVerkauf[i] = 0;}
 		for (i=0; i < 19; i++) ifS_.streckensieger[i] = "";
 		for (i=0; i <= 68; i++) ifS_.regeln[i] = 0;
 		for (i=0; i < 8; i++) ifS_.gebaeudeFortschritt[i] = 0;

@@ -84,18 +84,18 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
         ifS_.Tutorial(ifS_.textScript_.textD[1411]);
         int myWin = 0;
         UnityEngine.Rect myRect = new UnityEngine.Rect((float)0, (float)0, (float)1, (float)1);
-        ifS_.SetWrite((float)4, "UL", ifS_.colorGrey);
+        ifS_.SetWrite(4, "UL", ifS_.colorGrey);
         ifS_.SetColor(ifS_.colorGrey);
         UnityEngine.GUI.Label(new UnityEngine.Rect((float)30, (float)45, (float)1024, (float)50), ifS_.textScript_.textD[438]);
         ifS_.Tab1(new UnityScript.Lang.Array(ifS_.textScript_.textD[1514]), new UnityScript.Lang.Array("null"), windows[myWin]);
         ifS_.Tab2(new UnityScript.Lang.Array(ifS_.textScript_.textD[1514]), new UnityScript.Lang.Array("null"), windows[myWin]);
-        ifS_.Absatz(ifS_.textScript_.textD[43], (float)46, (float)155);
-        ifS_.Absatz(ifS_.textScript_.textD[0], (float)546, (float)155);
-        ifS_.Absatz(ifS_.textScript_.textD[439], (float)46, (float)337);
+        ifS_.Absatz(ifS_.textScript_.textD[43], 46, 155);
+        ifS_.Absatz(ifS_.textScript_.textD[0], 546, 155);
+        ifS_.Absatz(ifS_.textScript_.textD[439], 46, 337);
         UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)30, (float)180, (float)1024, (float)768));
         ifS_.SetColor(UnityEngine.Color.white);
         ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, (float)470, (float)20), ifS_.listenueberschrift);
-        ifS_.SetWrite((float)5, "UL", UnityEngine.Color.white);
+        ifS_.SetWrite(5, "UL", UnityEngine.Color.white);
         UnityEngine.GUI.Label(new UnityEngine.Rect((float)5, (float)0, (float)300, (float)20), ifS_.textScript_.textD[8]);
         UnityEngine.GUI.Label(new UnityEngine.Rect((float)180, (float)0, (float)300, (float)20), ifS_.textScript_.textD[442]);
         UnityEngine.GUI.Label(new UnityEngine.Rect((float)370, (float)0, (float)300, (float)20), ifS_.textScript_.textD[11]);
@@ -105,7 +105,7 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
         ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, (float)470, (float)125), ifS_.liste_bg);
         UnityScript.Lang.Array myRennfahrer = new UnityScript.Lang.Array();
         myRennfahrer = dbScript_.GetDatabase("driver", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("WHERE AktTeam = '", System.Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'", "''")), "'"));
-        ifS_.SetWrite((float)1, "UL", UnityEngine.Color.white);
+        ifS_.SetWrite(1, "UL", UnityEngine.Color.white);
         scrollDriver = UnityEngine.GUI.BeginScrollView(new UnityEngine.Rect((float)0, (float)0, (float)470, (float)125), scrollDriver, new UnityEngine.Rect((float)0, (float)0, (float)450, (float)(125 + myRennfahrer.length / ifS_.fSize * 20)));
         int py;
         int myDriversNum = py = 0;
@@ -161,9 +161,9 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             myDriversSkillges += vINT(myRennfahrer[myNum + ifS_.fTrainingTalent]);
             if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)selDriver, (object)vINT(myRennfahrer[myNum + ifS_.fID])))
                 myDriversNum += myDriversSkillges;
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)5, (float)py, (float)740, (float)200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[myNum + ifS_.fVorname], " "), (object)myRennfahrer[myNum + ifS_.fName]));
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)180, (float)py, (float)740, (float)200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("(", myDriversSkillges.ToString()), ")"));
             ifS_.SetColor(UnityEngine.Color.white);
             float c = (float)(100f / myDriversSkillges);
@@ -196,18 +196,18 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)660, (float)195, (float)1024, (float)768));
             ifS_.SetColor(UnityEngine.Color.white);
             ifS_.RenderNation(vINT(myRennfahrer[ifS_.fNation]), 0, 35);
-            ifS_.SetWrite((float)4, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(4, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)0, (float)740, (float)200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[ifS_.fVorname], " "), (object)myRennfahrer[ifS_.fName]));
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)26, (float)32, (float)740, (float)200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[ifS_.fAge], " "), ifS_.textScript_.textD[19]));
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             ifS_.Draw(new UnityEngine.Rect((float)0, (float)55, (float)305, (float)19), ifS_.liste_balken);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)55, (float)300, (float)19), ifS_.textScript_.textD[20]);
             ifS_.Draw(new UnityEngine.Rect((float)0, (float)75, (float)305, (float)19), ifS_.liste_balken);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)75, (float)300, (float)19), ifS_.textScript_.textD[21]);
             ifS_.Draw(new UnityEngine.Rect((float)0, (float)95, (float)305, (float)19), ifS_.liste_balken);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)95, (float)300, (float)19), ifS_.textScript_.textD[38]);
-            ifS_.SetWrite((float)1, "UR", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UR", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)55, (float)300, (float)19), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[ifS_.fGewicht], " "), ifS_.textScript_.textD[22]));
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)75, (float)300, (float)19), ifS_.GetDatum(vINT(myRennfahrer[ifS_.fGeburtstag]), false));
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)95, (float)300, (float)19), myRennfahrer[ifS_.fRenningenieur].ToString());
@@ -223,7 +223,7 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
                 ifS_.messageBox = "MB_FahrerDetails";
             }
 
-            ifS_.SetWrite((float)1, "MC", UnityEngine.Color.black);
+            ifS_.SetWrite(1, "MC", UnityEngine.Color.black);
             UnityEngine.GUI.Label(myRect, ifS_.textScript_.textD[7]);
             ifS_.SetColor(UnityEngine.Color.white);
             ifS_.Draw(new UnityEngine.Rect((float)380, (float)321, (float)32, (float)32), fmS_.buttonInfo);
@@ -231,7 +231,7 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)30, (float)390, (float)1024, (float)768));
             ifS_.SetColor(UnityEngine.Color.white);
             ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, (float)940, (float)20), ifS_.listenueberschrift);
-            ifS_.SetWrite((float)1, "UL", UnityEngine.Color.white);
+            ifS_.SetWrite(1, "UL", UnityEngine.Color.white);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)5, (float)0, (float)300, (float)20), ifS_.textScript_.textD[440]);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)300, (float)0, (float)300, (float)20), ifS_.textScript_.textD[441]);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)500, (float)0, (float)300, (float)20), ifS_.textScript_.textD[442]);
@@ -239,7 +239,7 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)30, (float)410, (float)1024, (float)768));
             ifS_.SetColor(new UnityEngine.Color((float)0.5f, (float)0.5f, (float)0.5f, (float)0.5f));
             ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, (float)940, (float)180), ifS_.liste_bg);
-            ifS_.SetWrite((float)1, "UL", UnityEngine.Color.white);
+            ifS_.SetWrite(1, "UL", UnityEngine.Color.white);
             scrollFaehigkeit = UnityEngine.GUI.BeginScrollView(new UnityEngine.Rect((float)0, (float)0, (float)940, (float)180), scrollFaehigkeit, new UnityEngine.Rect((float)0, (float)0, (float)920, (float)1000));
             py = 0;
             int ctrain = 0;
@@ -248,13 +248,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[5]);
             ifS_.SetColor(UnityEngine.Color.white);
             ifS_.Sterne(53, 10 + py, vFLOAT(myRennfahrer[ifS_.fTalent]));
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)138, (float)(8 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", myRennfahrer[ifS_.fTalent].ToString()), " / 100.0 ]"));
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(24 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[443]), "]"));
             slider[16] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(14 + py), (float)120, (float)20), (float)slider[16], (float)0, (float)10);
             RenderBar(300, 16 + py, (float)100f - vFLOAT(myRennfahrer[ifS_.fTalentFortschritt]));
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (100 - vINT(myRennfahrer[ifS_.fTalentFortschritt])).ToString()), " / 100 ]"));
             RenderIcons(slider[16], py);
             myDriversNum += slider[16];
@@ -271,13 +271,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fKurvenfahrt], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[4]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(14 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fKurvenfahrt])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fKurvenfahrt])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -294,13 +294,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fStarter], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[13]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(14 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fStarter])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fStarter])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -317,13 +317,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fVorsichtig], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[16]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(14 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fVorsichtig])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fVorsichtig])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -340,13 +340,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fUeberholexperte], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[15]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fUeberholexperte])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fUeberholexperte])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -363,13 +363,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fBlocker], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[1]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fBlocker])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fBlocker])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -386,13 +386,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fRegenfahrer], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[7]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fRegenfahrer])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fRegenfahrer])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -409,13 +409,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fTeamgeist], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[14]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fTeamgeist])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fTeamgeist])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -432,13 +432,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fReifenschonend], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[9]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fReifenschonend])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fReifenschonend])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -455,13 +455,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fSpritsparend], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[12]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fSpritsparend])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fSpritsparend])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -478,13 +478,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fQualifikationsexperte], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[6]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fQualifikationsexperte])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fQualifikationsexperte])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -501,13 +501,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fSponsormagnet], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[11]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fSponsormagnet])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fSponsormagnet])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -524,13 +524,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fFanliebling], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[3]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fFanliebling])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fFanliebling])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -547,13 +547,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fSiegeswillen], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[10]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fSiegeswillen])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fSiegeswillen])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -570,13 +570,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fEgoist], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[2]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fEgoist])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fEgoist])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -593,13 +593,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fReifenliebhaber], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[8]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fReifenliebhaber])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fReifenliebhaber])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -616,13 +616,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fTeamduellant], (object)0))
                 ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[1]);
-            ifS_.SetWrite((float)0, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(0, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
-            ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
             slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
             RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fTeamduellant])) * 0.05f);
-            ifS_.SetWrite((float)1, "UL", ifS_.colorGrey);
+            ifS_.SetWrite(1, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fTeamduellant])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
@@ -664,7 +664,7 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
         UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)18, (float)360, (float)1024, (float)768));
         ifS_.SetColor(ifS_.colorGrey);
         ifS_.Draw(new UnityEngine.Rect((float)12, (float)0, (float)940, (float)27), ifS_.liste_balken);
-        ifS_.SetWrite((float)2, "UL", ifS_.colorGrey);
+        ifS_.SetWrite(2, "UL", ifS_.colorGrey);
         string myTString = (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum).ToString();
         UnityEngine.GUI.Label(new UnityEngine.Rect((float)20, (float)0, (float)300, (float)30), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ifS_.textScript_.textD[444], " ["), myTString), "/"), ifS_.myTeam[ifS_.tLeistungTrainer].ToString()), "]"));
         ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
@@ -716,7 +716,7 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             i++;
         }
 
-        ifS_.SetWrite((float)5, "UL", ifS_.colorGrey);
+        ifS_.SetWrite(5, "UL", ifS_.colorGrey);
         UnityEngine.GUI.Label(new UnityEngine.Rect((float)740, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("(", amount.ToString()), ")"));
     }
 

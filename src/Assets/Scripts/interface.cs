@@ -1,7 +1,7 @@
 using System;
 
 public partial class interfaceScript : UnityEngine.MonoBehaviour {
-    public virtual  void  MB_Siegpraemien (
+    public virtual  void  MB_Siegpraemien (int windowID
     )  {
         System.Boolean  lpReifen = true;
         UnityScript.Lang.Array  driverDB = new UnityScript.Lang.Array();
@@ -99,7 +99,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
         UnityEngine.GUI.Label(rectB,  textScript_.textD[96]);
         UnityEngine.GUI.EndGroup();
     }
-    public virtual  void  MB_Fahrerpositionen (
+    public virtual  void  MB_Fahrerpositionen (int windowID
     )  {
         SetColor( new UnityEngine.Color( 0.1f,  0.1f,  0.1f,  1));
         Draw(new UnityEngine.Rect(0,  0,  UnityEngine.Screen.width,  UnityEngine.Screen.height),  liste_balken);
@@ -128,7 +128,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
         UnityEngine.GUI.Label(new UnityEngine.Rect(25,  100,  450,  300),  textScript_.textD[1629]);
         UnityEngine.GUI.EndGroup();
     }
-    public virtual  void  MB_NeedBoxencrew (
+    public virtual  void  MB_NeedBoxencrew (int windowID
     )  {
         SetColor( new UnityEngine.Color( 0.1f,  0.1f,  0.1f,  1));
         Draw(new UnityEngine.Rect(0,  0,  UnityEngine.Screen.width,  UnityEngine.Screen.height),  liste_balken);
@@ -157,7 +157,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
         UnityEngine.GUI.Label(new UnityEngine.Rect(25,  100,  450,  300),  textScript_.textD[1678]);
         UnityEngine.GUI.EndGroup();
     }
-    public virtual  void  MB_WMKueren (
+    public virtual  void  MB_WMKueren (int windowID
     )  {
         System.String  lpUebergabebox = "";
         SetColor( new UnityEngine.Color( 0.1f,  0.1f,  0.1f,  1));
@@ -284,7 +284,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
         UnityEngine.GUI.Label(new UnityEngine.Rect(0,  50,  500,  300),  textScript_.textD[1685]);
         UnityEngine.GUI.EndGroup();
     }
-    public virtual  void  MB_WMKuerenTeam (
+    public virtual  void  MB_WMKuerenTeam (int windowID
     )  {
         SetColor( new UnityEngine.Color( 0.1f,  0.1f,  0.1f,  1));
         Draw(new UnityEngine.Rect(0,  0,  UnityEngine.Screen.width,  UnityEngine.Screen.height),  liste_balken);
@@ -329,7 +329,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
         UnityEngine.GUI.Label(new UnityEngine.Rect(0,  50,  500,  300),  textScript_.textD[1689]);
         UnityEngine.GUI.EndGroup();
     }
-    public virtual  void  MB_ZuWenigGeld (
+    public virtual  void  MB_ZuWenigGeld (int windowID
     )  {
         SetColor( new UnityEngine.Color( 0.1f,  0.1f,  0.1f,  1));
         Draw(new UnityEngine.Rect(0,  0,  UnityEngine.Screen.width,  UnityEngine.Screen.height),  liste_balken);
@@ -358,7 +358,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
         UnityEngine.GUI.Label(new UnityEngine.Rect(25,  100,  450,  300),  textScript_.textD[1684]);
         UnityEngine.GUI.EndGroup();
     }
-    public virtual  void  MB_Savename (
+    public virtual  void  MB_Savename (int windowID
     )  {
         SetColor( new UnityEngine.Color( 0.1f,  0.1f,  0.1f,  1));
         Draw(new UnityEngine.Rect(0,  0,  UnityEngine.Screen.width,  UnityEngine.Screen.height),  liste_balken);

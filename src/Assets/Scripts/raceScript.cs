@@ -105,7 +105,7 @@ public partial class raceScript : MonoBehaviour
 	}
 
 		
-	public virtual void MB_TrainingBeenden()
+	public virtual void MB_TrainingBeenden(int windowID)
 	{
 		var i=0;
 		var text=string.Empty;
@@ -162,7 +162,7 @@ public partial class raceScript : MonoBehaviour
 		
 	}
 	
-	public virtual void MB_QualiSession()
+	public virtual void MB_QualiSession(int windowID)
 	{
 		ranking = true;
 		
@@ -207,7 +207,7 @@ public partial class raceScript : MonoBehaviour
 		
 	}
 	
-	public virtual void MB_StartEvent()
+	public virtual void MB_StartEvent(int windowID)
 	{
 		var playerCar=true;
 		int i = 0;
@@ -320,7 +320,7 @@ public partial class raceScript : MonoBehaviour
 	
 	
 	
-	public virtual void MB_StartRennen()
+	public virtual void MB_StartRennen(int windowID)
 	{
 		raceSpeed = 0;
 		var text=string.Empty;
@@ -373,7 +373,7 @@ public partial class raceScript : MonoBehaviour
 		
 	}
 	
-	public virtual void MB_EventEnde()
+	public virtual void MB_EventEnde(int windowID)
 	{
 		var i=0;
 		var text=string.Empty;
@@ -458,7 +458,7 @@ public partial class raceScript : MonoBehaviour
 		GUI.EndGroup();
 	}
 	
-	public virtual void MB_RennErgebnis()
+	public virtual void MB_RennErgebnis(int windowID)
 	{
 		var i=0;
 		var text=string.Empty;

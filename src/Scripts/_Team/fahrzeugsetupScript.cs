@@ -1,11 +1,12 @@
 using UnityEngine;
 using System;
 using UnityScript.Lang;
+using Array = UnityScript.Lang.Array;
 using Boo.Lang.Runtime;
 
 public partial class fahrzeugsetupScript : MonoBehaviour
 {
-    public void MB_MechanikAusbauen ()
+    public void MB_MechanikAusbauen (int windowID)
     {
         string daten = string.Empty;
         Rect button = new Rect(0, 0, 1, 1);
@@ -68,7 +69,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         GUI.Label(new Rect(25, 80, 450, 300), ifS_.textScript_.textD[1744]);
         GUI.EndGroup();
     }
-    public void MB_MechanikVernichten ()
+    public void MB_MechanikVernichten (int windowID)
     {
         Rect button = new Rect(0, 0, 1, 1);
         ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, 1f));

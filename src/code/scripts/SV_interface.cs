@@ -4,7 +4,7 @@ public partial class interfaceScript : MonoBehaviour {
 
 	// messageBoxes
 
-	public virtual void MB_KomponentenFehlen () {
+	public virtual void MB_KomponentenFehlen (int windowID) {
 
 		int i = 0;
 		string s = "";
@@ -54,7 +54,7 @@ public partial class interfaceScript : MonoBehaviour {
 
 	} // MB
 
-	public virtual void MB_VerboteneKomponente () {
+	public virtual void MB_VerboteneKomponente (int windowID) {
 
 		int i = 0;
 		string s = "";
@@ -104,7 +104,7 @@ public partial class interfaceScript : MonoBehaviour {
 	} // MB
 
 
-	public virtual void MB_ReifenRegel () {
+	public virtual void MB_ReifenRegel (int windowID) {
 
 		int i = 0;
 		string s = "";
@@ -155,7 +155,7 @@ public partial class interfaceScript : MonoBehaviour {
 	} // MB
 
 
-	public virtual void MB_Warten () {
+	public virtual void MB_Warten (int windowID) {
 
 		int i = 0;
 		string s = "";
@@ -184,7 +184,7 @@ public partial class interfaceScript : MonoBehaviour {
 
 	} // MB
 
-	public virtual void MB_Optionen () {
+	public virtual void MB_Optionen (int windowID) {
 
 		int i = 0;
 		string s = "";
@@ -199,7 +199,7 @@ public partial class interfaceScript : MonoBehaviour {
 		mmS_.Menue_Optionen (i);
 	}
 
-	public virtual void MB_Saven () {
+	public virtual void MB_Saven (int windowID) {
 
 		int i = 0;
 		string s = "";
@@ -214,7 +214,7 @@ public partial class interfaceScript : MonoBehaviour {
 		mmS_.Menue_Saven (i);
 	}
 
-	public virtual void MB_Laden () {
+	public virtual void MB_Laden (int windowID) {
 
 		int i = 0;
 		string s = "";
@@ -228,7 +228,7 @@ public partial class interfaceScript : MonoBehaviour {
 		mmS_.Menue_Laden (i);
 	}
 
-	public virtual void MB_Tutorial () {
+	public virtual void MB_Tutorial (int windowID) {
 
 		int i = 0;
 		string s = "";

@@ -14,7 +14,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 	//
 	//
 	///////////////////////////////////////////////
-	public void MB_AerodynamikEinbauen ()
+	public void MB_AerodynamikEinbauen (int windowID)
 		{
 			int abc = 0;
 			string tempText = "";
@@ -160,7 +160,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 	//
 	//
 	///////////////////////////////////////////////
-	public void MB_AerodynamikAusbauen ()
+	public void MB_AerodynamikAusbauen (int windowID)
 		{
 			string tempText = "";
 			Rect tempRect = new Rect(0,0,1,1);
@@ -238,7 +238,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 	//
 	//
 	///////////////////////////////////////////////
-	public void MB_AerodynamikVernichten ()
+	public void MB_AerodynamikVernichten (int windowID)
 		{
 			Rect tempRect = new Rect(0,0,1,1);
 			ifS_.SetColor(new Color (0.1f,0.1f,0.1f,1f));

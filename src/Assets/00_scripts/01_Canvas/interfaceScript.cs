@@ -104,12 +104,12 @@ public partial class interfaceScript : MonoBehaviour
 		GUI.EndGroup();
 	}
 
-	public virtual void WindowMausItem()
+	public virtual void WindowMausItem(int windowID)
 	{
 		produktionScript_.RenderMausItem();
 	}
 
-	public virtual void WindowCarHint()
+	public virtual void WindowCarHint(int windowID)
 	{
 		produktionScript_.ShowCarHint();
 	}

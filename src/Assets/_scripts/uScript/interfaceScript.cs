@@ -124,7 +124,7 @@ public partial class interfaceScript : MonoBehaviour
 	//////////////////////////////
 	
 
-	public virtual  void  MB_LadenOderSaven ()
+	public virtual  void  MB_LadenOderSaven (int windowID)
 	{
 		int ii = 0;
 		string weiterText = string.Empty;
@@ -199,7 +199,7 @@ public partial class interfaceScript : MonoBehaviour
 	// MessageBox SpielVerlasen
 	//////////////////////////////
 	
-	public virtual  void  MB_SpielVerlassen ()
+	public virtual  void  MB_SpielVerlassen (int windowID)
 	{
 		int ii = 0;
 		string weiterText = string.Empty;
@@ -263,7 +263,7 @@ public partial class interfaceScript : MonoBehaviour
 	// MessageBox Untermenu Fahrer
 	//////////////////////////////
 	
-	public virtual  void  MB_Untermenue_Fahrer ()
+	public virtual  void  MB_Untermenue_Fahrer (int windowID)
 	{
 		int ii = 0;
 		string weiterText = string.Empty;
@@ -325,7 +325,7 @@ public partial class interfaceScript : MonoBehaviour
 	// MessageBox Untermenu Finanzen
 	//////////////////////////////
 	
-	public virtual  void  MB_Untermenue_Telefon ()
+	public virtual  void  MB_Untermenue_Telefon (int windowID)
 	{
 		int ii = 0;
 		string weiterText = string.Empty;
@@ -419,7 +419,7 @@ public partial class interfaceScript : MonoBehaviour
 	// MessageBox Untermenu Forschung
 	//////////////////////////////
 	
-	public virtual  void  MB_Untermenue_FuE ()
+	public virtual  void  MB_Untermenue_FuE (int windowID)
 	{
 		int ii = 0;
 		string weiterText = string.Empty;
@@ -479,7 +479,7 @@ public partial class interfaceScript : MonoBehaviour
 	// MessageBox Untermenu Zeitschrift
 	//////////////////////////////
 	
-	public virtual  void  MB_Untermenue_Zeitschrift ()
+	public virtual  void  MB_Untermenue_Zeitschrift (int windowID)
 	{
 		int ii = 0;
 		string weiterText = string.Empty;
@@ -540,7 +540,7 @@ public partial class interfaceScript : MonoBehaviour
 	//////////////////////////////
 	
 
-	public virtual  void  MB_NeueSaison ()
+	public virtual  void  MB_NeueSaison (int windowID)
 	{
 		int ii = 0;
 		string weiterText = string.Empty;

@@ -1,5 +1,3 @@
-namespace Assets.script.Teamverwaltung
-{
 	public partial class interfaceScript: UnityEngine.MonoBehaviour
 	{
 		public virtual void SaveMyTeam()
@@ -181,4 +179,3 @@ namespace Assets.script.Teamverwaltung
 			dbScript_.CloseDatabase();
 		}
 	}
-}

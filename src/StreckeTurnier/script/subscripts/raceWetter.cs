@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class raceScript : MonoBehaviour
 {
-	public virtual void MB_RennErgebnisRace()
+	public virtual void MB_RennErgebnisRace(int windowID)
 	{
 		// Datenbankabfrage
 		int fahrernr = 0;
@@ -39,7 +39,7 @@ public partial class raceScript : MonoBehaviour
 			// Punkte Rennfahrer
 			ifS_.punkteRennen++;
 			
-			ifS_.sS_.PlaySound(8);
+			ifS_.sS_.PlaySound(8, 1.0f);
 			
 			// Siegerdaten eintragen
 			ifS_.messageBox = "MB_Siegpraemien";
@@ -183,14 +183,6 @@ public partial class raceScript : MonoBehaviour
 		GUI.Label(pos, ifS_.textScript_.textD[96]);
 		
 		GUI.EndGroup();
-	}
-	
-	private static string EscapeSqlText(object value)
-	{
-		if(value == null)
-			return string.Empty;
-		
-		return value.ToString().Replace("'", "''");
 	}
 	
 	public virtual void UpdateWetter()

@@ -1,7 +1,7 @@
 using UnityEngine;
 public partial class raceScript : MonoBehaviour
 {
-    public virtual void MB_Box()
+    public virtual void MB_Box(int windowID)
     {
         bool ai = true;
         var aa = dbScript_;

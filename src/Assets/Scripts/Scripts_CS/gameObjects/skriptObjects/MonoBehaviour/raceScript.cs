@@ -4,7 +4,7 @@ using UnityEngine;
 
 public partial class raceScript : MonoBehaviour
 {
-	public virtual void MB_RaceSetup ()
+	public virtual void MB_RaceSetup (int windowID)
 	{
 		int tmp = 2;
 
