@@ -80,6 +80,7 @@ public class carIconScript : MonoBehaviour
 		}
 		reifen = new float [12];
 		for (int i = 0; i < 12; i++) reifen [i] = 100;
+		if (npc) Boxenstopp ();
 		inBox = true;
 		raceOver = ziel = goBox = fliegend = false;
 		speed = timeInBox = 0;
@@ -167,10 +168,7 @@ public class carIconScript : MonoBehaviour
 			if (Random.Range (0f, 1f) < 0.003f * Last [anweisung] * (1 + nass) * (fVorsichtig == 0 ? 0.5f : 1) / (1 + handling * 0.02f)) {
 				info_fahrfehler++;
 				speed *= 0.6f;
-				if (ifS_.zufaelligeAusfaelle && Random.Range (0, 100) == 0) {
-					h_frontfluegel = 0;
-					ausgeschieden = 2;
-				}
+				if (ifS_.zufaelligeAusfaelle && Random.Range (0, 500) == 0) h_frontfluegel = 0;
 			}
 		}
 		if (vorne != null && speed > vorne.speed && Random.Range (0f, 1f) < 0.95f - (speed - vorne.speed) * 2 - (fUeberholexperte == 0 ? 0.05f : 0) + (vorne.fBlocker == 0 ? 0.03f : 0)) speed = vorne.speed;
@@ -205,7 +203,7 @@ public class carIconScript : MonoBehaviour
 		if (anweisung < 4 && --anweisungCount <= 0) anweisung = 4;
 		if (Verschleiss (0.0002f * Last [anweisung] * (fVorsichtig == 0 ? 0.8f : 1)) || !(benzin > 0)) ausgeschieden = 1;
 		if (!(satz [aktReifen] > 0)) ausgeschieden = 3;
-		if (ifS_.zufaelligeAusfaelle && Random.Range (0, 400000) == 0) {
+		if (ifS_.zufaelligeAusfaelle && Random.Range (0, 1000000) == 0) {
 			if (Random.Range (0, 2) == 0) h_motor = 0; else h_getriebe = 0;
 			ausgeschieden = 1;
 		}

@@ -64,7 +64,7 @@ namespace Start
 
 		static string Bin ()
 		{
-			return Path.GetDirectoryName (typeof(Program).Assembly.Location);
+			return AppDomain.CurrentDomain.BaseDirectory;
 		}
 
 		// One frame: Start (once), Update and OnGUI of every enabled script on an active object; then a requested level is loaded.

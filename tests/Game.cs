@@ -9,9 +9,12 @@ using Xunit;
 // Builds scene001 the way the start does, on a fresh data folder, and plays it through the GUI as a player does.
 public static class Game
 {
+	public static StringWriter Errors;
+
 	public static interfaceScript Scene001()
 	{
 		string data = Path.Combine(Path.GetTempPath(), "f1test-" + Guid.NewGuid().ToString("N"));
+		Console.SetError(Errors = new StringWriter());
 		Start.Program.PrepareData(data);
 		Start.Scene.Build("scene001");
 		Frames(2);
@@ -32,10 +35,13 @@ public static class Game
 	public static GUI.Item Control(string text)
 	{
 		GUI.Item c = GUI.items.FirstOrDefault(i => i.number > 0 && (i.text == text || i.tooltip == text));
-		GUI.Item l = GUI.items.FirstOrDefault(i => i.text == text);
-		if (c == null && l != null)
-			c = GUI.items.LastOrDefault(i => i.number > 0 && i.rect.Contains(new Vector2(l.rect.x + l.rect.width / 2, l.rect.y + l.rect.height / 2)));
-		Assert.True(c != null, "no control \"" + text + "\" on the screen:\n" + Start.Program.Text());
+		int l = GUI.items.FindIndex(i => i.text == text);
+		if (c == null && l >= 0) {
+			Rect r = GUI.items[l].rect;
+			Vector2 m = new Vector2(r.x + 1, r.y + 1);
+			c = GUI.items.LastOrDefault(i => i.number > 0 && i.rect.Contains(m)) ?? GUI.items.Skip(l).FirstOrDefault(i => i.number > 0);
+		}
+		Assert.True(c != null, "no control \"" + text + "\" on the screen:\n" + Start.Program.Text() + Errors);
 		return c;
 	}
 
@@ -49,6 +55,26 @@ public static class Game
 	{
 		GUI.Enter(Control(text).number, value);
 		Frames(2);
+	}
+
+	// a new game from the main menu, as a player starts it, ending in the office
+	public static interfaceScript NewGame()
+	{
+		interfaceScript ifS = Scene001();
+		Click("Neues Spiel beginnen");
+		Enter("Name", "Muster");
+		Enter("Vorname", "Max");
+		Click("Weiter");
+		Click("Weiter");
+		Click("Blox Bull Racing");
+		Click("Weiter");
+		Click("Weiter");
+		Frames(10);
+		Click("Ok");
+		GUI.Click(GUI.items.Last(i => i.number > 0).number);
+		Frames(2);
+		Assert.True(ifS.inGame && ifS.menue == "" && ifS.messageBox == "", Start.Program.Text());
+		return ifS;
 	}
 
 	public static bool Shows(string text)

@@ -16,4 +16,12 @@ public class StartTests
 		foreach (string b in new[] { "Neues Spiel beginnen", "Gespeichertes Spiel laden", "Optionen", "Editor", "Mitwirkende", "Bestenliste", "Spiel verlassen" })
 			Game.Control(b);
 	}
+
+	[Fact]
+	public void NewGameEndsInTheOffice()
+	{
+		interfaceScript ifS = Game.NewGame();
+		Assert.Equal(1, ifS.room);
+		Assert.True(Game.Shows("EMAILS"));
+	}
 }
