@@ -57,7 +57,15 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 		public Component GetComponent (Type type) { return gameObject.GetComponent (type); }
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
-		internal Component Clone () { return (Component)MemberwiseClone (); }
+		// like Unity's serializer, a copy gets its own arrays
+		internal Component Clone ()
+		{
+			Component c = (Component)MemberwiseClone ();
+			foreach (System.Reflection.FieldInfo f in GetType ().GetFields (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+				if (f.FieldType.IsArray && f.GetValue (c) != null)
+					f.SetValue (c, ((System.Array)f.GetValue (c)).Clone ());
+			return c;
+		}
 	}
 
 	public class Behaviour : Component
