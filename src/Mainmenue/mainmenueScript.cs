@@ -202,6 +202,7 @@ public partial class mainmenueScript : MonoBehaviour
         dbScript_.OpenDatabase("driver");
         string sqlWhere = " WHERE AktTeam = ''";
         dbScript_.UpdateDB("driver", "Vertragsende = "+ifS_.aktJahr+sqlWhere );
+        dbScript_.UpdateDB("driver", "AktTeam = '"+inputTeamname.Replace("'", "''")+"' WHERE AktTeam = '"+Convert.ToString(dbScript_.GetDatabase("teams_database", "WHERE ID = "+meinTeam)[ifS_.tName]).Replace("'", "''")+"'");
         dbScript_.CloseDatabase();
         
         int teamID = meinTeam;
