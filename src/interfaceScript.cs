@@ -491,13 +491,14 @@ public partial class interfaceScript : MonoBehaviour {
 		else
 			rS_.toggleSzenen = true;
 		selectedBackground = PlayerPrefs.GetInt("Background");
+		windowMode = PlayerPrefs.GetInt("windowMode", 0) == 1;
 		if(!shadowsOn)
 			QualitySettings.shadowDistance = 0;
 		else
 			QualitySettings.shadowDistance = 400;
 		var trans = cameraRTT_.transform;
 		var aTRTT = (AntialiasingAsPostEffect)trans.GetComponent(typeof(AntialiasingAsPostEffect));
-		if(antiAliasOn == boolean)
+		if(antiAliasOn != boolean)
 			aTRTT.enabled = false;
 		else
 			aTRTT.enabled = true;
