@@ -183,16 +183,16 @@ CREATE TABLE teams_database (
 	StartFanclubs INT DEFAULT 0
 );
 CREATE TEMP TABLE t (ID, Name, Standort, Spielername, Nation, Logo, Staerke, Geld, StartGeld, StartTech, StartGebaeude, StartFanclubs, Starts, Siege, Poles, SchnellsteRunden, WMs, Gesamtpunkte, ColorAirbox, ColorDeflektor, ColorDiffusor, ColorFlipup, ColorFrontfluegel, ColorHeckfluegel, ColorNase, ColorSeitenkasten, ColorSpiegel, Sponsor1, Sponsor2, Sponsor3, Sponsor4, Sponsor5, Motorlieferant);
-INSERT INTO t VALUES (913161588, 'Blox Bull Racing', 'Milton Park', 'Konrad Blox', 1, 0, 94, 150000000, 150, 40, 7, 450, 86, 22, 24, 19, 3, 898, 25, 21, 48, 25, 21, 25, 25, 21, 48, 27, 13, 19, 17, 15, 4);
-INSERT INTO t VALUES (1648728693, 'Red Horse Team', 'Monteverde', 'Lorenzo Cavallo', 5, 1, 90, 140000000, 140, 36, 6, 500, 343, 30, 33, 27, 1, 3430, 47, 36, 49, 47, 36, 47, 47, 36, 49, 9, 29, 22, 2, 4, 4);
-INSERT INTO t VALUES (679654217, 'Yodas Phone Schnitzer', 'Woking Green', 'Martin Yoda', 2, 2, 87, 130000000, 130, 33, 6, 380, 101, 6, 6, 5, 0, 976, 49, 15, 44, 49, 15, 49, 49, 15, 44, 15, 18, 5, 29, 23, 3);
-INSERT INTO t VALUES (1603662539, 'Petrolium Schnitzer', 'Brackley Hill', 'Ross Petroli', 2, 3, 83, 120000000, 120, 30, 5, 320, 285, 21, 23, 18, 1, 2628, 31, 19, 17, 31, 19, 31, 31, 19, 17, 23, 6, 3, 27, 26, 5);
-INSERT INTO t VALUES (629819032, 'Dreckig Motor Sport', 'Enstone', 'Eric Dreckig', 3, 4, 77, 90000000, 90, 25, 5, 240, 362, 15, 16, 13, 0, 3097, 13, 7, 8, 13, 7, 13, 13, 7, 8, 19, 11, 18, 13, 15, 7);
-INSERT INTO t VALUES (727080785, 'Nordlicht Racing', 'Hamburg', 'Jens Nordmann', 0, 5, 70, 75000000, 75, 21, 4, 180, 380, 9, 9, 8, 0, 2955, 40, 41, 22, 40, 41, 40, 40, 41, 22, 25, 13, 8, 24, 23, 1);
-INSERT INTO t VALUES (1227076219, 'Alpenblitz GP', 'Hinwil', 'Peter Gipfel', 9, 6, 64, 60000000, 60, 17, 3, 140, 187, 1, 1, 0, 0, 1329, 32, 33, 11, 32, 33, 32, 32, 33, 11, 6, 27, 21, 22, 28, 1);
-INSERT INTO t VALUES (319429299, 'Kaiserstuhl Motorsport', 'Freiburg', 'Anna Kaiser', 0, 7, 58, 50000000, 50, 13, 3, 100, 165, 0, 0, 0, 0, 1063, 12, 5, 2, 12, 5, 12, 12, 5, 2, 22, 14, 17, 26, 10, 2);
-INSERT INTO t VALUES (95116808, 'Blauwal Racing', 'Silverstone', 'Tony Whaler', 2, 8, 52, 40000000, 40, 10, 2, 70, 76, 0, 0, 0, 0, 439, 36, 39, 48, 36, 39, 36, 36, 39, 48, 13, 29, 6, 27, 23, 1);
-INSERT INTO t VALUES (575123591, 'Hanse Speed Team', 'Bremen', 'Klaus Hansen', 0, 9, 46, 30000000, 30, 6, 1, 45, 255, 0, 0, 0, 0, 1303, 19, 17, 10, 19, 17, 19, 19, 17, 10, 10, 27, 20, 5, 19, 6);
-INSERT INTO t VALUES (1103664591, 'Orca Motors', 'Valencia', 'Jorge Orca', 6, 10, 40, 25000000, 25, 3, 1, 25, 75, 0, 0, 0, 0, 333, 13, 2, 12, 13, 2, 13, 13, 2, 12, 29, 7, 5, 1, 6, 5);
-INSERT INTO t VALUES (1102203515, 'Team Tortuga', 'Faenza', 'Marco Lento', 5, 11, 33, 20000000, 20, 0, 0, 10, 77, 0, 0, 0, 0, 282, 29, 49, 0, 29, 49, 29, 29, 49, 0, 23, 7, 13, 25, 26, 2);
+INSERT INTO t VALUES (913161588, 'Blox Bull Racing', 'Milton Park', 'Konrad Blox', 1, 0, 94, 150000000, 150, 40, 7, 450, 86, 22, 24, 19, 3, 898, 25, 21, 48, 25, 21, 25, 25, 21, 48, 0, 0, 0, 0, 0, 4);
+INSERT INTO t VALUES (1648728693, 'Red Horse Team', 'Monteverde', 'Lorenzo Cavallo', 5, 1, 90, 140000000, 140, 36, 6, 500, 343, 30, 33, 27, 1, 3430, 47, 36, 49, 47, 36, 47, 47, 36, 49, 0, 0, 0, 0, 0, 4);
+INSERT INTO t VALUES (679654217, 'Yodas Phone Schnitzer', 'Woking Green', 'Martin Yoda', 2, 2, 87, 130000000, 130, 33, 6, 380, 101, 6, 6, 5, 0, 976, 49, 15, 44, 49, 15, 49, 49, 15, 44, 0, 0, 0, 0, 0, 3);
+INSERT INTO t VALUES (1603662539, 'Petrolium Schnitzer', 'Brackley Hill', 'Ross Petroli', 2, 3, 83, 120000000, 120, 30, 5, 320, 285, 21, 23, 18, 1, 2628, 31, 19, 17, 31, 19, 31, 31, 19, 17, 0, 0, 0, 0, 0, 5);
+INSERT INTO t VALUES (629819032, 'Dreckig Motor Sport', 'Enstone', 'Eric Dreckig', 3, 4, 77, 90000000, 90, 25, 5, 240, 362, 15, 16, 13, 0, 3097, 13, 7, 8, 13, 7, 13, 13, 7, 8, 0, 0, 0, 0, 0, 7);
+INSERT INTO t VALUES (727080785, 'Nordlicht Racing', 'Hamburg', 'Jens Nordmann', 0, 5, 70, 75000000, 75, 21, 4, 180, 380, 9, 9, 8, 0, 2955, 40, 41, 22, 40, 41, 40, 40, 41, 22, 0, 0, 0, 0, 0, 1);
+INSERT INTO t VALUES (1227076219, 'Alpenblitz GP', 'Hinwil', 'Peter Gipfel', 9, 6, 64, 60000000, 60, 17, 3, 140, 187, 1, 1, 0, 0, 1329, 32, 33, 11, 32, 33, 32, 32, 33, 11, 0, 0, 0, 0, 0, 1);
+INSERT INTO t VALUES (319429299, 'Kaiserstuhl Motorsport', 'Freiburg', 'Anna Kaiser', 0, 7, 58, 50000000, 50, 13, 3, 100, 165, 0, 0, 0, 0, 1063, 12, 5, 2, 12, 5, 12, 12, 5, 2, 0, 0, 0, 0, 0, 2);
+INSERT INTO t VALUES (95116808, 'Blauwal Racing', 'Silverstone', 'Tony Whaler', 2, 8, 52, 40000000, 40, 10, 2, 70, 76, 0, 0, 0, 0, 439, 36, 39, 48, 36, 39, 36, 36, 39, 48, 0, 0, 0, 0, 0, 1);
+INSERT INTO t VALUES (575123591, 'Hanse Speed Team', 'Bremen', 'Klaus Hansen', 0, 9, 46, 30000000, 30, 6, 1, 45, 255, 0, 0, 0, 0, 1303, 19, 17, 10, 19, 17, 19, 19, 17, 10, 0, 0, 0, 0, 0, 6);
+INSERT INTO t VALUES (1103664591, 'Orca Motors', 'Valencia', 'Jorge Orca', 6, 10, 40, 25000000, 25, 3, 1, 25, 75, 0, 0, 0, 0, 333, 13, 2, 12, 13, 2, 13, 13, 2, 12, 0, 0, 0, 0, 0, 5);
+INSERT INTO t VALUES (1102203515, 'Team Tortuga', 'Faenza', 'Marco Lento', 5, 11, 33, 20000000, 20, 0, 0, 10, 77, 0, 0, 0, 0, 282, 29, 49, 0, 29, 49, 29, 29, 49, 0, 0, 0, 0, 0, 0, 2);
 INSERT INTO teams_database (ID, Name, Standort, Spielername, Nation, Logo, Staerke, Geld, StartGeld, StartTech, StartGebaeude, StartFanclubs, Starts, Siege, Poles, SchnellsteRunden, WMs, Gesamtpunkte, ColorAirbox, ColorDeflektor, ColorDiffusor, ColorFlipup, ColorFrontfluegel, ColorHeckfluegel, ColorNase, ColorSeitenkasten, ColorSpiegel, Sponsor1, Sponsor2, Sponsor3, Sponsor4, Sponsor5, Motorlieferant) SELECT * FROM t;
