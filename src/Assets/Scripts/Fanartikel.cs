@@ -53,6 +53,7 @@ case "Menue_FanartikelJahr":
     if(!ifS_.startFunction) return;
 	selArtikel = 0;
 	sliderBestellmenge = 0;    
+	preis = vINT(ifS_.myTeam[ifS_.tPreisAufkleber]); autoLager = ifS_.autoAufkleber;
     ifS_.startFunction = false;
   }
  
