@@ -96,6 +96,10 @@ namespace Start
 			}
 			ifS.prodCosts = kosten;
 			ifS.prodNeed = need;
+			// purchase prices of the 18 fan articles (about half the starting sale prices)
+			int a = 0;
+			foreach (FieldInfo f in typeof(interfaceScript).GetFields ().Where (f => f.Name.StartsWith ("einkauf")))
+				f.SetValue (ifS, "124122221212222321" [a++] - '0');
 			ifo.GetComponent<forschungScript> ().KomponentenPower = kp;
 			ifo.GetComponent<sponsorScript> ().sponsorAttraktivitaet = Enumerable.Range (0, 30).Select (i => 20 + i * 80 / 29).ToArray ();
 			return roots;
