@@ -137,6 +137,14 @@ public class teamuebersichtScript : MonoBehaviour
 			text = RuntimeServices.op_Addition("WHERE ID = ", ((object)ifS_.myTeam[ifS_.tID]).ToString());
 			dbScript_.UpdateDB("teams", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Name = '", inputTeamname.Replace("'", "''")), "'"), text));
 			dbScript_.CloseDatabase();
+			text = "AktTeam = '" + inputTeamname.Replace("'", "''") + "' WHERE AktTeam = '" + vSTRING(ifS_.myTeam[ifS_.tName]).Replace("'", "''") + "'";
+			dbScript_.OpenDatabase("driver");
+			dbScript_.UpdateDB("driver", text);
+			dbScript_.UpdateDB("driver", text.Replace("AktTeam", "AktTeam_next"));
+			dbScript_.CloseDatabase();
+			dbScript_.OpenDatabase("mitarbeiter");
+			dbScript_.UpdateDB("mitarbeiter", text);
+			dbScript_.CloseDatabase();
 			ifS_.MyTeam();
 		}
 		ifS_.SetWrite(1, "MC", Color.black);
