@@ -1476,6 +1476,7 @@ public partial class interfaceScript : MonoBehaviour
 			InitNewSaison();
 			CalcDay();
 			messageBox = "MB_NeueSaison";
+			daysToGo = 0;
 			punkteSaisons += 10;
 		}
 	}
