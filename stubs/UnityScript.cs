@@ -30,7 +30,7 @@ namespace UnityScript.Lang
 			BindingFlags f = BindingFlags.Public | BindingFlags.NonPublic | (t != null ? BindingFlags.Static : BindingFlags.Instance);
 			if (t == null)
 				t = target.GetType ();
-			foreach (MethodInfo m in t.GetMethods (f)) {
+			foreach (MethodInfo m in t.GetMember (name, MemberTypes.Method, f)) {
 				ParameterInfo[] ps = m.GetParameters ();
 				if (m.Name != name || ps.Length != args.Length)
 					continue;
