@@ -133,6 +133,8 @@ public class RaceTests
 		Bis(() => ifS.messageBox == "MB_StartRennen", 5);
 		Game.Click("Rennen starten");
 		Tempo(160);
+		Game.Click("Position halten");
+		Assert.Equal(6, Autos().First(c => !c.npc && c.fahrerposition == 1).anweisung);
 		// a pit stop ordered from the race screen: the box button, then the pit-stop screen closed
 		carIconScript a = Autos().First(c => !c.npc && c.fahrerposition == 1);
 		Game.Frames(5);
@@ -225,5 +227,33 @@ public class RaceTests
 		Assert.Equal(team, (string)db.GetDatabase("driver", "WHERE ID = " + f[ifS.fID])[ifS.fAktTeam]);
 		Game.Click("Ok");
 		Assert.Equal("MB_Rennkalender", ifS.messageBox);
+	}
+
+	[Fact]
+	public void TheQualifyingDropsSevenCarsASessionAndWritesTheGrid()
+	{
+		interfaceScript ifS = Event(1);
+		Tempo(160);
+		Vor("bmpLeaveBoxButton");
+		// the second driver's tab, then his box button
+		GUI.Click(GUI.items.SkipWhile(i => i.text != "bmpTabPressed").Where(i => i.number > 0).ElementAt(1).number);
+		Game.Frames(2);
+		Vor("bmpLeaveBoxButton");
+		for (int q = 1; q <= 2; q++) {
+			Bis(() => ifS.messageBox == "MB_QualiSession", 400);
+			Game.Click("Ok");
+			Assert.Equal(7 * q, Autos().Count(c => c.ausgeschieden > 0));
+			Tempo(160);
+		}
+		Bis(() => ifS.messageBox == "MB_EventEnde", 400);
+		Game.Click("Ok");
+		Assert.Equal("MB_RennErgebnis", ifS.messageBox);
+		int pole = Autos().Single(c => c.pos == 1).id;
+		int poles = (int)Game.Get<dbScript>().GetDatabase("driver", "WHERE ID = " + pole)[ifS.fPoles];
+		Game.Click("Ok");
+		UnityScript.Lang.Array d = Game.Get<dbScript>().GetDatabase("driver", "WHERE Pos > 0 ORDER BY Pos");
+		Assert.Equal(Enumerable.Range(1, 24), Enumerable.Range(0, 24).Select(i => (int)d[i * ifS.fSize + ifS.fPos]));
+		Assert.Equal(pole, (int)d[ifS.fID]);
+		Assert.Equal(poles + 1, (int)d[ifS.fPoles]);
 	}
 }
