@@ -213,14 +213,15 @@ public class carIconScript : MonoBehaviour
 	// the car crosses the line: lap times, finish, pit entry
 	void Runde ()
 	{
+		int rest = speed > 0 ? (int)(strecke / speed * 100) : 0; // the part of this tick after the line
 		runden++;
-		gesamtzeit = rS_.raceAbstandsTimer;
+		gesamtzeit = rS_.raceAbstandsTimer - rest;
 		if (fliegend) {
-			lastLap = lapTime;
-			if (lapTime < bestLap) bestLap = bestLapBuffer = lapTime;
+			lastLap = lapTime - rest;
+			if (lastLap < bestLap) bestLap = bestLapBuffer = lastLap;
 		}
 		fliegend = true;
-		lapTime = 0;
+		lapTime = rest;
 		info_maxSpeed_last = info_maxSpeed;
 		info_durchSpeed_last = (int)(info_durchSpeed / (ticks + 1));
 		info_fahrfehler_last = info_fahrfehler;
