@@ -153,6 +153,7 @@ public class RaceTests
 		Assert.Equal(Enumerable.Range(1, 24), autos.Select(c => c.pos).OrderBy(p => p));
 		Game.Click("Ok");
 		Assert.Equal("MB_RennErgebnisRace", ifS.messageBox);
+		Assert.Equal(0, PlayerPrefs.GetInt("raceScenes"));
 		Game.Click("Ok");
 		Assert.Equal("MB_Siegpraemien", ifS.messageBox);
 		UnityScript.Lang.Array d = Game.Get<dbScript>().GetDatabase("driver", "WHERE Pos > 0 ORDER BY Pos");

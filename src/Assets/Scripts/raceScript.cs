@@ -427,9 +427,9 @@ public partial class raceScript : MonoBehaviour
 			PlayerPrefs.SetInt("toggleAusgeschieden",0);
 			
 			if(toggleSzenen == true)
-			PlayerPrefs.SetInt("toggleSzenen",1);
+			PlayerPrefs.SetInt("raceScenes",1);
 			else
-			PlayerPrefs.SetInt("toggleSzenen",0);
+			PlayerPrefs.SetInt("raceScenes",0);
 			
 			PlayerPrefs.SetInt("toggleGegner",i);
 			

@@ -17,7 +17,7 @@ public partial class raceScript : MonoBehaviour
             ifS_.startFunction = false;
             int gegnerPref = PlayerPrefs.GetInt("toggleGegner", 1);
             int ausgeschiedenPref = PlayerPrefs.GetInt("toggleAusgeschieden", 0);
-            int szenenPref = PlayerPrefs.GetInt("toggleSzenen", 1);
+            int szenenPref = PlayerPrefs.GetInt("raceScenes", 1);
             if (gegnerPref != 0)
             {
                 toggleGegner = true;
