@@ -162,6 +162,12 @@ public class RaceTests
 			Assert.Equal(ifS.GetPunkte((int)d[i + ifS.fPos]), (int)d[i + ifS.fAktPunkte]);
 		Assert.Equal(25, (int)d[ifS.fAktPunkte]);
 		Assert.Equal(1, (int)d[ifS.fAktSiege]);
+		// the standings, the parts' wear, the prize money
+		Assert.Equal(d[ifS.fID], ifS.fahrerWMStand[ifS.fID]);
+		Assert.Equal(0, Game.Get<dbScript>().GetDatabase("produktion", "WHERE Haltbarkeit = 100").length);
+		int geld = ifS.vINT(ifS.myTeam[ifS.tGeld]);
+		Game.Click("Ok");
+		Assert.True(ifS.vINT(ifS.myTeam[ifS.tGeld]) > geld);
 	}
 
 	[Fact]
