@@ -125,8 +125,10 @@ namespace UnityEngine
 		{
 			Item it = Add ("slider", position, null, true);
 			string s;
-			if (Take (it, out s) && s != null)
+			if (Take (it, out s) && s != null) {
 				value = Math.Max (Math.Min (leftValue, rightValue), Math.Min (Math.Max (leftValue, rightValue), float.Parse (s, CultureInfo.InvariantCulture)));
+				Input.mouseButtons [0] = release = true; // a drag ends with a mouse-up, as a click does
+			}
 			it.value = value;
 			return value;
 		}
