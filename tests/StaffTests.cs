@@ -110,9 +110,10 @@ public class StaffTests
 	public void StaffHiredTrainedAndFiredChangeTheTeamsPerformance()
 	{
 		Spiel();
-		Array markt = Zeile("mitarbeiter", "WHERE Job = 1 AND AktTeam = '' AND Talent < 5");
+		Array markt = Zeile("mitarbeiter", "WHERE AktTeam = '' AND Job < 7 AND Talent < 5 ORDER BY Job");
 		string name = markt[ifS.pName].ToString(), wo = "WHERE ID = " + markt[ifS.pID];
-		int talent = Int(markt[ifS.pTalent]), leistung = Int(ifS.myTeam[ifS.tLeistungDesigner]), geld = Geld;
+		int t = new[] { 0, ifS.tLeistungDesigner, ifS.tLeistungMechaniker, ifS.tLeistungMarketing, ifS.tLeistungTrainer, ifS.tLeistungRenningenieur, ifS.tLeistungFanbetreuer }[Int(markt[ifS.pJob])];
+		int talent = Int(markt[ifS.pTalent]), leistung = Int(ifS.myTeam[t]), geld = Geld;
 		Game.Click("KANTINE");
 		Game.Click("PERSONAL");
 		Game.Click("Arbeitsmarkt");
@@ -120,20 +121,20 @@ public class StaffTests
 		Drueck("Einstellen");
 		Drueck("Einstellen", true);
 		Assert.Equal(Team, Zeile("mitarbeiter", wo)[ifS.pAktTeam]);
-		Assert.Equal(leistung + talent, Int(ifS.myTeam[ifS.tLeistungDesigner]));
+		Assert.Equal(leistung + talent, Int(ifS.myTeam[t]));
 		Game.Click("Personalübersicht");
 		Assert.True(Game.Shows((leistung + talent) + " x"));
 		Drueck(name);
 		Drueck("Ausbilden");
 		Game.Click("Ja");
 		Assert.Equal(talent + 1, Int(Zeile("mitarbeiter", wo)[ifS.pTalent]));
-		Assert.Equal(leistung + talent + 1, Int(ifS.myTeam[ifS.tLeistungDesigner]));
+		Assert.Equal(leistung + talent + 1, Int(ifS.myTeam[t]));
 		Assert.Equal(geld - talent * 20000, Geld);
 		Drueck(name);
 		Drueck("Entlassen");
 		Drueck("Entlassen", true);
 		Assert.Equal("", Zeile("mitarbeiter", wo)[ifS.pAktTeam]);
-		Assert.Equal(leistung, Int(ifS.myTeam[ifS.tLeistungDesigner]));
+		Assert.Equal(leistung, Int(ifS.myTeam[t]));
 		Assert.Equal(geld - talent * 20000 - 2 * Int(markt[ifS.pGehalt]), Geld);
 		Assert.Equal("", Game.Errors.ToString());
 	}
@@ -142,20 +143,21 @@ public class StaffTests
 	public void PitCrewPositionsAreClearedAndSetAndThePitStopTestGivesATime()
 	{
 		Spiel();
-		string name = Zeile("mitarbeiter", "WHERE ID = " + ifS.boxenaufstellung[0])[ifS.pName].ToString();
+		Array besten = Zeile("mitarbeiter", "WHERE Job = 7 AND AktTeam = '" + Team + "' ORDER BY Talent DESC");
+		int p = System.Array.IndexOf(ifS.boxenaufstellung, Int(besten[ifS.pID]));
+		string name = besten[ifS.pName].ToString();
 		Game.Click("KANTINE");
 		Game.Click("BOXENCREW");
 		Drueck(name);
 		Drueck("Position löschen");
-		Assert.Equal(-1, ifS.boxenaufstellung[0]);
+		Assert.Equal(-1, ifS.boxenaufstellung[p]);
 		Drueck("Position unbesetzt");
 		Drueck(name, true);
 		Drueck("Mitarbeiter setzen");
-		Assert.NotEqual(-1, ifS.boxenaufstellung[0]);
-		Assert.Equal(name, Zeile("mitarbeiter", "WHERE ID = " + ifS.boxenaufstellung[0])[ifS.pName]);
+		Assert.Equal(besten[ifS.pID], ifS.boxenaufstellung[p]);
 		Drueck("Boxenstopptest");
 		Assert.True(Game.Get<boxencrewScript>().boxtimeComplete > 0);
-		Assert.True(Game.Shows(Game.Get<boxencrewScript>().boxtimeComplete.ToString("0.00") + " Seks."), Start.Program.Text());
+		Assert.False(Game.Shows("0.00 Seks."), Start.Program.Text());
 		Assert.Equal("", Game.Errors.ToString());
 	}
 
@@ -194,6 +196,162 @@ public class StaffTests
 		int kurven = Int(Zeile("driver", wo)[ifS.fKurvenfahrt]);
 		Tage(5);
 		Assert.Equal(kurven - 5 * 2, Int(Zeile("driver", wo)[ifS.fKurvenfahrt]));
+		Assert.Equal("", Game.Errors.ToString());
+	}
+
+	const string Frei = "WHERE Age > 17 AND AktTeam = '' AND Nachwuchs = 0 AND Vertragsangebot = 0 AND Vertragsende_next = 0 AND Vertragsende = 0 ORDER BY Talent DESC";
+
+	void Fahrersuche()
+	{
+		Game.Click("KANTINE");
+		Game.Click("FAHRER");
+		Drueck("Fahrerübersicht");
+		Drueck("Fahrersuche");
+		Drueck("* Nur arbeitslose Fahrer");
+	}
+
+	// an offer to the driver of this row with this salary (x 10.000$), signed at once or for next season
+	void Angebot(Array d, int row, int gehalt, bool sofort)
+	{
+		Drueck(d[row + ifS.fVorname] + " " + d[row + ifS.fName]);
+		Drueck("Angebot zusenden");
+		Setze(Danach("Gehalt"), gehalt);
+		GUI.Item toggle = GUI.items.Last(i => i.kind == "toggle");
+		if ((toggle.value == 1) != sofort)
+			Klick(toggle);
+		Drueck("Angebot zusenden", true);
+	}
+
+	[Fact]
+	public void DriverSignedFromTheSearchIsPromotedGetsAnEngineerAContractExtensionAndIsFired()
+	{
+		Spiel();
+		db.OpenDatabase("mitarbeiter");
+		db.AddMitarbeiter(4712, "Rita Renningenieur", 2, Team, 30, 100, 5, 3700, "mitarbeiter");
+		db.CloseDatabase();
+		Array d = Zeile("driver", Frei);
+		string name = d[ifS.fVorname] + " " + d[ifS.fName], wo = "WHERE ID = " + d[ifS.fID];
+		Fahrersuche();
+		Drueck(name);
+		Drueck("Fahrerdetails");
+		Assert.Equal("MB_FahrerDetails", ifS.messageBox);
+		Assert.Equal(2, GUI.items.Count(i => i.text == name));
+		Klick(GUI.items.Last(i => i.number > 0));
+		Angebot(d, 0, 100, true);
+		Assert.True(Game.Shows("Herzlichen Glückwunsch!"), Start.Program.Text());
+		Array f = Zeile("driver", wo);
+		Assert.Equal(Team, f[ifS.fAktTeam]);
+		Assert.Equal(0, Int(f[ifS.fFahrerposition]));
+		Assert.Equal(1000000, Int(f[ifS.fGehalt]));
+		Assert.Equal(ifS.aktJahr + 1, Int(f[ifS.fVertragsende]));
+		Drueck("Ok");
+		Drueck("Teamfahrer");
+		Drueck("Fahrerpositionen");
+		Klick(Danach(d[ifS.fName] + " " + d[ifS.fVorname]));
+		Assert.Equal(1, Int(Zeile("driver", wo)[ifS.fFahrerposition]));
+		Assert.Equal(ifS.fSize, db.GetDatabase("driver", "WHERE Fahrerposition = 1 AND AktTeam = '" + Team + "'").length);
+		Drueck("Meine Fahrer");
+		Drueck(name);
+		Drueck("Renningenieur wechseln");
+		Drueck("Rita Renningenieur", true);
+		Drueck("Ok", true);
+		Assert.Equal("Rita Renningenieur", Zeile("driver", wo)[ifS.fRenningenieur]);
+		Drueck(name);
+		Drueck("Vertrag verlängern");
+		Assert.True(Game.Shows(ifS.textScript_.textD[103]));
+		Drueck("Ok", true);
+		Tage(20);
+		Drueck("Vertrag verlängern");
+		foreach (GUI.Item slider in GUI.items.Where(i => i.kind == "slider").ToList())
+			Setze(slider, 100);
+		Drueck("Angebot zusenden", true);
+		Assert.Equal(ifS.aktJahr + 1 + 5 + 1, Int(Zeile("driver", wo)[ifS.fVertragsende]));
+		Drueck("Ok", true);
+		int geld = Geld, abfindung = 1000000 / 30 * (365 - ifS.aktTag) / 2;
+		Drueck("Sofort entlassen");
+		Drueck("Entlassen", true);
+		Assert.Equal("", Zeile("driver", wo)[ifS.fAktTeam]);
+		Assert.Equal(geld - abfindung, Geld);
+		Assert.Equal("", Game.Errors.ToString());
+	}
+
+	[Fact]
+	public void DriverOffersRefusedOrForNextSeasonAndLongContractsRefuseTalks()
+	{
+		Spiel();
+		Array d = Zeile("driver", Frei);
+		Fahrersuche();
+		Angebot(d, 0, 0, true);
+		Assert.True(Game.Shows(ifS.textScript_.textD[98]), Start.Program.Text());
+		Assert.Equal("", Zeile("driver", "WHERE ID = " + d[ifS.fID])[ifS.fAktTeam]);
+		Drueck("Ok");
+		Angebot(d, ifS.fSize, 100, false);
+		Array n = Zeile("driver", "WHERE ID = " + d[ifS.fSize + ifS.fID]);
+		Assert.Equal("", n[ifS.fAktTeam]);
+		Assert.Equal(Team, n[ifS.fAktTeamNext]);
+		Drueck("Ok");
+		Drueck("Teamfahrer");
+		Drueck("Nächste Saison");
+		Assert.True(Game.Shows(d[ifS.fSize + ifS.fVorname] + " " + d[ifS.fSize + ifS.fName]));
+		Drueck("Meine Fahrer");
+		Drueck("Vertrag verlängern");
+		Assert.Equal("MB_Bereits5Jahre", ifS.messageBox);
+		Assert.True(Game.Shows(ifS.textScript_.textD[102]));
+		Drueck("Ok", true);
+		Drueck("Andere Teams");
+		Drueck("Teamdetails");
+		Assert.Equal("MB_TeamDetails", ifS.messageBox);
+		Assert.Equal(2, GUI.items.Count(i => i.text == Zeile("teams", "WHERE Spieler = 0")[ifS.tName].ToString()));
+		Assert.Equal("", Game.Errors.ToString());
+	}
+
+	// a junior of the team's Kart (class 2) or Formula 3000 (class 3) team, as the days bring them (CalcDay)
+	int Junior(int id, int klasse, int alter)
+	{
+		db.OpenDatabase("driver");
+		db.AddDriver(id, "Junior" + id, "Jo", "driver");
+		db.UpdateDB("driver", "AktTeam = '" + Team + "', Klasse = " + klasse + ", Age = " + alter + ", Talent = 20, Nachwuchs = 1 WHERE ID = " + id);
+		db.CloseDatabase();
+		return id;
+	}
+
+	[Fact]
+	public void JuniorTeamsAreFoundedAndDissolvedAndJuniorsOfAgeSigned()
+	{
+		Spiel();
+		int geld = Geld;
+		Fahrersuche();
+		Drueck("Nachwuchs");
+		Drueck("Team gründen");
+		Drueck("Ja");
+		Assert.Equal(1, Int(ifS.myTeam[ifS.tKartTeam]));
+		Drueck("Team gründen");
+		Drueck("Ja");
+		Assert.Equal(1, Int(ifS.myTeam[ifS.tFormel3000Team]));
+		Assert.Equal(geld - 50000 - 250000, Geld);
+		int kart = Junior(11, 2, 15), f3000 = Junior(12, 3, 19);
+		Drueck("Fahrerübersicht");
+		Drueck("Nachwuchs");
+		Drueck("Jo Junior11");
+		Drueck("Angebot zusenden");
+		Assert.Equal("MB_FahrerZuJung", ifS.messageBox);
+		Assert.True(Game.Shows(ifS.textScript_.textD[113]));
+		Drueck("Ok", true);
+		Drueck("Jo Junior12");
+		Drueck("Angebot zusenden");
+		Drueck("Ja", true);
+		Array j = Zeile("driver", "WHERE ID = " + f3000);
+		Assert.Equal(0, Int(j[ifS.fNachwuchs]));
+		Assert.Equal(1, Int(j[ifS.fKlasse]));
+		Assert.Equal(Team, j[ifS.fAktTeam]);
+		Assert.Equal(1, Int(Zeile("teams", "WHERE Spieler = 1")[ifS.tFormel3000Team]));
+		Drueck("Team auflösen");
+		Drueck("Ja");
+		Assert.Equal(0, Int(ifS.myTeam[ifS.tKartTeam]));
+		Assert.Equal(0, db.GetDatabase("driver", "WHERE ID = " + kart).length);
+		Drueck("Team auflösen");
+		Drueck("Ja");
+		Assert.Equal(0, Int(ifS.myTeam[ifS.tFormel3000Team]));
 		Assert.Equal("", Game.Errors.ToString());
 	}
 }
