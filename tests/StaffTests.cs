@@ -185,10 +185,15 @@ public class StaffTests
 		db.AddMitarbeiter(4711, "Tim Trainer", 3, Team, 30, 100, 4, 5550, "mitarbeiter");
 		db.CloseDatabase();
 		ifS.CalcPersonalLeistung();
-		string wo = "WHERE ID = " + Zeile("driver", "WHERE AktTeam = '" + Team + "'")[ifS.fID];
+		Array d = Zeile("driver", "WHERE AktTeam = '" + Team + "'");
+		string wo = "WHERE ID = " + d[ifS.fID];
 		Game.Click("KANTINE");
 		Game.Click("FAHRER");
 		Drueck("Fahrertraining");
+		Drueck("Fahrerdetails");
+		Assert.Equal("MB_FahrerDetails", ifS.messageBox);
+		Assert.Equal(3, GUI.items.Count(i => i.text == d[ifS.fVorname] + " " + d[ifS.fName]));
+		Klick(GUI.items.Last(i => i.number > 0));
 		Setze(Danach("Perfektionierte Kurvenfahrt"), 10);
 		Assert.True(Game.Shows("Ressourcen Ihrer Trainer [0/3]"), Start.Program.Text());
 		Setze(Danach("Perfektionierte Kurvenfahrt"), 2);
