@@ -16,6 +16,7 @@ public static class Game
 		string data = Path.Combine(Path.GetTempPath(), "f1test-" + Guid.NewGuid().ToString("N"));
 		Console.SetError(Errors = new StringWriter());
 		Start.Program.PrepareData(data);
+		Input.mousePosition = new Vector3(-100, -100, 0);
 		Start.Scene.Build("scene001");
 		Frames(2);
 		return Get<interfaceScript>();
