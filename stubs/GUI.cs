@@ -42,7 +42,8 @@ namespace UnityEngine
 		static Dictionary<int, string> queued = new Dictionary<int, string> (), input = new Dictionary<int, string> ();
 		static bool release;
 
-		public static void Click (int number) { queued [number] = null; }
+		// the mouse is down in the next frame's Update and up before its OnGUI, where the control answers (Unity's mouse-up)
+		public static void Click (int number) { queued [number] = null; Input.mouseButtons [0] = release = true; }
 		public static void Enter (int number, string text) { queued [number] = text; }
 		public static void BeginFrame ()
 		{
@@ -99,7 +100,6 @@ namespace UnityEngine
 			if (!Take (it, out s))
 				return false;
 			Input.mousePosition = new Vector3 (it.rect.x + it.rect.width / 2, Screen.height - (it.rect.y + it.rect.height / 2), 0);
-			Input.mouseButtons [0] = release = true;
 			return true;
 		}
 		public static bool Toggle (Rect position, bool value, string text)
