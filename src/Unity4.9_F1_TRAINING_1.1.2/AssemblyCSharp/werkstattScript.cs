@@ -256,7 +256,7 @@ public class werkstattScript : UnityEngine.MonoBehaviour
 		if(sortMotor == 1)
 			searchQuery += " Item = 106 OR Item = 139 OR Item = 140 OR Item = 141 OR Item = 142 OR Item = 143 OR Item = 144 OR Item = 145 OR ";
 		if(sortGetriebe == 1)
-			searchQuery += " Item = 37 OR Item = 48 OR Item = 56 OR Item = 77 OR Item = 125 OR Item = 126 OR ";
+			searchQuery += " Item = 37 OR Item = 48 OR Item = 56 OR Item = 66 OR Item = 125 OR Item = 126 OR ";
 		if(sortLenksystem == 1)
 			searchQuery += " Item = 39 OR Item = 49 OR Item = 57 OR Item = 61 OR Item = 127 OR Item = 128 OR ";
 		if(sortAufhaengung == 1)
