@@ -34,7 +34,7 @@ namespace Start
 						GUI.Enter (n, w [1]);
 					else
 						GUI.Click (n);
-					frames = 2;
+					frames = 3; // the third frame draws what the moved mouse hovers over (a part hint window shifts the numbers)
 				} else if (w [0] == "wait" && w.Length > 1 && int.TryParse (w [1], out n))
 					frames = n;
 				else if (w [0] != "") {
