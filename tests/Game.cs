@@ -17,6 +17,8 @@ public static class Game
 		Console.SetError(Errors = new StringWriter());
 		Start.Program.PrepareData(data);
 		Input.mousePosition = new Vector3(-100, -100, 0);
+		Input.mouseButtons = new bool[3];
+		Screen.SetResolution(1024, 768, false);
 		Start.Scene.Build("scene001");
 		Frames(2);
 		return Get<interfaceScript>();
