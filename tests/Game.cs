@@ -18,6 +18,7 @@ public static class Game
 		Start.Program.PrepareData(data);
 		Input.mousePosition = new Vector3(-100, -100, 0);
 		Input.mouseButtons = new bool[3];
+		UnityEngine.Random.seed = 2013;
 		Screen.SetResolution(1024, 768, false);
 		Start.Scene.Build("scene001");
 		Frames(2);
