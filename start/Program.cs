@@ -17,7 +17,7 @@ namespace Start
 		static HashSet<string> fehler = new HashSet<string> ();
 		public static int frame;
 
-		// Commands: N clicks control N; N text types text into it or sets the slider; an empty line runs a frame; wait N; quit.
+		// Commands: N clicks control N; N text types text into it or sets the slider or scroll view; press picture; right; an empty line runs a frame; wait N; quit.
 		public static void Main (string[] args)
 		{
 			CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
@@ -34,13 +34,19 @@ namespace Start
 						GUI.Enter (n, w [1]);
 					else
 						GUI.Click (n);
-					frames = 3; // the third frame draws what the moved mouse hovers over (a part hint window shifts the numbers)
+				} else if (w [0] == "press" && w.Length > 1 && GUI.Press (0, w [1]))
+					eingabe = true;
+				else if (w [0] == "right" && w.Length == 1) {
+					GUI.Press (1);
+					eingabe = true;
 				} else if (w [0] == "wait" && w.Length > 1 && int.TryParse (w [1], out n))
 					frames = n;
 				else if (w [0] != "") {
-					Console.WriteLine ("commands: N (click) | N text (type, slider) | empty line (one frame) | wait N | quit");
+					Console.WriteLine ("commands: N (click) | N text (type, slider, scroll) | press picture | right (right click) | empty line (one frame) | wait N | quit");
 					continue;
 				}
+				if (eingabe)
+					frames = 3; // the third frame draws what the moved mouse hovers over (a part hint window shifts the numbers)
 				for (int i = 0; i < frames && !Application.quitRequested; i++)
 					Frame ();
 				bild = Show (bild, eingabe);
@@ -114,7 +120,7 @@ namespace Start
 				s.Append (i.kind + " \"" + (i.text ?? "").Replace ("\n", "\\n") + "\"");
 				if (!string.IsNullOrEmpty (i.tooltip))
 					s.Append (" tooltip \"" + i.tooltip + "\"");
-				if (i.kind == "toggle" || i.kind == "slider" || i.kind == "grid")
+				if (i.kind == "toggle" || i.kind == "slider" || i.kind == "grid" || i.kind == "scrollview")
 					s.Append (" = " + i.value.ToString (CultureInfo.InvariantCulture));
 				s.Append ('\n');
 			}

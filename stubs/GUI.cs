@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -40,11 +41,24 @@ namespace UnityEngine
 		static List<Vector2> offsets = new List<Vector2> { Vector2.zero };
 		static int count;
 		static Dictionary<int, string> queued = new Dictionary<int, string> (), input = new Dictionary<int, string> ();
-		static bool release;
+		static int release = -1;
 
 		// the mouse is down in the next frame's Update and up before its OnGUI, where the control answers (Unity's mouse-up)
-		public static void Click (int number) { queued [number] = null; Input.mouseButtons [0] = release = true; }
+		public static void Click (int number) { queued [number] = null; Press (0); }
 		public static void Enter (int number, string text) { queued [number] = text; }
+		// mouse button 0 (left) or 1 (right) down in the next frame and up in the one after
+		public static void Press (int button) { Input.mouseButtons [button] = true; release = button; }
+		// the pointer goes to the centre of the last picture of that name that the frame drew, and the button is pressed there
+		public static bool Press (int button, string picture)
+		{
+			Item it = items.LastOrDefault (i => i.kind == "texture" && i.text == picture);
+			if (it == null)
+				return false;
+			Point (it);
+			Press (button);
+			return true;
+		}
+		static void Point (Item it) { Input.mousePosition = new Vector3 (it.rect.x + it.rect.width / 2, Screen.height - (it.rect.y + it.rect.height / 2), 0); }
 		public static void BeginFrame ()
 		{
 			items.Clear ();
@@ -52,8 +66,9 @@ namespace UnityEngine
 			offsets.RemoveRange (1, offsets.Count - 1);
 			input = queued;
 			queued = new Dictionary<int, string> ();
-			if (release)
-				Input.mouseButtons [0] = release = false;
+			if (release >= 0)
+				Input.mouseButtons [release] = false;
+			release = -1;
 		}
 		public static void EndFrame () { input.Clear (); }
 
@@ -99,7 +114,7 @@ namespace UnityEngine
 			string s;
 			if (!Take (it, out s))
 				return false;
-			Input.mousePosition = new Vector3 (it.rect.x + it.rect.width / 2, Screen.height - (it.rect.y + it.rect.height / 2), 0);
+			Point (it);
 			return true;
 		}
 		public static bool Toggle (Rect position, bool value, string text)
@@ -127,7 +142,7 @@ namespace UnityEngine
 			string s;
 			if (Take (it, out s) && s != null) {
 				value = Math.Max (Math.Min (leftValue, rightValue), Math.Min (Math.Max (leftValue, rightValue), float.Parse (s, CultureInfo.InvariantCulture)));
-				Input.mouseButtons [0] = release = true; // a drag ends with a mouse-up, as a click does
+				Press (0); // a drag ends with a mouse-up, as a click does
 			}
 			it.value = value;
 			return value;
@@ -167,6 +182,12 @@ namespace UnityEngine
 		public static Vector2 BeginScrollView (Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
 			Vector2 o = offsets [offsets.Count - 1];
+			// a numbered control holding the vertical position, kept within the content's height as Unity's scroll bar keeps it
+			Item it = Add ("scrollview", position, null, true);
+			string s;
+			if (Take (it, out s) && s != null)
+				scrollPosition.y = Math.Max (0, Math.Min (float.Parse (s, CultureInfo.InvariantCulture), viewRect.height - position.height));
+			it.value = scrollPosition.y;
 			offsets.Add (new Vector2 (o.x + position.x - scrollPosition.x, o.y + position.y - scrollPosition.y));
 			return scrollPosition;
 		}

@@ -35,7 +35,7 @@ public static class Game
 		for (int i = 0; i < n; i++) Start.Program.Frame();
 	}
 
-	// the control that shows this text or tooltip, or that lies under the label with this text
+	// the control that shows this text or tooltip, or that lies under the label with this text (not the scroll view around it)
 	public static GUI.Item Control(string text)
 	{
 		GUI.Item c = GUI.items.FirstOrDefault(i => i.number > 0 && (i.text == text || i.tooltip == text));
@@ -43,7 +43,7 @@ public static class Game
 		if (c == null && l >= 0) {
 			Rect r = GUI.items[l].rect;
 			Vector2 m = new Vector2(r.x + 1, r.y + 1);
-			c = GUI.items.LastOrDefault(i => i.number > 0 && i.rect.Contains(m)) ?? GUI.items.Skip(l).FirstOrDefault(i => i.number > 0);
+			c = GUI.items.LastOrDefault(i => i.number > 0 && i.kind != "scrollview" && i.rect.Contains(m)) ?? GUI.items.Skip(l).FirstOrDefault(i => i.number > 0);
 		}
 		Assert.True(c != null, "no control \"" + text + "\" on the screen:\n" + Start.Program.Text() + Errors);
 		return c;

@@ -161,6 +161,30 @@ public class GarageTests
 	}
 
 	[Fact]
+	public void APartHeldOnTheMouseIsDroppedWithTheRightButtonAndDestroyedInTheTrashCan()
+	{
+		NewGame();
+		Part(1, 111, "");
+		Part(2, 111, "");
+		Click("GELÄNDE");
+		Click("F & E");
+		Click("Produktion");
+		Click("Frontflügel Aerogrom");
+		Assert.True(ifS.mausItem_id > 0);
+		GUI.Press(1);
+		Game.Frames(3);
+		Assert.Equal(-1, ifS.mausItem_id);
+		Assert.Equal(2, db.GetDatabase("produktion", "").length / ifS.prSize);
+		Click("Frontflügel Aerogrom");
+		int id = ifS.mausItem_id;
+		Assert.True(GUI.Press(0, "papierkorb"));
+		Game.Frames(3);
+		Assert.Equal(0, db.GetDatabase("produktion", "WHERE ID = " + id).length);
+		Assert.Equal(1, db.GetDatabase("produktion", "").length / ifS.prSize);
+		NoErrors();
+	}
+
+	[Fact]
 	public void SuppliersSellPartsAndAnEngineOnlyAfterTheContract()
 	{
 		NewGame();

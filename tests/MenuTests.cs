@@ -241,6 +241,21 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void EditorDriverListScrollsToItsLastDriver()
+	{
+		interfaceScript ifS = Game.Scene001();
+		UnityScript.Lang.Array a = Game.Get<dbScript>().GetDatabase("driver_database", "WHERE ID > 0");
+		int k = a.length - ifS.fSize;
+		Game.Click("Editor");
+		Game.Click("Fahrer");
+		Assert.False(Game.Shows(a[k + ifS.fVorname] + " " + a[k + ifS.fName]));
+		GUI.Enter(GUI.items.First(i => i.kind == "scrollview").number, "1000");
+		Game.Frames(2);
+		Game.Click(a[k + ifS.fVorname] + " " + a[k + ifS.fName]);
+		Assert.Contains(GUI.items, i => i.kind == "textfield" && i.text == (string)a[k + ifS.fName]);
+	}
+
+	[Fact]
 	public void EditorDriverAndTeamChangesAreOfferedByANewGame()
 	{
 		interfaceScript ifS = Game.Scene001();

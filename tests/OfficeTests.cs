@@ -71,6 +71,19 @@ public class OfficeTests
 	}
 
 	[Fact]
+	public void TheMailIconOfTheMainBarOpensTheInbox()
+	{
+		interfaceScript ifS = Office();
+		Days(ifS, 6);
+		for (int i = 0; i < 100 && !Game.Shows("iconEmail"); i++)
+			Game.Frames(1);
+		Assert.True(GUI.Press(0, "iconEmail"), Start.Program.Text());
+		Game.Frames(3);
+		Assert.Equal("Menue_EmailEingang", ifS.menue);
+		Assert.True(Game.Shows("POSTEINGANG"));
+	}
+
+	[Fact]
 	public void SponsorIsNegotiatedSignedIntoAFreeSlotAndCaredFor()
 	{
 		interfaceScript ifS = Office();
@@ -178,7 +191,7 @@ public class OfficeTests
 		Game.Click("TELEFON");
 		Before("Fanartikel");
 		Assert.Equal(2, V(ifS.myTeam[ifS.tPreisAufkleber]));
-		Click(Next("Verkaufspreis", 1));
+		Click(Next("Verkaufspreis", 2));
 		Enter(Next("Verkaufspreis", 0, 1), "5");
 		Enter(Next("Verkaufspreis", 1, 1), "50");
 		Before("Artikel bestellen");
