@@ -473,7 +473,7 @@ public partial class mainmenueScript : MonoBehaviour
 		if (!ifS_.startFunction) return;
 		scrollTeams = new Vector2(0, 0);
 
-		if (meinTeam == -1){ // Manager hat noch kein Team
+		if (meinTeam == -1 || dbScript_.GetDatabase("teams", "WHERE ID = " + meinTeam).length == 0){ // Manager hat noch kein Team
 			Array tempTeams = new Array();
 			tempTeams = dbScript_.GetDatabase("teams", "WHERE ID > 0");
 			if (tempTeams.length > 0) meinTeam = RuntimeServices.UnboxInt32(tempTeams[ifS_.tID]);

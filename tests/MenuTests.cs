@@ -117,6 +117,27 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void NewGameGoesOnWithTheFirstTeamWhenTheChosenTeamIsDeactivated()
+	{
+		interfaceScript ifS = Game.Scene001();
+		Game.Click("Neues Spiel beginnen");
+		Game.Enter("Name", "Muster");
+		Game.Enter("Vorname", "Max");
+		Game.Click("Weiter");
+		Game.Click("Weiter");
+		Game.Click("Red Horse Team");
+		Game.Click("Zurück");
+		Game.Click("Red Horse Team");
+		Game.Click("Weiter");
+		Game.Click("Weiter");
+		Game.Click("Weiter");
+		Game.Frames(10);
+		Game.Click("Ok");
+		Assert.Equal("Blox Bull Racing", ifS.myTeam[ifS.tName]);
+		Assert.Equal("", Game.Errors.ToString());
+	}
+
+	[Fact]
 	public void SaveToAFreeSlotThenOverwriteItOnlyAfterYes()
 	{
 		interfaceScript ifS = Game.NewGame();
