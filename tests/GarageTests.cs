@@ -229,6 +229,26 @@ public class GarageTests
 		NoErrors();
 	}
 
+	[Fact]
+	public void FitAllFitsOnlyFinishedParts()
+	{
+		NewGame();
+		Part(1, 21, "");
+		Part(2, 107, "");
+		Part(3, 106, "");
+		Part(4, 125, "");
+		db.UpdateDB("produktion", "Need = 260 WHERE Item IN (21, 106)");
+		Click("WERKSTATT");
+		Click("FAHRZEUGSETUP");
+		Click("bmpEinbauenAero");
+		Click("Ja");
+		Click("Mechanik");
+		Click("bmpEinbauenMechanik");
+		Click("Ja");
+		Assert.Equal("|Airbox 1||Getriebe 1", string.Join("|", new[] { 21, 107, 106, 125 }.Select(i => Teil(i, ifS.prEingebaut))));
+		NoErrors();
+	}
+
 	// the labels "+n" of the wind tunnel's second table: handling, aerodynamics, power
 	static float[] Leistungsdaten2()
 	{

@@ -39,7 +39,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 		{
 			ifS_.sS_.PlaySound(8,1.0f);
 			ifS_.messageBox = String.Empty;
-			var dbID = dbScript_.GetDatabase("produktion","WHERE ID != "+ifS_.mausItem_id+" "+" ORDER BY Haltbarkeit");
+			var dbID = dbScript_.GetDatabase("produktion","WHERE ID != "+ifS_.mausItem_id+" AND Need <= 0 "+" ORDER BY Haltbarkeit");
 
 			for(i = 0; i < dbID.length; i = i + ifS_.prSize){
 				if(DbGleich(dbID[i+ifS_.prEingebaut], String.Empty) || DbGleich(dbID[i+ifS_.prEingebaut], "Bremssystem "+bufferCar)) if(DbGleich(dbID[i+ifS_.prItem], 36) || DbGleich(dbID[i+ifS_.prItem], 44) || DbGleich(dbID[i+ifS_.prItem], 52) || DbGleich(dbID[i+ifS_.prItem], 60) || DbGleich(dbID[i+ifS_.prItem], 133) || DbGleich(dbID[i+ifS_.prItem], 134)){

@@ -45,7 +45,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 					ifS_.sS_.PlaySound(8,1);
 					ifS_.messageBox="";
 
-					var Chars = dbScript_.GetDatabase("produktion","WHERE ID != "+ifS_.mausItem_id+" "+" ORDER BY Haltbarkeit");
+					var Chars = dbScript_.GetDatabase("produktion","WHERE ID != "+ifS_.mausItem_id+" AND Need <= 0 "+" ORDER BY Haltbarkeit");
 					for (abc = 0; abc < Chars.length; abc=abc+ifS_.prSize ) 
 							{
 							if ( (WertGleich(Chars[abc+ifS_.prEingebaut], "")||WertGleich(Chars[abc+ifS_.prEingebaut], "Frontfluegel "+bufferCar)) && (WertGleich(Chars[abc+ifS_.prItem], 2) || WertGleich(Chars[abc+ifS_.prItem], 10) || WertGleich(Chars[abc+ifS_.prItem], 18) || WertGleich(Chars[abc+ifS_.prItem], 27) || WertGleich(Chars[abc+ifS_.prItem], 111) || WertGleich(Chars[abc+ifS_.prItem], 112)) ) 
