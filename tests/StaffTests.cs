@@ -310,6 +310,18 @@ public class StaffTests
 		Assert.Equal("", Game.Errors.ToString());
 	}
 
+	[Fact]
+	public void NoSecondOfferToADriverWhoRefused()
+	{
+		Spiel();
+		Fahrersuche();
+		Angebot(Zeile("driver", Frei), 0, 0, true);
+		Drueck("Ok");
+		Drueck("Angebot zusenden");
+		Assert.Equal("", ifS.messageBox);
+		Assert.Equal("", Game.Errors.ToString());
+	}
+
 	// a junior of the team's Kart (class 2) or Formula 3000 (class 3) team, as the days bring them (CalcDay)
 	int Junior(int id, int klasse, int alter)
 	{

@@ -240,6 +240,7 @@ public virtual void Menue_Fahrersuche(int windowID) {
 	scrollDriver = GUI.BeginScrollView (new Rect (0,0,960,300), scrollDriver, new Rect (0,0,940,300 + (daten.length/ifS_.fSize)*20));
 	
 	int zeile = 0;
+	selDriverVertrag=false;
 	
     for (int i = 0; i < daten.length; i += ifS_.fSize) {
     	
