@@ -169,11 +169,23 @@ public class StaffTests
 		Game.Click("SPIONAGE");
 		Setze(Danach("Team Tortuga"), 20000);
 		int t = ifS.spionageBudget.ToList().IndexOf(20000), sonstiges = Int(ifS.myTeam[ifS.tAusgabenSonstiges]);
-		Assert.Equal(0, t);
+		Assert.Equal(7, t);
 		Tage(6);
 		Assert.True(ifS.spionageFortschritt[t] > 0 && ifS.spionageFortschritt[t] < 6 * 20000 / 3000f);
 		Assert.True(Int(ifS.myTeam[ifS.tAusgabenSonstiges]) >= sonstiges + 6 * 20000);
 		Assert.True(Game.Shows("~" + (int)ifS.spionageFortschritt[t] + "%"), Start.Program.Text());
+		Assert.Equal("", Game.Errors.ToString());
+	}
+
+	[Fact]
+	public void EspionageBudgetStaysWithItsTeamWhenTheStrengthsChange()
+	{
+		Spiel();
+		Game.Click("KANTINE");
+		Game.Click("SPIONAGE");
+		Setze(Danach("Orca Motors"), 1000);
+		Tage(35);
+		Assert.Equal(1000, Danach("Orca Motors").value);
 		Assert.Equal("", Game.Errors.ToString());
 	}
 

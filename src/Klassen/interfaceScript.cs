@@ -1103,7 +1103,7 @@ public partial class interfaceScript : MonoBehaviour
 			index += prSize;
 		}
 		UnityScript.Lang.Array teamRows = new UnityScript.Lang.Array();
-		teamRows = dbScript_.GetDatabase("teams", "WHERE ID > 0 ORDER BY Staerke ASC");
+		teamRows = dbScript_.GetDatabase("teams", "WHERE ID > 0 ORDER BY ID ASC");
 		index = 0;
 		float budget;
 		int teamStrength;

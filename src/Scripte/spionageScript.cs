@@ -103,7 +103,7 @@ public void Menue_Spionage (int windowID)
 	
 	//MITGLIEDER
 	Array dbInhalt = new Array();
-	dbInhalt = dbScript_.GetDatabase("teams", "WHERE ID > 0 ORDER BY Staerke ASC");
+	dbInhalt = dbScript_.GetDatabase("teams", "WHERE ID > 0 ORDER BY ID ASC");
 	
 	int y = 0;
 	
