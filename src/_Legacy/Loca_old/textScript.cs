@@ -715,7 +715,7 @@ public virtual void LoadGerman (){
 	textD[855]="Getriebe 3";
 	textD[856]="Lenksystem 3";
 	textD[857]="Elektronik 3";
-	textD[858]="Aufhängung 3";
+	textD[858]="Aufhängung 4";
 	textD[859]="Bremssystem 4";
 	textD[860]="Lenksystem 4";
 	textD[861]="Tank 4";
