@@ -169,11 +169,23 @@ public class StaffTests
 		Game.Click("SPIONAGE");
 		Setze(Danach("Team Tortuga"), 20000);
 		int t = ifS.spionageBudget.ToList().IndexOf(20000), sonstiges = Int(ifS.myTeam[ifS.tAusgabenSonstiges]);
-		Assert.Equal(0, t);
+		Assert.Equal(7, t);
 		Tage(6);
 		Assert.True(ifS.spionageFortschritt[t] > 0 && ifS.spionageFortschritt[t] < 6 * 20000 / 3000f);
 		Assert.True(Int(ifS.myTeam[ifS.tAusgabenSonstiges]) >= sonstiges + 6 * 20000);
 		Assert.True(Game.Shows("~" + (int)ifS.spionageFortschritt[t] + "%"), Start.Program.Text());
+		Assert.Equal("", Game.Errors.ToString());
+	}
+
+	[Fact]
+	public void EspionageBudgetStaysWithItsTeamWhenTheStrengthsChange()
+	{
+		Spiel();
+		Game.Click("KANTINE");
+		Game.Click("SPIONAGE");
+		Setze(Danach("Orca Motors"), 1000);
+		Tage(35);
+		Assert.Equal(1000, Danach("Orca Motors").value);
 		Assert.Equal("", Game.Errors.ToString());
 	}
 
@@ -307,6 +319,18 @@ public class StaffTests
 		Drueck("Teamdetails");
 		Assert.Equal("MB_TeamDetails", ifS.messageBox);
 		Assert.Equal(2, GUI.items.Count(i => i.text == Zeile("teams", "WHERE Spieler = 0")[ifS.tName].ToString()));
+		Assert.Equal("", Game.Errors.ToString());
+	}
+
+	[Fact]
+	public void NoSecondOfferToADriverWhoRefused()
+	{
+		Spiel();
+		Fahrersuche();
+		Angebot(Zeile("driver", Frei), 0, 0, true);
+		Drueck("Ok");
+		Drueck("Angebot zusenden");
+		Assert.Equal("", ifS.messageBox);
 		Assert.Equal("", Game.Errors.ToString());
 	}
 
