@@ -142,6 +142,15 @@ public class OfficeTests
 		Before("Anlage bestätigen");
 		Assert.Equal(149402000, V(ifS.myTeam[ifS.tGeld]));
 		Assert.Equal(500000, V(Db("anlagen", "")[ifS.aHoehe]));
+		// two investments that end in the same month both pay out
+		Before("Anlage bestätigen");
+		UnityScript.Lang.Array anlagen = Db("anlagen", "");
+		Game.Get<dbScript>().UpdateDB("anlagen", "Laufzeit = 1");
+		Close();
+		ifS.aktTag = 31;
+		Days(ifS, 6);
+		Assert.Equal(V(anlagen[ifS.aAuszahlung]) + V(anlagen[ifS.aSize + ifS.aAuszahlung]), V(ifS.myTeam[ifS.tEinnahmenBank]));
+		Assert.Equal(0, Db("anlagen", "").length);
 	}
 
 	[Fact]

@@ -304,8 +304,13 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour
 		matches = dbScript_.GetDatabase("anlagen", "WHERE Laufzeit = 0");
 		if (matches.length > 0)
 		{
-			myTeam[tGeld] = vINT(myTeam[tGeld]) + vINT(matches[aAuszahlung]);
-			myTeam[tEinnahmenBank] = vINT(myTeam[tEinnahmenBank]) + vINT(matches[aAuszahlung]);
+			i = 0;
+			while (i < matches.length)
+			{
+				myTeam[tGeld] = vINT(myTeam[tGeld]) + vINT(matches[i + aAuszahlung]);
+				myTeam[tEinnahmenBank] = vINT(myTeam[tEinnahmenBank]) + vINT(matches[i + aAuszahlung]);
+				i += aSize;
+			}
 			AddEmail(textScript_.textD[485], textScript_.textD[486], GetDatum(aktTag, true) + " " + aktJahr, textScript_.textD[487]);
 		}
 		dbScript_.OpenDatabase("anlagen");
