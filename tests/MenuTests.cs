@@ -105,6 +105,8 @@ public class MenuTests
 		UnityScript.Lang.Array team = Game.Get<dbScript>().GetDatabase("teams", "WHERE Spieler = 1");
 		Assert.Equal(ifS.tSize, team.length);
 		Assert.Equal("Muster Racing|Max Muster|75000000", team[ifS.tName] + "|" + team[ifS.tSpielername] + "|" + team[ifS.tGeld]);
+		// no colour picked in the settings: the team keeps its own colours
+		Assert.Equal("40|41|22", team[ifS.tColorAirbox] + "|" + team[ifS.tColorDeflektor] + "|" + team[ifS.tColorSpiegel]);
 		Assert.Equal(10, Rows("teams", "WHERE ID > 0", ifS.tSize));
 		Assert.Equal(2, Rows("driver", "WHERE AktTeam = 'Muster Racing'", ifS.fSize));
 		Assert.Equal(0, Rows("driver", "WHERE AktTeam = 'Nordlicht Racing'", ifS.fSize));

@@ -234,6 +234,7 @@ public partial class mainmenueScript : MonoBehaviour {
 			inputStandort = System.Convert.ToString(dbaTeams[ifS_.tStandort]);
 			teamNation = System.Convert.ToInt32(dbaTeams[ifS_.tNation]);
 			teamLogo = System.Convert.ToInt32(dbaTeams[ifS_.tLogo]);
+			teamFarbe = -1;
 			
 			ifS_.car1CarTeileScript.ShowChassis(false);
 			ifS_.car1CarTeileScript.ShowMotor(false);
@@ -416,7 +417,7 @@ public partial class mainmenueScript : MonoBehaviour {
 		GUI.Label (new Rect(0, 0, 100, 20), (ifS_.textScript_.textD[454]));
 		GUI.EndGroup();
 		
-		if (ifS_.MBLeftUp) {
+		if (ifS_.MBLeftUp && teamFarbe >= 0) {
 			
 			dbScript_.OpenDatabase("teams");
 			
