@@ -50,7 +50,7 @@ public partial class raceScript : MonoBehaviour
 		while(sec_text.Length > size)
 			sec_text = sec_text.Remove(sec_text.Length-1,1);
 		
-		return sec <= 0 ? sec_text : ">1 Lap";
+		return sec >= 0 ? sec_text : ">1 Lap";
 		
 	}
 	
