@@ -122,14 +122,14 @@ public class saisonScript : MonoBehaviour
 		int counter = 0;
 		int y = 0;
 		for(int i = 0; i < ifS_.fahrerWMStand.length;i+= ifS_.fSize){
-			if(i == 0) plus = (System.Convert.ToInt32(ifS_.fahrerWMStand[i+ifS_.fAktPunkte]) / lol) * 19;
+			if(i == 0) plus = (System.Convert.ToInt32(ifS_.fahrerWMStand[i+ifS_.fAktPunkte]) * 19) / lol;
 			counter ++;
 			if(object.Equals(ifS_.fahrerWMStand[i + ifS_.fAktTeam], ifS_.myTeam[ifS_.tName])){
 				ifS_.SetColor(Color.magenta);
 				ifS_.Draw(new Rect(0, y, 910, 19),  ifS_.liste_balken);
 			}
-			int fahrerPunkte = (System.Convert.ToInt32(ifS_.fahrerWMStand[i + ifS_.fAktPunkte]) / lol) * 19;
-			int fahrerSiege = (System.Convert.ToInt32(ifS_.fahrerWMStand[i +  ifS_.fAktSiege]) / lol) * 19;
+			int fahrerPunkte = (System.Convert.ToInt32(ifS_.fahrerWMStand[i + ifS_.fAktPunkte]) * 19) / lol;
+			int fahrerSiege = (System.Convert.ToInt32(ifS_.fahrerWMStand[i +  ifS_.fAktSiege]) * 19) / lol;
 			if(selDriver != System.Convert.ToInt32(ifS_.fahrerWMStand[i + ifS_.fID])) ifS_.SetColor(Color.grey); else ifS_.SetColor(ifS_.colorGrey);
 			ifS_.Draw(new Rect(0, y, 910, 19),  ifS_.liste_balken);
 			if(GUI.Button(new Rect(0, y, 910, 19), string.Empty)){ifS_.sS_.PlaySound(8,1.0f);selDriver = System.Convert.ToInt32(ifS_.fahrerWMStand[i + ifS_.fID]);}
@@ -210,14 +210,14 @@ public class saisonScript : MonoBehaviour
 		int counter = 0;
 		int y = 0;
 		for(int i = 0; i < ifS_.teamWMStand.length;i+= ifS_.tSize){
-			if(i == 0) plus = (System.Convert.ToInt32(ifS_.teamWMStand[i+ifS_.tAktPunkte]) / lol) * 19;
+			if(i == 0) plus = (System.Convert.ToInt32(ifS_.teamWMStand[i+ifS_.tAktPunkte]) * 19) / lol;
 			counter ++;
 			if(object.Equals(ifS_.teamWMStand[i + ifS_.tName], ifS_.myTeam[ifS_.tName])){
 				ifS_.SetColor(Color.magenta);
 				ifS_.Draw(new Rect(0, y, 750, 19),  ifS_.liste_balken);
 			}
-			int teamPunkte = (System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tAktPunkte]) / lol) * 19;
-			int teamSiege = (System.Convert.ToInt32(ifS_.teamWMStand[i +  ifS_.tAktSiege]) / lol) * 19;
+			int teamPunkte = (System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tAktPunkte]) * 19) / lol;
+			int teamSiege = (System.Convert.ToInt32(ifS_.teamWMStand[i +  ifS_.tAktSiege]) * 19) / lol;
 			if(selTeam != System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tID])) ifS_.SetColor(Color.grey); else ifS_.SetColor(ifS_.colorGrey);
 			ifS_.Draw(new Rect(0, y, 750, 19),  ifS_.liste_balken);
 			if(GUI.Button(new Rect(0, y, 750, 19), string.Empty)){ifS_.sS_.PlaySound(8,1.0f);selTeam = System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tID]);}
