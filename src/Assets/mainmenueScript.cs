@@ -19,6 +19,7 @@ public partial class mainmenueScript : MonoBehaviour
         dbScript_.OpenDatabase(database);
         string whereString = RuntimeServices.op_Addition(" WHERE ID = ", id.ToString());
         dbScript_.UpdateDB(database, RuntimeServices.op_Addition(RuntimeServices.op_Addition("ID = ", ((object)array[i + ifS_.fID])), whereString));
+        whereString = RuntimeServices.op_Addition(" WHERE ID = ", ((object)array[i + ifS_.fID]));
         dbScript_.UpdateDB(database, RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Name = '", EscapeSqlText(array[i + ifS_.fName])), "'"), whereString));
         dbScript_.UpdateDB(database, RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vorname = '", EscapeSqlText(array[i + ifS_.fVorname])), "'"), whereString));
         dbScript_.UpdateDB(database, RuntimeServices.op_Addition(RuntimeServices.op_Addition("Nation = ", ((object)array[i + ifS_.fNation])), whereString));
