@@ -985,7 +985,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
             i += this.ifS_.prSize;
         }
         
-        avgHaltbarkeit /= 8;
+        avgHaltbarkeit /= 9;
         GUI.BeginGroup(new Rect((float) 782, (float) 408, (float) 1024, (float) 768));
         this.ifS_.SetColor(Color.white);
         GUI.Box(new Rect((float) 0, (float) 0, (float) 215, (float) 110), string.Empty);
