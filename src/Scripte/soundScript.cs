@@ -181,6 +181,8 @@ public void PlayMusic(int s, float volume)
 	}
 	
 	
+	if (!music) return;
+	
 	//GameObject
 	music_gameobject = new GameObject ("MusicGameObject");
 	music_source = music_gameobject.AddComponent<AudioSource>();
