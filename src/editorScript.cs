@@ -307,6 +307,7 @@ public class editorScript : MonoBehaviour
     public virtual void Menue_EditorFahrer(int windowID)
     {
         SF_EditorFahrer();
+        int editDriver = selDriver;
         int aktZeile = 0;
         ifS_.SetColor(Color.white);
         ifS_.Draw(new Rect((float) 0, (float) 0, (float) 1024, (float) 768), bmpMenue);
@@ -951,7 +952,7 @@ public class editorScript : MonoBehaviour
         {
             ifS_.startFunction = true;
             dbScript_.OpenDatabase("driver_database");
-            string whereParameter = " WHERE ID = " + selDriver.ToString();
+            string whereParameter = " WHERE ID = " + editDriver.ToString();
             dbScript_.UpdateDB("driver_database", "Name = '" + SqlText(inputFahrerName) + "'" + whereParameter);
             dbScript_.UpdateDB("driver_database", "Vorname = '" + SqlText(inputFahrerVorname) + "'" + whereParameter);
             dbScript_.UpdateDB("driver_database", "Nation = " + nationFahrer.ToString() + whereParameter);
@@ -1081,6 +1082,7 @@ public class editorScript : MonoBehaviour
     public virtual void Menue_EditorTeam(int windowID)
     {
         SF_EditorTeam();
+        int editTeam = selTeam;
         int aktZeile = 0;
         ifS_.SetColor(Color.white);
         ifS_.Draw(new Rect((float) 0, (float) 0, (float) 1024, (float) 768), bmpMenue);
@@ -1483,7 +1485,7 @@ public class editorScript : MonoBehaviour
         {
             ifS_.startFunction = true;
             dbScript_.OpenDatabase("teams_database");
-            string whereTeam = " WHERE ID = " + RuntimeServices.UnboxInt32(selTeam).ToString();
+            string whereTeam = " WHERE ID = " + editTeam.ToString();
             dbScript_.UpdateDB("teams_database", "Name = '" + SqlText(inputTeamName) + "'" + whereTeam);
             dbScript_.UpdateDB("teams_database", "Spielername = '" + SqlText(inputTeamchef) + "'" + whereTeam);
             dbScript_.UpdateDB("teams_database", "Standort = '" + SqlText(inputTeamStandort) + "'" + whereTeam);
