@@ -57,10 +57,12 @@ public class RaceTests
 	}
 
 	// a new game, its parts fitted, on the day of the first race's event (0 training, 2 race), the event started
-	static interfaceScript Event(int ev)
+	static interfaceScript Event(int ev, Action<dbScript, string> vorher = null)
 	{
 		interfaceScript ifS = Game.NewGame();
 		Teile();
+		if (vorher != null)
+			vorher(Game.Get<dbScript>(), (string)ifS.myTeam[ifS.tName]);
 		ifS.aktTag = ev == 0 ? ifS.dateTraining[0] : ev == 1 ? ifS.dateQuali[0] : ifS.dateRace[0];
 		Tage(2);
 		Assert.Equal("MB_StartEvent", ifS.messageBox);
@@ -168,6 +170,22 @@ public class RaceTests
 		int geld = ifS.vINT(ifS.myTeam[ifS.tGeld]);
 		Game.Click("Ok");
 		Assert.True(ifS.vINT(ifS.myTeam[ifS.tGeld]) > geld);
+	}
+
+	[Fact]
+	public void OnlyTheOwnDriversTeamSpiritDoublesHisRaceEngineer()
+	{
+		// both drivers get an engineer of talent 3; the second has team spirit, as has another team's first driver
+		Event(2, (db, team) => {
+			db.OpenDatabase("mitarbeiter");
+			db.AddMitarbeiter(4712, "Rita Renningenieur", 3, team, 30, 100, 5, 3700, "mitarbeiter");
+			db.CloseDatabase();
+			db.UpdateDB("driver", "Renningenieur = 'Rita Renningenieur' WHERE AktTeam = '" + team + "'");
+			db.UpdateDB("driver", "Teamgeist = 0 WHERE Fahrerposition = 2 AND AktTeam = '" + team + "'");
+		});
+		raceScript rS = Game.Get<raceScript>();
+		Assert.Equal(3, rS.renningenieur1);
+		Assert.Equal(6, rS.renningenieur2);
 	}
 
 	[Fact]

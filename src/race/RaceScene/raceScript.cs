@@ -240,7 +240,7 @@ public partial class raceScript : MonoBehaviour
                     ciS_.fReifenliebhaber =
                         RuntimeServices.UnboxSingle(database[index + ifS_.fReifenliebhaber]);
                     ciS_.fTeamduellant = RuntimeServices.UnboxSingle(database[index + ifS_.fTeamduellant]);
-                    if (ciS_.fTeamgeist == 0)
+                    if ((ciS_.fTeamgeist == 0) && RuntimeServices.EqualityOperator(ciS_.team, ifS_.myTeam[ifS_.tName]))
                     {
                         switch (ciS_.fahrerposition)
                         {
