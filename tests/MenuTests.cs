@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The main-menu jobs (issue 7): language, new game, load, save, options, quit, high scores and credits, editor.
+// The main-menu jobs: language, new game, load, save, options, quit, high scores and credits, editor.
 public class MenuTests
 {
 	static int Rows(string table, string where, int size)

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using Array = UnityScript.Lang.Array;
 
-// Issue 8 (part a): e-mails, drivers, junior teams, driver training, staff, pit crew, espionage; played through scene001.
+// The staff jobs: e-mails, drivers, junior teams, driver training, staff, pit crew, espionage; played through scene001.
 public class StaffTests
 {
 	interfaceScript ifS;
