@@ -180,11 +180,11 @@ public class editorScript : MonoBehaviour
         }
         ifS_.SetWrite(1, "MC", Color.black);
         GUI.Label(button, ifS_.textScript_.textD[676]);
-        GUI.BeginGroup(new Rect((float) 50, (float) 60, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(50, 60, 1024, 768));
         ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.9f));
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 400, (float) 150), ifS_.liste_bg);
+        ifS_.Draw(new Rect(0, 0, 400, 150), ifS_.liste_bg);
         ifS_.SetWrite(1, "UL", Color.white);
-        scrollTeams = GUI.BeginScrollView(new Rect((float) 0, (float) 0, (float) 400, (float) 150), scrollTeams, new Rect((float) 0, (float) 0, (float) 380, (float) (160 + a.length / ifS_.tSize * 20)));
+        scrollTeams = GUI.BeginScrollView(new Rect(0, 0, 400, 150), scrollTeams, new Rect(0, 0, 380, (float) (160 + a.length / ifS_.tSize * 20)));
         int aktListe = 0;
         for (int i = 0; i < a.length; i += ifS_.tSize)
         {
@@ -192,14 +192,14 @@ public class editorScript : MonoBehaviour
                 ifS_.SetColor(ifS_.colorGrey);
             else
                 ifS_.SetColor(Color.grey);
-            ifS_.Draw(new Rect((float) 0, (float) aktListe, (float) 900, (float) 19), ifS_.liste_balken);
-            if (GUI.Button(new Rect((float) 0, (float) aktListe, (float) 900, (float) 19), String.Empty))
+            ifS_.Draw(new Rect(0, (float) aktListe, 900, 19), ifS_.liste_balken);
+            if (GUI.Button(new Rect(0, (float) aktListe, 900, 19), String.Empty))
             {
                 selTeam = RuntimeServices.UnboxInt32(a[i + ifS_.tID]);
                 aktTeamFahrer = vSTRING(a[i + ifS_.tName]);
             }
             ifS_.SetColor(ifS_.colorGrey);
-            GUI.Label(new Rect((float) 5, (float) aktListe, (float) 500, (float) 20), a[i + ifS_.tName].ToString());
+            GUI.Label(new Rect(5, (float) aktListe, 500, 20), a[i + ifS_.tName].ToString());
             aktListe += 20;
         }
 
@@ -219,43 +219,43 @@ public class editorScript : MonoBehaviour
     {
         SF_Editor();
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 1024, (float) 768), bmpMenue);
+        ifS_.Draw(new Rect(0, 0, 1024, 768), bmpMenue);
         ifS_.SetWrite(4, "UL", ifS_.colorGrey);
         ifS_.SetColor(ifS_.colorWhite);
-        GUI.Label(new Rect((float) 30, (float) 190, (float) 1024, (float) 50), ifS_.textScript_.textD[667]);
+        GUI.Label(new Rect(30, 190, 1024, 50), ifS_.textScript_.textD[667]);
         ifS_.SetColor(new Color(1f, 1f, 1f, 0.2f));
         GUI.Box(new Rect(338, 290, 240, 150), String.Empty);
-        GUI.BeginGroup(new Rect((float) 360, (float) 310, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(360, 310, 1024, 768));
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
-        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 30), String.Empty))
+        if (GUI.Button(new Rect(0, 0, 200, 30), String.Empty))
         {
             ifS_.menue = "Menue_EditorFahrer";
             ifS_.startFunction = true;
             ifS_.sS_.PlaySound(8, 1f);
         }
         ifS_.SetWrite(1, "MC", ifS_.colorGrey);
-        GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 30), ifS_.textScript_.textD[237]);
+        GUI.Label(new Rect(0, 0, 200, 30), ifS_.textScript_.textD[237]);
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
-        if (GUI.Button(new Rect((float) 0, (float) 40, (float) 200, (float) 30), String.Empty))
+        if (GUI.Button(new Rect(0, 40, 200, 30), String.Empty))
         {
             ifS_.menue = "Menue_EditorTeam";
             ifS_.startFunction = true;
             ifS_.sS_.PlaySound(8, 1f);
         }
         ifS_.SetWrite(1, "MC", ifS_.colorGrey);
-        GUI.Label(new Rect((float) 0, (float) 40, (float) 200, (float) 30), ifS_.textScript_.textD[668]);
+        GUI.Label(new Rect(0, 40, 200, 30), ifS_.textScript_.textD[668]);
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
-        if (GUI.Button(new Rect((float) 0, (float) 80, (float) 200, (float) 30), String.Empty))
+        if (GUI.Button(new Rect(0, 80, 200, 30), String.Empty))
         {
             ifS_.menue = "Menue_Mainmenue";
             ifS_.startFunction = true;
             ifS_.sS_.PlaySound(8, 1f);
         }
         ifS_.SetWrite(1, "MC", ifS_.colorGrey);
-        GUI.Label(new Rect((float) 0, (float) 80, (float) 200, (float) 30), ifS_.textScript_.textD[453]);
+        GUI.Label(new Rect(0, 80, 200, 30), ifS_.textScript_.textD[453]);
         GUI.EndGroup();
     }
 
@@ -310,81 +310,81 @@ public class editorScript : MonoBehaviour
         int editDriver = selDriver;
         int aktZeile = 0;
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 1024, (float) 768), bmpMenue);
+        ifS_.Draw(new Rect(0, 0, 1024, 768), bmpMenue);
         ifS_.SetWrite(4, "UL", ifS_.colorGrey);
         ifS_.SetColor(ifS_.colorWhite);
-        GUI.Label(new Rect((float) 30, (float) 190, (float) 1024, (float) 50), ifS_.textScript_.textD[667]);
-        GUI.BeginGroup(new Rect((float) 25, (float) 240, (float) 1024, (float) 768));
+        GUI.Label(new Rect(30, 190, 1024, 50), ifS_.textScript_.textD[667]);
+        GUI.BeginGroup(new Rect(25, 240, 1024, 768));
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.listenueberschrift);
+        ifS_.Draw(new Rect(0, 0, 200, 20), ifS_.listenueberschrift);
         ifS_.SetWrite(1, "UL", Color.white);
-        GUI.Label(new Rect((float) 5, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[237]);
+        GUI.Label(new Rect(5, 0, 200, 20), ifS_.textScript_.textD[237]);
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 25, (float) 260, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(25, 260, 1024, 768));
         ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 200, (float) 270), ifS_.liste_bg);
+        ifS_.Draw(new Rect(0, 0, 200, 270), ifS_.liste_bg);
         Array a = new Array();
         a = dbScript_.GetDatabase("driver_database", "WHERE ID > 0");
         ifS_.SetWrite(0, "UL", Color.white);
-        scrollDriver = GUI.BeginScrollView(new Rect((float) 0, (float) 0, (float) 200, (float) 270), scrollDriver, new Rect((float) 0, (float) 0, (float) 180, (float) (270 + a.length / ifS_.fSize * 20)));
+        scrollDriver = GUI.BeginScrollView(new Rect(0, 0, 200, 270), scrollDriver, new Rect(0, 0, 180, (float) (270 + a.length / ifS_.fSize * 20)));
         for (int i = 0, j = 0; j < a.length; i += 20, j += ifS_.fSize)
             if (!(i - scrollDriver.y < -20) && !(i - scrollDriver.y > 280))
             {
                 ifS_.SetColor(ifS_.colorGrey);
-                ifS_.Draw(new Rect((float) 0, (float) i, (float) 900, (float) 19), ifS_.liste_balken);
+                ifS_.Draw(new Rect(0, (float) i, 900, 19), ifS_.liste_balken);
                 if (!RuntimeServices.EqualityOperator(selDriver, a[j + ifS_.fID]))
                     ifS_.SetColor(Color.grey);
                 else
                     ifS_.SetColor(Color.green);
-                ifS_.Draw(new Rect((float) 0, (float) i, (float) 900, (float) 19), ifS_.liste_balken);
-                if (GUI.Button(new Rect((float) 0, (float) i, (float) 900, (float) 19), String.Empty))
+                ifS_.Draw(new Rect(0, (float) i, 900, 19), ifS_.liste_balken);
+                if (GUI.Button(new Rect(0, (float) i, 900, 19), String.Empty))
                 {
                     ifS_.sS_.PlaySound(8, 1f);
                     selDriver = RuntimeServices.UnboxInt32(a[j + ifS_.fID]);
                     ifS_.startFunction = true;
                 }
                 ifS_.SetColor(ifS_.colorWhite);
-                GUI.Label(new Rect((float) 5, (float) i, (float) 740, (float) 200), a[j + ifS_.fVorname] + " " + a[j + ifS_.fName]);
+                GUI.Label(new Rect(5, (float) i, 740, 200), a[j + ifS_.fVorname] + " " + a[j + ifS_.fName]);
             }
 
         GUI.EndScrollView();
         GUI.EndGroup();
         if (RuntimeServices.UnboxSingle(selDriver) > -1)
         {
-            GUI.BeginGroup(new Rect((float) 680, (float) 200, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(680, 200, 1024, 768));
             ifS_.SetColor(Color.white);
-            ifS_.Draw(new Rect((float) 0, (float) 0, (float) 143, (float) 256), ifS_.foto);
+            ifS_.Draw(new Rect(0, 0, 143, 256), ifS_.foto);
             ifS_.SetColor(Color.white);
-            ifS_.Draw(new Rect((float) 21, (float) 19, (float) 128, (float) 128), ifS_.driverPics[fotoFahrer]);
-            fotoFahrer = (int) GUI.HorizontalSlider(new Rect((float) 10, (float) 138, (float) 77, (float) 20), (float) fotoFahrer, (float) 0, (float) 199);
+            ifS_.Draw(new Rect(21, 19, 128, 128), ifS_.driverPics[fotoFahrer]);
+            fotoFahrer = (int) GUI.HorizontalSlider(new Rect(10, 138, 77, 20), (float) fotoFahrer, 0, 199);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 90, (float) 133, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(90, 133, 20, 20), String.Empty))
             {
                 fotoFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 90, (float) 134, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 113, (float) 133, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(90, 134, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(113, 133, 20, 20), String.Empty))
             {
                 fotoFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 113, (float) 134, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(113, 134, 16, 16), bmpPlus);
             if (fotoFahrer < 0)
                 fotoFahrer = 0;
             if (fotoFahrer > 199)
                 fotoFahrer = 199;
             GUI.EndGroup();
-            GUI.BeginGroup(new Rect((float) 640, (float) 360, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(640, 360, 1024, 768));
             ifS_.SetWrite(1, "UC", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 0, (float) 223, (float) 50), aktTeamFahrer);
+            GUI.Label(new Rect(0, 0, 223, 50), aktTeamFahrer);
             if (aktTeamFahrer.Length <= 0)
-                GUI.Label(new Rect((float) 0, (float) 0, (float) 223, (float) 50), ifS_.textScript_.textD[674]);
+                GUI.Label(new Rect(0, 0, 223, 50), ifS_.textScript_.textD[674]);
             else
                 klasseFahrer = 1;
             ifS_.SetColor(Color.white);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 55, (float) 20, (float) 120, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(55, 20, 120, 20), String.Empty))
             {
                 ifS_.messageBox = "MB_TeamZuweisen";
                 ifS_.startFunction = true;
@@ -392,323 +392,323 @@ public class editorScript : MonoBehaviour
                 selTeam = -1;
             }
             ifS_.SetWrite(0, "MC", ifS_.colorGrey);
-            GUI.Label(new Rect((float) 55, (float) 20, (float) 120, (float) 20), ifS_.textScript_.textD[675]);
+            GUI.Label(new Rect(55, 20, 120, 20), ifS_.textScript_.textD[675]);
             GUI.EndGroup();
-            GUI.BeginGroup(new Rect((float) 240, (float) 220, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(240, 220, 1024, 768));
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[8]);
+            GUI.Label(new Rect(0, 0, 1024, 50), ifS_.textScript_.textD[8]);
             inputFahrerName = GUI.TextField(new Rect(100, 0, 200, 20), inputFahrerName, 25);
-            GUI.Label(new Rect((float) 0, (float) 30, (float) 1024, (float) 50), ifS_.textScript_.textD[452]);
+            GUI.Label(new Rect(0, 30, 1024, 50), ifS_.textScript_.textD[452]);
             inputFahrerVorname = GUI.TextField(new Rect(100, 30, 200, 20), inputFahrerVorname, 25);
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 60, (float) 1024, (float) 50), ifS_.textScript_.textD[11] + " (" + talentFahrer.ToString() + ")");
-            talentFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 65, (float) 100, (float) 20), (float) talentFahrer, (float) 0, (float) 100);
+            GUI.Label(new Rect(0, 60, 1024, 50), ifS_.textScript_.textD[11] + " (" + talentFahrer.ToString() + ")");
+            talentFahrer = (int) GUI.HorizontalSlider(new Rect(200, 65, 100, 20), (float) talentFahrer, 0, 100);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 60, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 60, 20, 20), String.Empty))
             {
                 talentFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 61, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 60, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 61, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 60, 20, 20), String.Empty))
             {
                 talentFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 61, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 61, 16, 16), bmpPlus);
             if (talentFahrer < 0)
                 talentFahrer = 0;
             if (talentFahrer > 100)
                 talentFahrer = 100;
             ifS_.Sterne(100, 60, (float) talentFahrer);
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 80, (float) 1024, (float) 50), ifS_.textScript_.textD[336]);
-            nationFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 85, (float) 100, (float) 20), (float) nationFahrer, (float) 0, (float) 39);
+            GUI.Label(new Rect(0, 80, 1024, 50), ifS_.textScript_.textD[336]);
+            nationFahrer = (int) GUI.HorizontalSlider(new Rect(200, 85, 100, 20), (float) nationFahrer, 0, 39);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 80, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 80, 20, 20), String.Empty))
             {
                 nationFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 81, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 80, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 81, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 80, 20, 20), String.Empty))
             {
                 nationFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 81, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 81, 16, 16), bmpPlus);
             if (nationFahrer < 0)
                 nationFahrer = 0;
             if (nationFahrer > 39)
                 nationFahrer = 39;
             ifS_.RenderNation(nationFahrer, 100, 80);
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 100, (float) 1024, (float) 50), ifS_.textScript_.textD[13]);
+            GUI.Label(new Rect(0, 100, 1024, 50), ifS_.textScript_.textD[13]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 100, (float) 1024, (float) 50), alterFahrer.ToString() + " " + ifS_.textScript_.textD[19]);
-            alterFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 105, (float) 100, (float) 20), (float) alterFahrer, (float) 18, (float) 50);
+            GUI.Label(new Rect(100, 100, 1024, 50), alterFahrer.ToString() + " " + ifS_.textScript_.textD[19]);
+            alterFahrer = (int) GUI.HorizontalSlider(new Rect(200, 105, 100, 20), (float) alterFahrer, 18, 50);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 100, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 100, 20, 20), String.Empty))
             {
                 alterFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 101, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 100, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 101, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 100, 20, 20), String.Empty))
             {
                 alterFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 101, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 101, 16, 16), bmpPlus);
             if (alterFahrer < 18)
                 alterFahrer = 18;
             if (alterFahrer > 50)
                 alterFahrer = 50;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 120, (float) 1024, (float) 50), ifS_.textScript_.textD[21]);
+            GUI.Label(new Rect(0, 120, 1024, 50), ifS_.textScript_.textD[21]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 120, (float) 290, (float) 30), ifS_.GetDatum(geburtstagFahrer, false));
-            geburtstagFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 125, (float) 100, (float) 20), (float) geburtstagFahrer, (float) 1, (float) 365);
+            GUI.Label(new Rect(100, 120, 290, 30), ifS_.GetDatum(geburtstagFahrer, false));
+            geburtstagFahrer = (int) GUI.HorizontalSlider(new Rect(200, 125, 100, 20), (float) geburtstagFahrer, 1, 365);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 120, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 120, 20, 20), String.Empty))
             {
                 geburtstagFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 121, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 120, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 121, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 120, 20, 20), String.Empty))
             {
                 geburtstagFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 121, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 121, 16, 16), bmpPlus);
             if (geburtstagFahrer < 1)
                 geburtstagFahrer = 1;
             if (geburtstagFahrer > 365)
                 geburtstagFahrer = 365;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 140, (float) 1024, (float) 50), ifS_.textScript_.textD[20]);
+            GUI.Label(new Rect(0, 140, 1024, 50), ifS_.textScript_.textD[20]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 140, (float) 1024, (float) 50), gewichtFahrer.ToString() + " " + ifS_.textScript_.textD[22]);
-            gewichtFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 145, (float) 100, (float) 20), (float) gewichtFahrer, (float) 47, (float) 99);
+            GUI.Label(new Rect(100, 140, 1024, 50), gewichtFahrer.ToString() + " " + ifS_.textScript_.textD[22]);
+            gewichtFahrer = (int) GUI.HorizontalSlider(new Rect(200, 145, 100, 20), (float) gewichtFahrer, 47, 99);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 140, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 140, 20, 20), String.Empty))
             {
                 gewichtFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 141, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 140, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 141, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 140, 20, 20), String.Empty))
             {
                 gewichtFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 141, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 141, 16, 16), bmpPlus);
             if (gewichtFahrer < 47)
                 gewichtFahrer = 47;
             if (gewichtFahrer > 99)
                 gewichtFahrer = 99;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 160, (float) 1024, (float) 50), ifS_.textScript_.textD[12]);
+            GUI.Label(new Rect(0, 160, 1024, 50), ifS_.textScript_.textD[12]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 160, (float) 1024, (float) 50), ifS_.GetKlasse(klasseFahrer));
-            klasseFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 165, (float) 100, (float) 20), (float) klasseFahrer, (float) 0, (float) 10);
+            GUI.Label(new Rect(100, 160, 1024, 50), ifS_.GetKlasse(klasseFahrer));
+            klasseFahrer = (int) GUI.HorizontalSlider(new Rect(200, 165, 100, 20), (float) klasseFahrer, 0, 10);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 160, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 160, 20, 20), String.Empty))
             {
                 klasseFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 161, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 160, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 161, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 160, 20, 20), String.Empty))
             {
                 klasseFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 161, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 161, 16, 16), bmpPlus);
             if (klasseFahrer < 0)
                 klasseFahrer = 0;
             if (klasseFahrer > 10)
                 klasseFahrer = 10;
             GUI.EndGroup();
-            GUI.BeginGroup(new Rect((float) 600, (float) 420, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(600, 420, 1024, 768));
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 10, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[14]);
+            GUI.Label(new Rect(10, 0, 1024, 50), ifS_.textScript_.textD[14]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 135, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[523] + " " + vertragsendeFahrer.ToString());
-            vertragsendeFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 5, (float) 100, (float) 20), (float) vertragsendeFahrer, (float) 2013, (float) 2033);
+            GUI.Label(new Rect(135, 0, 1024, 50), ifS_.textScript_.textD[523] + " " + vertragsendeFahrer.ToString());
+            vertragsendeFahrer = (int) GUI.HorizontalSlider(new Rect(200, 5, 100, 20), (float) vertragsendeFahrer, 2013, 2033);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 0, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 0, 20, 20), String.Empty))
             {
                 vertragsendeFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 1, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 0, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 1, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 0, 20, 20), String.Empty))
             {
                 vertragsendeFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 1, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 1, 16, 16), bmpPlus);
             if (vertragsendeFahrer < 2013)
                 vertragsendeFahrer = 2013;
             if (vertragsendeFahrer > 2033)
                 vertragsendeFahrer = 2033;
             GUI.EndGroup();
-            GUI.BeginGroup(new Rect((float) 240, (float) 420, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(240, 420, 1024, 768));
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[32]);
+            GUI.Label(new Rect(0, 0, 1024, 50), ifS_.textScript_.textD[32]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 0, (float) 1024, (float) 50), startsFahrer.ToString());
-            startsFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 5, (float) 100, (float) 20), (float) startsFahrer, (float) 0, (float) 1000);
+            GUI.Label(new Rect(100, 0, 1024, 50), startsFahrer.ToString());
+            startsFahrer = (int) GUI.HorizontalSlider(new Rect(200, 5, 100, 20), (float) startsFahrer, 0, 1000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 0, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 0, 20, 20), String.Empty))
             {
                 startsFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 1, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 0, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 1, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 0, 20, 20), String.Empty))
             {
                 startsFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 1, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 1, 16, 16), bmpPlus);
             if (startsFahrer < 0)
                 startsFahrer = 0;
             if (startsFahrer > 1000)
                 startsFahrer = 1000;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 20, (float) 1024, (float) 50), ifS_.textScript_.textD[33]);
+            GUI.Label(new Rect(0, 20, 1024, 50), ifS_.textScript_.textD[33]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 20, (float) 1024, (float) 50), siegeFahrer.ToString());
-            siegeFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 25, (float) 100, (float) 20), (float) siegeFahrer, (float) 0, (float) 1000);
+            GUI.Label(new Rect(100, 20, 1024, 50), siegeFahrer.ToString());
+            siegeFahrer = (int) GUI.HorizontalSlider(new Rect(200, 25, 100, 20), (float) siegeFahrer, 0, 1000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 20, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 20, 20, 20), String.Empty))
             {
                 siegeFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 21, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 20, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 21, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 20, 20, 20), String.Empty))
             {
                 siegeFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 21, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 21, 16, 16), bmpPlus);
             if (siegeFahrer < 0)
                 siegeFahrer = 0;
             if (siegeFahrer > 1000)
                 siegeFahrer = 1000;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 40, (float) 1024, (float) 50), ifS_.textScript_.textD[34]);
+            GUI.Label(new Rect(0, 40, 1024, 50), ifS_.textScript_.textD[34]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 40, (float) 1024, (float) 50), polesFahrer.ToString());
-            polesFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 45, (float) 100, (float) 20), (float) polesFahrer, (float) 0, (float) 1000);
+            GUI.Label(new Rect(100, 40, 1024, 50), polesFahrer.ToString());
+            polesFahrer = (int) GUI.HorizontalSlider(new Rect(200, 45, 100, 20), (float) polesFahrer, 0, 1000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 40, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 40, 20, 20), String.Empty))
             {
                 polesFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 41, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 40, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 41, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 40, 20, 20), String.Empty))
             {
                 polesFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 41, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 41, 16, 16), bmpPlus);
             if (polesFahrer < 0)
                 polesFahrer = 0;
             if (polesFahrer > 1000)
                 polesFahrer = 1000;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 60, (float) 1024, (float) 50), ifS_.textScript_.textD[669]);
+            GUI.Label(new Rect(0, 60, 1024, 50), ifS_.textScript_.textD[669]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 60, (float) 1024, (float) 50), schnellsteRundenFahrer.ToString());
-            schnellsteRundenFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 65, (float) 100, (float) 20), (float) schnellsteRundenFahrer, (float) 0, (float) 1000);
+            GUI.Label(new Rect(100, 60, 1024, 50), schnellsteRundenFahrer.ToString());
+            schnellsteRundenFahrer = (int) GUI.HorizontalSlider(new Rect(200, 65, 100, 20), (float) schnellsteRundenFahrer, 0, 1000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 60, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 60, 20, 20), String.Empty))
             {
                 schnellsteRundenFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 61, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 60, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 61, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 60, 20, 20), String.Empty))
             {
                 schnellsteRundenFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 61, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 61, 16, 16), bmpPlus);
             if (schnellsteRundenFahrer < 0)
                 schnellsteRundenFahrer = 0;
             if (schnellsteRundenFahrer > 1000)
                 schnellsteRundenFahrer = 1000;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 80, (float) 1024, (float) 50), ifS_.textScript_.textD[670]);
+            GUI.Label(new Rect(0, 80, 1024, 50), ifS_.textScript_.textD[670]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 80, (float) 1024, (float) 50), weltmeisterschaftenFahrer.ToString());
-            weltmeisterschaftenFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 85, (float) 100, (float) 20), (float) weltmeisterschaftenFahrer, (float) 0, (float) 1000);
+            GUI.Label(new Rect(100, 80, 1024, 50), weltmeisterschaftenFahrer.ToString());
+            weltmeisterschaftenFahrer = (int) GUI.HorizontalSlider(new Rect(200, 85, 100, 20), (float) weltmeisterschaftenFahrer, 0, 1000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 80, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 80, 20, 20), String.Empty))
             {
                 weltmeisterschaftenFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 81, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 80, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 81, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 80, 20, 20), String.Empty))
             {
                 weltmeisterschaftenFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 81, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 81, 16, 16), bmpPlus);
             if (weltmeisterschaftenFahrer < 0)
                 weltmeisterschaftenFahrer = 0;
             if (weltmeisterschaftenFahrer > 1000)
                 weltmeisterschaftenFahrer = 1000;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 100, (float) 1024, (float) 50), ifS_.textScript_.textD[37]);
+            GUI.Label(new Rect(0, 100, 1024, 50), ifS_.textScript_.textD[37]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 100, (float) 1024, (float) 50), gesamtpunkteFahrer.ToString());
-            gesamtpunkteFahrer = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 105, (float) 100, (float) 20), (float) gesamtpunkteFahrer, (float) 0, (float) 3000);
+            GUI.Label(new Rect(100, 100, 1024, 50), gesamtpunkteFahrer.ToString());
+            gesamtpunkteFahrer = (int) GUI.HorizontalSlider(new Rect(200, 105, 100, 20), (float) gesamtpunkteFahrer, 0, 3000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 100, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 100, 20, 20), String.Empty))
             {
                 gesamtpunkteFahrer--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 101, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 100, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 101, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 100, 20, 20), String.Empty))
             {
                 gesamtpunkteFahrer++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 101, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 101, 16, 16), bmpPlus);
             if (gesamtpunkteFahrer < 0)
                 gesamtpunkteFahrer = 0;
             if (gesamtpunkteFahrer > 3000)
                 gesamtpunkteFahrer = 3000;
             GUI.EndGroup();
-            GUI.BeginGroup(new Rect((float) 612, (float) 450, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(612, 450, 1024, 768));
             ifS_.SetColor(new Color(1f, 1f, 1f, 0.3f));
-            ifS_.Draw(new Rect((float) 0, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[4]);
-            ifS_.Draw(new Rect((float) 44, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[13]);
-            ifS_.Draw(new Rect((float) 88, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[16]);
-            ifS_.Draw(new Rect((float) 132, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[15]);
-            ifS_.Draw(new Rect((float) 176, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[1]);
-            ifS_.Draw(new Rect((float) 220, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[7]);
-            ifS_.Draw(new Rect((float) 264, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[14]);
-            ifS_.Draw(new Rect((float) 308, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[9]);
-            ifS_.Draw(new Rect((float) 0, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[12]);
-            ifS_.Draw(new Rect((float) 44, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[6]);
-            ifS_.Draw(new Rect((float) 88, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[11]);
-            ifS_.Draw(new Rect((float) 132, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[3]);
-            ifS_.Draw(new Rect((float) 176, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[10]);
-            ifS_.Draw(new Rect((float) 220, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[2]);
-            ifS_.Draw(new Rect((float) 264, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[8]);
-            ifS_.Draw(new Rect((float) 308, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[1]);
+            ifS_.Draw(new Rect(0, 0, 42, 42), ifS_.bmpIconDriver[4]);
+            ifS_.Draw(new Rect(44, 0, 42, 42), ifS_.bmpIconDriver[13]);
+            ifS_.Draw(new Rect(88, 0, 42, 42), ifS_.bmpIconDriver[16]);
+            ifS_.Draw(new Rect(132, 0, 42, 42), ifS_.bmpIconDriver[15]);
+            ifS_.Draw(new Rect(176, 0, 42, 42), ifS_.bmpIconDriver[1]);
+            ifS_.Draw(new Rect(220, 0, 42, 42), ifS_.bmpIconDriver[7]);
+            ifS_.Draw(new Rect(264, 0, 42, 42), ifS_.bmpIconDriver[14]);
+            ifS_.Draw(new Rect(308, 0, 42, 42), ifS_.bmpIconDriver[9]);
+            ifS_.Draw(new Rect(0, 44, 42, 42), ifS_.bmpIconDriver[12]);
+            ifS_.Draw(new Rect(44, 44, 42, 42), ifS_.bmpIconDriver[6]);
+            ifS_.Draw(new Rect(88, 44, 42, 42), ifS_.bmpIconDriver[11]);
+            ifS_.Draw(new Rect(132, 44, 42, 42), ifS_.bmpIconDriver[3]);
+            ifS_.Draw(new Rect(176, 44, 42, 42), ifS_.bmpIconDriver[10]);
+            ifS_.Draw(new Rect(220, 44, 42, 42), ifS_.bmpIconDriver[2]);
+            ifS_.Draw(new Rect(264, 44, 42, 42), ifS_.bmpIconDriver[8]);
+            ifS_.Draw(new Rect(308, 44, 42, 42), ifS_.bmpIconDriver[1]);
             int aktDriverSkill = 2000;
-            if (GUI.Button(new Rect((float) 0, (float) 0, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(0, 0, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Kurvenfahrt, aktDriverSkill))
@@ -716,7 +716,7 @@ public class editorScript : MonoBehaviour
                 else
                     Kurvenfahrt = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 44, (float) 0, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(44, 0, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Starter, aktDriverSkill))
@@ -724,7 +724,7 @@ public class editorScript : MonoBehaviour
                 else
                     Starter = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 88, (float) 0, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(88, 0, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Vorsichtig, aktDriverSkill))
@@ -732,7 +732,7 @@ public class editorScript : MonoBehaviour
                 else
                     Vorsichtig = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 132, (float) 0, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(132, 0, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Ueberholexperte, aktDriverSkill))
@@ -740,7 +740,7 @@ public class editorScript : MonoBehaviour
                 else
                     Ueberholexperte = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 176, (float) 0, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(176, 0, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Blocker, aktDriverSkill))
@@ -748,7 +748,7 @@ public class editorScript : MonoBehaviour
                 else
                     Blocker = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 220, (float) 0, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(220, 0, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Regenfahrer, aktDriverSkill))
@@ -756,7 +756,7 @@ public class editorScript : MonoBehaviour
                 else
                     Regenfahrer = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 264, (float) 0, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(264, 0, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Teamgeist, aktDriverSkill))
@@ -764,7 +764,7 @@ public class editorScript : MonoBehaviour
                 else
                     Teamgeist = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 308, (float) 0, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(308, 0, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Reifenschonend, aktDriverSkill))
@@ -772,7 +772,7 @@ public class editorScript : MonoBehaviour
                 else
                     Reifenschonend = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 0, (float) 44, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(0, 44, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Spritsparend, aktDriverSkill))
@@ -780,7 +780,7 @@ public class editorScript : MonoBehaviour
                 else
                     Spritsparend = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 44, (float) 44, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(44, 44, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Qualifikationsexperte, aktDriverSkill))
@@ -788,7 +788,7 @@ public class editorScript : MonoBehaviour
                 else
                     Qualifikationsexperte = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 88, (float) 44, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(88, 44, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Sponsormagnet, aktDriverSkill))
@@ -796,7 +796,7 @@ public class editorScript : MonoBehaviour
                 else
                     Sponsormagnet = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 132, (float) 44, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(132, 44, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Fanliebling, aktDriverSkill))
@@ -804,7 +804,7 @@ public class editorScript : MonoBehaviour
                 else
                     Fanliebling = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 176, (float) 44, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(176, 44, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Siegeswillen, aktDriverSkill))
@@ -812,7 +812,7 @@ public class editorScript : MonoBehaviour
                 else
                     Siegeswillen = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 220, (float) 44, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(220, 44, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Egoist, aktDriverSkill))
@@ -820,7 +820,7 @@ public class editorScript : MonoBehaviour
                 else
                     Egoist = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 264, (float) 44, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(264, 44, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Reifenliebhaber, aktDriverSkill))
@@ -828,7 +828,7 @@ public class editorScript : MonoBehaviour
                 else
                     Reifenliebhaber = aktDriverSkill;
             }
-            if (GUI.Button(new Rect((float) 308, (float) 44, (float) 42, (float) 42), String.Empty))
+            if (GUI.Button(new Rect(308, 44, 42, 42), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 if (RuntimeServices.EqualityOperator(Teamduellant, aktDriverSkill))
@@ -838,37 +838,37 @@ public class editorScript : MonoBehaviour
             }
             ifS_.SetColor(Color.white);
             if (RuntimeServices.EqualityOperator(Kurvenfahrt, 0))
-                ifS_.Draw(new Rect((float) 0, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[4]);
+                ifS_.Draw(new Rect(0, 0, 42, 42), ifS_.bmpIconDriver[4]);
             if (RuntimeServices.EqualityOperator(Starter, 0))
-                ifS_.Draw(new Rect((float) 44, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[13]);
+                ifS_.Draw(new Rect(44, 0, 42, 42), ifS_.bmpIconDriver[13]);
             if (RuntimeServices.EqualityOperator(Vorsichtig, 0))
-                ifS_.Draw(new Rect((float) 88, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[16]);
+                ifS_.Draw(new Rect(88, 0, 42, 42), ifS_.bmpIconDriver[16]);
             if (RuntimeServices.EqualityOperator(Ueberholexperte, 0))
-                ifS_.Draw(new Rect((float) 132, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[15]);
+                ifS_.Draw(new Rect(132, 0, 42, 42), ifS_.bmpIconDriver[15]);
             if (RuntimeServices.EqualityOperator(Blocker, 0))
-                ifS_.Draw(new Rect((float) 176, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[1]);
+                ifS_.Draw(new Rect(176, 0, 42, 42), ifS_.bmpIconDriver[1]);
             if (RuntimeServices.EqualityOperator(Regenfahrer, 0))
-                ifS_.Draw(new Rect((float) 220, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[7]);
+                ifS_.Draw(new Rect(220, 0, 42, 42), ifS_.bmpIconDriver[7]);
             if (RuntimeServices.EqualityOperator(Teamgeist, 0))
-                ifS_.Draw(new Rect((float) 264, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[14]);
+                ifS_.Draw(new Rect(264, 0, 42, 42), ifS_.bmpIconDriver[14]);
             if (RuntimeServices.EqualityOperator(Reifenschonend, 0))
-                ifS_.Draw(new Rect((float) 308, (float) 0, (float) 42, (float) 42), ifS_.bmpIconDriver[9]);
+                ifS_.Draw(new Rect(308, 0, 42, 42), ifS_.bmpIconDriver[9]);
             if (RuntimeServices.EqualityOperator(Spritsparend, 0))
-                ifS_.Draw(new Rect((float) 0, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[12]);
+                ifS_.Draw(new Rect(0, 44, 42, 42), ifS_.bmpIconDriver[12]);
             if (RuntimeServices.EqualityOperator(Qualifikationsexperte, 0))
-                ifS_.Draw(new Rect((float) 44, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[6]);
+                ifS_.Draw(new Rect(44, 44, 42, 42), ifS_.bmpIconDriver[6]);
             if (RuntimeServices.EqualityOperator(Sponsormagnet, 0))
-                ifS_.Draw(new Rect((float) 88, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[11]);
+                ifS_.Draw(new Rect(88, 44, 42, 42), ifS_.bmpIconDriver[11]);
             if (RuntimeServices.EqualityOperator(Fanliebling, 0))
-                ifS_.Draw(new Rect((float) 132, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[3]);
+                ifS_.Draw(new Rect(132, 44, 42, 42), ifS_.bmpIconDriver[3]);
             if (RuntimeServices.EqualityOperator(Siegeswillen, 0))
-                ifS_.Draw(new Rect((float) 176, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[10]);
+                ifS_.Draw(new Rect(176, 44, 42, 42), ifS_.bmpIconDriver[10]);
             if (RuntimeServices.EqualityOperator(Egoist, 0))
-                ifS_.Draw(new Rect((float) 220, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[2]);
+                ifS_.Draw(new Rect(220, 44, 42, 42), ifS_.bmpIconDriver[2]);
             if (RuntimeServices.EqualityOperator(Reifenliebhaber, 0))
-                ifS_.Draw(new Rect((float) 264, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[8]);
+                ifS_.Draw(new Rect(264, 44, 42, 42), ifS_.bmpIconDriver[8]);
             if (RuntimeServices.EqualityOperator(Teamduellant, 0))
-                ifS_.Draw(new Rect((float) 308, (float) 44, (float) 42, (float) 42), ifS_.bmpIconDriver[1]);
+                ifS_.Draw(new Rect(308, 44, 42, 42), ifS_.bmpIconDriver[1]);
             if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 0), (int) (450 + windows[aktZeile].y), 42, 42))
                 ifS_.SetHint(ifS_.textScript_.textD[1100], (int) (ifS_.Mouse.x - windows[aktZeile].x - 200), (int) (ifS_.Mouse.y - windows[aktZeile].y - 40));
             if (ifS_.CheckHint((int) (612 + windows[aktZeile].x + 44), (int) (450 + windows[aktZeile].y), 42, 42))
@@ -904,22 +904,22 @@ public class editorScript : MonoBehaviour
             GUI.EndGroup();
         }
 
-        GUI.BeginGroup(new Rect((float) 30, (float) 550, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(30, 550, 1024, 768));
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
-        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 100, (float) 20), String.Empty))
+        if (GUI.Button(new Rect(0, 0, 100, 20), String.Empty))
         {
             ifS_.sS_.PlaySound(8, 1f);
             ifS_.menue = "Menue_Editor";
             ifS_.startFunction = true;
         }
         ifS_.SetWrite(0, "MC", ifS_.colorGrey);
-        GUI.Label(new Rect((float) 0, (float) 0, (float) 100, (float) 20), ifS_.textScript_.textD[453]);
+        GUI.Label(new Rect(0, 0, 100, 20), ifS_.textScript_.textD[453]);
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 290, (float) 550, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(290, 550, 1024, 768));
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
-        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 20), String.Empty))
+        if (GUI.Button(new Rect(0, 0, 200, 20), String.Empty))
         {
             ifS_.sS_.PlaySound(8, 1f);
             ifS_.startFunction = true;
@@ -931,12 +931,12 @@ public class editorScript : MonoBehaviour
             dbScript_.CloseDatabase();
         }
         ifS_.SetWrite(0, "MC", ifS_.colorGrey);
-        GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[671]);
+        GUI.Label(new Rect(0, 0, 200, 20), ifS_.textScript_.textD[671]);
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 500, (float) 550, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(500, 550, 1024, 768));
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
-        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 20), String.Empty) && RuntimeServices.UnboxSingle(selDriver) > -1)
+        if (GUI.Button(new Rect(0, 0, 200, 20), String.Empty) && RuntimeServices.UnboxSingle(selDriver) > -1)
         {
             ifS_.sS_.PlaySound(8, 1f);
             ifS_.startFunction = true;
@@ -946,7 +946,7 @@ public class editorScript : MonoBehaviour
             selDriver = -1;
         }
         ifS_.SetWrite(0, "MC", ifS_.colorGrey);
-        GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[672]);
+        GUI.Label(new Rect(0, 0, 200, 20), ifS_.textScript_.textD[672]);
         GUI.EndGroup();
         if (ifS_.MBLeftUp)
         {
@@ -1085,50 +1085,50 @@ public class editorScript : MonoBehaviour
         int editTeam = selTeam;
         int aktZeile = 0;
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 1024, (float) 768), bmpMenue);
+        ifS_.Draw(new Rect(0, 0, 1024, 768), bmpMenue);
         ifS_.SetWrite(4, "UL", ifS_.colorGrey);
         ifS_.SetColor(ifS_.colorWhite);
-        GUI.Label(new Rect((float) 30, (float) 190, (float) 1024, (float) 50), ifS_.textScript_.textD[667]);
+        GUI.Label(new Rect(30, 190, 1024, 50), ifS_.textScript_.textD[667]);
         if (RuntimeServices.UnboxSingle(selTeam) > -1)
         {
-            GUI.BeginGroup(new Rect((float) 630, (float) 330, (float) 1024, (float) 200));
+            GUI.BeginGroup(new Rect(630, 330, 1024, 200));
             ifS_.cameraRTT_.transform.position = new Vector3(-4.486001f, 2.161407f, -2.12236f);
             ifS_.cameraRTT_.transform.eulerAngles = new Vector3(29.22359f, 64.88736f, 0f);
             ifS_.SetColor(Color.white);
-            GUI.DrawTexture(new Rect((float) 0, (float) - 50, (float) 256, (float) 256), ifS_.renderTexture, ScaleMode.StretchToFill, true, 0f);
+            GUI.DrawTexture(new Rect(0, (float) - 50, 256, 256), ifS_.renderTexture, ScaleMode.StretchToFill, true, 0f);
             GUI.EndGroup();
         }
-        GUI.BeginGroup(new Rect((float) 25, (float) 240, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(25, 240, 1024, 768));
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.listenueberschrift);
+        ifS_.Draw(new Rect(0, 0, 200, 20), ifS_.listenueberschrift);
         ifS_.SetWrite(1, "UL", Color.white);
-        GUI.Label(new Rect((float) 5, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[668]);
+        GUI.Label(new Rect(5, 0, 200, 20), ifS_.textScript_.textD[668]);
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 25, (float) 260, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(25, 260, 1024, 768));
         ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 200, (float) 270), ifS_.liste_bg);
+        ifS_.Draw(new Rect(0, 0, 200, 270), ifS_.liste_bg);
         Array a = new Array();
         a = dbScript_.GetDatabase("teams_database", "WHERE ID > 0");
         ifS_.SetWrite(0, "UL", Color.white);
-        scrollTeams = GUI.BeginScrollView(new Rect((float) 0, (float) 0, (float) 200, (float) 270), scrollTeams, new Rect((float) 0, (float) 0, (float) 180, (float) (270 + a.length / ifS_.tSize * 20)));
+        scrollTeams = GUI.BeginScrollView(new Rect(0, 0, 200, 270), scrollTeams, new Rect(0, 0, 180, (float) (270 + a.length / ifS_.tSize * 20)));
         aktZeile = 0;
         for (int i = 0; i < a.length; i += ifS_.tSize)
         {
             ifS_.SetColor(ifS_.colorGrey);
-            ifS_.Draw(new Rect((float) 0, (float) aktZeile, (float) 900, (float) 19), ifS_.liste_balken);
+            ifS_.Draw(new Rect(0, (float) aktZeile, 900, 19), ifS_.liste_balken);
             if (!RuntimeServices.EqualityOperator(selTeam, a[i + ifS_.tID]))
                 ifS_.SetColor(Color.grey);
             else
                 ifS_.SetColor(Color.green);
-            ifS_.Draw(new Rect((float) 0, (float) aktZeile, (float) 900, (float) 19), ifS_.liste_balken);
-            if (GUI.Button(new Rect((float) 0, (float) aktZeile, (float) 900, (float) 19), String.Empty))
+            ifS_.Draw(new Rect(0, (float) aktZeile, 900, 19), ifS_.liste_balken);
+            if (GUI.Button(new Rect(0, (float) aktZeile, 900, 19), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 selTeam = RuntimeServices.UnboxInt32(a[i + ifS_.tID]);
                 ifS_.startFunction = true;
             }
             ifS_.SetColor(ifS_.colorWhite);
-            GUI.Label(new Rect((float) 5, (float) aktZeile, (float) 740, (float) 200), a[i + ifS_.tName].ToString());
+            GUI.Label(new Rect(5, (float) aktZeile, 740, 200), a[i + ifS_.tName].ToString());
             aktZeile += 20;
         }
 
@@ -1137,282 +1137,282 @@ public class editorScript : MonoBehaviour
         if (RuntimeServices.UnboxSingle(selTeam) > -1)
         {
             ifS_.car1CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(selTeam), "teams_database");
-            GUI.BeginGroup(new Rect((float) 780, (float) 210, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(780, 210, 1024, 768));
             ifS_.SetWrite(1, "UC", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 0, (float) 95, (float) 50), ifS_.textScript_.textD[679]);
+            GUI.Label(new Rect(0, 0, 95, 50), ifS_.textScript_.textD[679]);
             ifS_.SetColor(Color.white);
-            GUI.Box(new Rect((float) 17, (float) 20, (float) 66, (float) 66), String.Empty);
+            GUI.Box(new Rect(17, 20, 66, 66), String.Empty);
             ifS_.RenderLogo(logoTeam, 17, 20, 64, 64);
-            logoTeam = (int) GUI.HorizontalSlider(new Rect((float) 0, (float) 90, (float) 100, (float) 20), (float) logoTeam, (float) 0, (float) 19);
+            logoTeam = (int) GUI.HorizontalSlider(new Rect(0, 90, 100, 20), (float) logoTeam, 0, 19);
             GUI.EndGroup();
-            GUI.BeginGroup(new Rect((float) 240, (float) 220, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(240, 220, 1024, 768));
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[201]);
+            GUI.Label(new Rect(0, 0, 1024, 50), ifS_.textScript_.textD[201]);
             inputTeamName = GUI.TextField(new Rect(100, 0, 200, 18), inputTeamName, 25);
-            GUI.Label(new Rect((float) 0, (float) 20, (float) 1024, (float) 50), ifS_.textScript_.textD[54]);
+            GUI.Label(new Rect(0, 20, 1024, 50), ifS_.textScript_.textD[54]);
             inputTeamchef = GUI.TextField(new Rect(100, 20, 200, 18), inputTeamchef, 25);
-            GUI.Label(new Rect((float) 0, (float) 40, (float) 1024, (float) 50), ifS_.textScript_.textD[53]);
+            GUI.Label(new Rect(0, 40, 1024, 50), ifS_.textScript_.textD[53]);
             inputTeamStandort = GUI.TextField(new Rect(100, 40, 200, 18), inputTeamStandort, 25);
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 60, (float) 1024, (float) 50), ifS_.textScript_.textD[50] + " (" + staerkeTeam.ToString() + ")");
-            staerkeTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 65, (float) 100, (float) 20), (float) staerkeTeam, (float) 0, (float) 100);
+            GUI.Label(new Rect(0, 60, 1024, 50), ifS_.textScript_.textD[50] + " (" + staerkeTeam.ToString() + ")");
+            staerkeTeam = (int) GUI.HorizontalSlider(new Rect(200, 65, 100, 20), (float) staerkeTeam, 0, 100);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 60, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 60, 20, 20), String.Empty))
             {
                 staerkeTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 61, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 60, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 61, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 60, 20, 20), String.Empty))
             {
                 staerkeTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 61, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 61, 16, 16), bmpPlus);
             if (staerkeTeam < 0)
                 staerkeTeam = 0;
             if (staerkeTeam > 100)
                 staerkeTeam = 100;
             ifS_.Sterne(100, 60, (float) staerkeTeam);
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 80, (float) 1024, (float) 50), ifS_.textScript_.textD[9]);
-            nationTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 85, (float) 100, (float) 20), (float) nationTeam, (float) 0, (float) 39);
+            GUI.Label(new Rect(0, 80, 1024, 50), ifS_.textScript_.textD[9]);
+            nationTeam = (int) GUI.HorizontalSlider(new Rect(200, 85, 100, 20), (float) nationTeam, 0, 39);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 80, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 80, 20, 20), String.Empty))
             {
                 nationTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 81, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 80, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 81, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 80, 20, 20), String.Empty))
             {
                 nationTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 81, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 81, 16, 16), bmpPlus);
             if (nationTeam < 0)
                 nationTeam = 0;
             if (nationTeam > 39)
                 nationTeam = 39;
             ifS_.RenderNation(nationTeam, 100, 80);
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 100, (float) 1024, (float) 50), ifS_.textScript_.textD[67]);
+            GUI.Label(new Rect(0, 100, 1024, 50), ifS_.textScript_.textD[67]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 100, (float) 1024, (float) 50), ifS_.GetMoney(vermoegenTeam * 1000000));
-            vermoegenTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 105, (float) 100, (float) 20), (float) vermoegenTeam, (float) 0, (float) 300);
+            GUI.Label(new Rect(100, 100, 1024, 50), ifS_.GetMoney(vermoegenTeam * 1000000));
+            vermoegenTeam = (int) GUI.HorizontalSlider(new Rect(200, 105, 100, 20), (float) vermoegenTeam, 0, 300);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 100, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 100, 20, 20), String.Empty))
             {
                 vermoegenTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 101, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 100, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 101, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 100, 20, 20), String.Empty))
             {
                 vermoegenTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 101, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 101, 16, 16), bmpPlus);
             if (vermoegenTeam < 0)
                 vermoegenTeam = 0;
             if (vermoegenTeam > 300)
                 vermoegenTeam = 300;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 120, (float) 1024, (float) 50), ifS_.textScript_.textD[473]);
+            GUI.Label(new Rect(0, 120, 1024, 50), ifS_.textScript_.textD[473]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 120, (float) 1024, (float) 50), fanclubsTeam.ToString());
-            fanclubsTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 125, (float) 100, (float) 20), (float) fanclubsTeam, (float) 0, (float) 500);
+            GUI.Label(new Rect(100, 120, 1024, 50), fanclubsTeam.ToString());
+            fanclubsTeam = (int) GUI.HorizontalSlider(new Rect(200, 125, 100, 20), (float) fanclubsTeam, 0, 500);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 120, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 120, 20, 20), String.Empty))
             {
                 fanclubsTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 121, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 120, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 121, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 120, 20, 20), String.Empty))
             {
                 fanclubsTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 121, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 121, 16, 16), bmpPlus);
             if (fanclubsTeam < 0)
                 fanclubsTeam = 0;
             if (fanclubsTeam > 500)
                 fanclubsTeam = 500;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 140, (float) 1024, (float) 50), ifS_.textScript_.textD[481]);
+            GUI.Label(new Rect(0, 140, 1024, 50), ifS_.textScript_.textD[481]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 140, (float) 1024, (float) 50), ifS_.textScript_.textD[421 + startGebaeudeTeam]);
-            startGebaeudeTeam = (int) GUI.HorizontalSlider(new Rect((float) 230, (float) 145, (float) 70, (float) 20), (float) startGebaeudeTeam, (float) 0, (float) 7);
+            GUI.Label(new Rect(100, 140, 1024, 50), ifS_.textScript_.textD[421 + startGebaeudeTeam]);
+            startGebaeudeTeam = (int) GUI.HorizontalSlider(new Rect(230, 145, 70, 20), (float) startGebaeudeTeam, 0, 7);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 140, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 140, 20, 20), String.Empty))
             {
                 startGebaeudeTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 141, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 140, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 141, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 140, 20, 20), String.Empty))
             {
                 startGebaeudeTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 141, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 141, 16, 16), bmpPlus);
             if (startGebaeudeTeam < 0)
                 startGebaeudeTeam = 0;
             if (startGebaeudeTeam > 7)
                 startGebaeudeTeam = 7;
             GUI.EndGroup();
-            GUI.BeginGroup(new Rect((float) 240, (float) 390, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(240, 390, 1024, 768));
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[32]);
+            GUI.Label(new Rect(0, 0, 1024, 50), ifS_.textScript_.textD[32]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 0, (float) 1024, (float) 50), startsTeam.ToString());
-            startsTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 5, (float) 100, (float) 20), (float) startsTeam, (float) 0, (float) 5000);
+            GUI.Label(new Rect(100, 0, 1024, 50), startsTeam.ToString());
+            startsTeam = (int) GUI.HorizontalSlider(new Rect(200, 5, 100, 20), (float) startsTeam, 0, 5000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 0, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 0, 20, 20), String.Empty))
             {
                 startsTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 1, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 0, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 1, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 0, 20, 20), String.Empty))
             {
                 startsTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 1, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 1, 16, 16), bmpPlus);
             if (startsTeam < 0)
                 startsTeam = 0;
             if (startsTeam > 5000)
                 startsTeam = 5000;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 20, (float) 1024, (float) 50), ifS_.textScript_.textD[33]);
+            GUI.Label(new Rect(0, 20, 1024, 50), ifS_.textScript_.textD[33]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 20, (float) 1024, (float) 50), siegeTeam.ToString());
-            siegeTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 25, (float) 100, (float) 20), (float) siegeTeam, (float) 0, (float) 2000);
+            GUI.Label(new Rect(100, 20, 1024, 50), siegeTeam.ToString());
+            siegeTeam = (int) GUI.HorizontalSlider(new Rect(200, 25, 100, 20), (float) siegeTeam, 0, 2000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 20, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 20, 20, 20), String.Empty))
             {
                 siegeTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 21, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 20, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 21, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 20, 20, 20), String.Empty))
             {
                 siegeTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 21, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 21, 16, 16), bmpPlus);
             if (siegeTeam < 0)
                 siegeTeam = 0;
             if (siegeTeam > 2000)
                 siegeTeam = 2000;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 40, (float) 1024, (float) 50), ifS_.textScript_.textD[34]);
+            GUI.Label(new Rect(0, 40, 1024, 50), ifS_.textScript_.textD[34]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 40, (float) 1024, (float) 50), polesTeam.ToString());
-            polesTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 45, (float) 100, (float) 20), (float) polesTeam, (float) 0, (float) 2000);
+            GUI.Label(new Rect(100, 40, 1024, 50), polesTeam.ToString());
+            polesTeam = (int) GUI.HorizontalSlider(new Rect(200, 45, 100, 20), (float) polesTeam, 0, 2000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 40, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 40, 20, 20), String.Empty))
             {
                 polesTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 41, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 40, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 41, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 40, 20, 20), String.Empty))
             {
                 polesTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 41, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 41, 16, 16), bmpPlus);
             if (polesTeam < 0)
                 polesTeam = 0;
             if (polesTeam > 2000)
                 polesTeam = 2000;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 60, (float) 1024, (float) 50), ifS_.textScript_.textD[669]);
+            GUI.Label(new Rect(0, 60, 1024, 50), ifS_.textScript_.textD[669]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 60, (float) 1024, (float) 50), schnellsteRundenTeam.ToString());
-            schnellsteRundenTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 65, (float) 100, (float) 20), (float) schnellsteRundenTeam, (float) 0, (float) 2000);
+            GUI.Label(new Rect(100, 60, 1024, 50), schnellsteRundenTeam.ToString());
+            schnellsteRundenTeam = (int) GUI.HorizontalSlider(new Rect(200, 65, 100, 20), (float) schnellsteRundenTeam, 0, 2000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 60, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 60, 20, 20), String.Empty))
             {
                 schnellsteRundenTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 61, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 60, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 61, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 60, 20, 20), String.Empty))
             {
                 schnellsteRundenTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 61, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 61, 16, 16), bmpPlus);
             if (schnellsteRundenTeam < 0)
                 schnellsteRundenTeam = 0;
             if (schnellsteRundenTeam > 2000)
                 schnellsteRundenTeam = 2000;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 80, (float) 1024, (float) 50), ifS_.textScript_.textD[670]);
+            GUI.Label(new Rect(0, 80, 1024, 50), ifS_.textScript_.textD[670]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 80, (float) 1024, (float) 50), weltmeisterschaftenTeam.ToString());
-            weltmeisterschaftenTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 85, (float) 100, (float) 20), (float) weltmeisterschaftenTeam, (float) 0, (float) 200);
+            GUI.Label(new Rect(100, 80, 1024, 50), weltmeisterschaftenTeam.ToString());
+            weltmeisterschaftenTeam = (int) GUI.HorizontalSlider(new Rect(200, 85, 100, 20), (float) weltmeisterschaftenTeam, 0, 200);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 80, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 80, 20, 20), String.Empty))
             {
                 weltmeisterschaftenTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 81, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 80, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 81, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 80, 20, 20), String.Empty))
             {
                 weltmeisterschaftenTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 81, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 81, 16, 16), bmpPlus);
             if (weltmeisterschaftenTeam < 0)
                 weltmeisterschaftenTeam = 0;
             if (weltmeisterschaftenTeam > 200)
                 weltmeisterschaftenTeam = 200;
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 100, (float) 1024, (float) 50), ifS_.textScript_.textD[37]);
+            GUI.Label(new Rect(0, 100, 1024, 50), ifS_.textScript_.textD[37]);
             ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 100, (float) 100, (float) 1024, (float) 50), gesamtpunkteTeam.ToString());
-            gesamtpunkteTeam = (int) GUI.HorizontalSlider(new Rect((float) 200, (float) 105, (float) 100, (float) 20), (float) gesamtpunkteTeam, (float) 0, (float) 5000);
+            GUI.Label(new Rect(100, 100, 1024, 50), gesamtpunkteTeam.ToString());
+            gesamtpunkteTeam = (int) GUI.HorizontalSlider(new Rect(200, 105, 100, 20), (float) gesamtpunkteTeam, 0, 5000);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 310, (float) 100, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(310, 100, 20, 20), String.Empty))
             {
                 gesamtpunkteTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 310, (float) 101, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 333, (float) 100, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(310, 101, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(333, 100, 20, 20), String.Empty))
             {
                 gesamtpunkteTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 333, (float) 101, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(333, 101, 16, 16), bmpPlus);
             if (gesamtpunkteTeam < 0)
                 gesamtpunkteTeam = 0;
             if (gesamtpunkteTeam > 5000)
                 gesamtpunkteTeam = 5000;
             GUI.EndGroup();
-            GUI.BeginGroup(new Rect((float) 610, (float) 215, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(610, 215, 1024, 768));
             ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-            GUI.Label(new Rect((float) 0, (float) 0, (float) 1024, (float) 50), ifS_.textScript_.textD[480] + " (" + startTechTeam.ToString() + ")");
-            startTechTeam = (int) GUI.HorizontalSlider(new Rect((float) 3, (float) 75, (float) 100, (float) 20), (float) startTechTeam, (float) 0, (float) 105);
+            GUI.Label(new Rect(0, 0, 1024, 50), ifS_.textScript_.textD[480] + " (" + startTechTeam.ToString() + ")");
+            startTechTeam = (int) GUI.HorizontalSlider(new Rect(3, 75, 100, 20), (float) startTechTeam, 0, 105);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 110, (float) 70, (float) 20, (float) 20), String.Empty))
+            if (GUI.Button(new Rect(110, 70, 20, 20), String.Empty))
             {
                 startTechTeam--;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 110, (float) 71, (float) 16, (float) 16), bmpMinus);
-            if (GUI.Button(new Rect((float) 133, (float) 70, (float) 20, (float) 20), String.Empty))
+            ifS_.Draw(new Rect(110, 71, 16, 16), bmpMinus);
+            if (GUI.Button(new Rect(133, 70, 20, 20), String.Empty))
             {
                 startTechTeam++;
                 ifS_.sS_.PlaySound(8, 1f);
             }
-            ifS_.Draw(new Rect((float) 133, (float) 71, (float) 16, (float) 16), bmpPlus);
+            ifS_.Draw(new Rect(133, 71, 16, 16), bmpPlus);
             if (startTechTeam < 0)
                 startTechTeam = 0;
             if (startTechTeam > 105)
@@ -1421,10 +1421,10 @@ public class editorScript : MonoBehaviour
             GUI.EndGroup();
         }
 
-        GUI.BeginGroup(new Rect((float) 290, (float) 550, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(290, 550, 1024, 768));
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
-        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 20), String.Empty))
+        if (GUI.Button(new Rect(0, 0, 200, 20), String.Empty))
         {
             ifS_.sS_.PlaySound(8, 1f);
             ifS_.startFunction = true;
@@ -1436,12 +1436,12 @@ public class editorScript : MonoBehaviour
             dbScript_.CloseDatabase();
         }
         ifS_.SetWrite(0, "MC", ifS_.colorGrey);
-        GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[677]);
+        GUI.Label(new Rect(0, 0, 200, 20), ifS_.textScript_.textD[677]);
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 500, (float) 550, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(500, 550, 1024, 768));
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
-        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 20), String.Empty) && RuntimeServices.UnboxSingle(selTeam) > -1)
+        if (GUI.Button(new Rect(0, 0, 200, 20), String.Empty) && RuntimeServices.UnboxSingle(selTeam) > -1)
         {
             ifS_.sS_.PlaySound(8, 1f);
             ifS_.startFunction = true;
@@ -1451,34 +1451,34 @@ public class editorScript : MonoBehaviour
             selTeam = -1;
         }
         ifS_.SetWrite(0, "MC", ifS_.colorGrey);
-        GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[678]);
+        GUI.Label(new Rect(0, 0, 200, 20), ifS_.textScript_.textD[678]);
         GUI.EndGroup();
         if (RuntimeServices.UnboxSingle(selTeam) > -1)
         {
-            GUI.BeginGroup(new Rect((float) 660, (float) 490, (float) 1024, (float) 768));
+            GUI.BeginGroup(new Rect(660, 490, 1024, 768));
             ifS_.SetColor(Color.white);
             GUI.skin = ifS_.guiSkinButton;
-            if (GUI.Button(new Rect((float) 0, (float) 0, (float) 200, (float) 20), String.Empty) && RuntimeServices.UnboxSingle(selTeam) > -1)
+            if (GUI.Button(new Rect(0, 0, 200, 20), String.Empty) && RuntimeServices.UnboxSingle(selTeam) > -1)
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 ifS_.startFunction = true;
                 ifS_.menue = "Menue_EditorFarben";
             }
             ifS_.SetWrite(0, "MC", ifS_.colorGrey);
-            GUI.Label(new Rect((float) 0, (float) 0, (float) 200, (float) 20), ifS_.textScript_.textD[680]);
+            GUI.Label(new Rect(0, 0, 200, 20), ifS_.textScript_.textD[680]);
             GUI.EndGroup();
         }
-        GUI.BeginGroup(new Rect((float) 30, (float) 550, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(30, 550, 1024, 768));
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
-        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 100, (float) 20), String.Empty))
+        if (GUI.Button(new Rect(0, 0, 100, 20), String.Empty))
         {
             ifS_.menue = "Menue_Editor";
             ifS_.startFunction = true;
             ifS_.sS_.PlaySound(8, 1f);
         }
         ifS_.SetWrite(0, "MC", ifS_.colorGrey);
-        GUI.Label(new Rect((float) 0, (float) 0, (float) 100, (float) 20), ifS_.textScript_.textD[453]);
+        GUI.Label(new Rect(0, 0, 100, 20), ifS_.textScript_.textD[453]);
         GUI.EndGroup();
         ifS_.Hint();
         if (ifS_.MBLeftUp)
@@ -1533,210 +1533,210 @@ public class editorScript : MonoBehaviour
     {
         SF_EditorFarben();
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 1024, (float) 768), bmpMenue);
-        GUI.BeginGroup(new Rect((float) 350, (float) 230, (float) 1024, (float) 240));
+        ifS_.Draw(new Rect(0, 0, 1024, 768), bmpMenue);
+        GUI.BeginGroup(new Rect(350, 230, 1024, 240));
         ifS_.cameraRTT_.transform.position = new Vector3(-4.486001f, 2.161407f, -2.12236f);
         ifS_.cameraRTT_.transform.eulerAngles = new Vector3(29.22359f, 64.88736f, 0f);
         ifS_.SetColor(Color.white);
-        GUI.DrawTexture(new Rect((float) 0, (float) - 100, (float) 400, (float) 400), ifS_.renderTexture, ScaleMode.StretchToFill, true, 0f);
+        GUI.DrawTexture(new Rect(0, (float) - 100, 400, 400), ifS_.renderTexture, ScaleMode.StretchToFill, true, 0f);
         GUI.EndGroup();
         ifS_.SetWrite(4, "UL", ifS_.colorGrey);
         ifS_.SetColor(ifS_.colorWhite);
-        GUI.Label(new Rect((float) 30, (float) 190, (float) 1024, (float) 50), ifS_.textScript_.textD[667]);
+        GUI.Label(new Rect(30, 190, 1024, 50), ifS_.textScript_.textD[667]);
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float) 150, (float) 230, (float) 48, (float) 48), ifS_.forschungIcons[1]);
-        GUI.BeginGroup(new Rect((float) 30, (float) 250, (float) 1024, (float) 768));
+        ifS_.Draw(new Rect(150, 230, 48, 48), ifS_.forschungIcons[1]);
+        GUI.BeginGroup(new Rect(30, 250, 1024, 768));
         ifS_.SetColor(ifS_.colorGrey);
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 0, 160, 19), ifS_.liste_balken);
         ifS_.SetColor(Color.grey);
-        ifS_.Draw(new Rect((float) 0, (float) 20, (float) 160, (float) 19), ifS_.liste_balken);
-        ifS_.Draw(new Rect((float) 0, (float) 40, (float) 160, (float) 19), ifS_.liste_balken);
-        ifS_.Draw(new Rect((float) 0, (float) 60, (float) 160, (float) 19), ifS_.liste_balken);
-        ifS_.Draw(new Rect((float) 0, (float) 80, (float) 160, (float) 19), ifS_.liste_balken);
-        ifS_.Draw(new Rect((float) 0, (float) 100, (float) 160, (float) 19), ifS_.liste_balken);
-        ifS_.Draw(new Rect((float) 0, (float) 120, (float) 160, (float) 19), ifS_.liste_balken);
-        ifS_.Draw(new Rect((float) 0, (float) 140, (float) 160, (float) 19), ifS_.liste_balken);
-        ifS_.Draw(new Rect((float) 0, (float) 160, (float) 160, (float) 19), ifS_.liste_balken);
-        ifS_.Draw(new Rect((float) 0, (float) 180, (float) 160, (float) 19), ifS_.liste_balken);
-        ifS_.Draw(new Rect((float) 0, (float) 200, (float) 160, (float) 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 20, 160, 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 40, 160, 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 60, 160, 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 80, 160, 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 100, 160, 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 120, 160, 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 140, 160, 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 160, 160, 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 180, 160, 19), ifS_.liste_balken);
+        ifS_.Draw(new Rect(0, 200, 160, 19), ifS_.liste_balken);
         ifS_.SetColor(Color.white);
         if (RuntimeServices.EqualityOperator(filterUebersicht, 0))
-            ifS_.Draw(new Rect((float) 5, (float) 22, (float) 16, (float) 16), ifS_.checkbox_active);
+            ifS_.Draw(new Rect(5, 22, 16, 16), ifS_.checkbox_active);
         else
-            ifS_.Draw(new Rect((float) 5, (float) 22, (float) 16, (float) 16), ifS_.checkbox);
+            ifS_.Draw(new Rect(5, 22, 16, 16), ifS_.checkbox);
         if (RuntimeServices.EqualityOperator(filterUebersicht, 1))
-            ifS_.Draw(new Rect((float) 5, (float) 42, (float) 16, (float) 16), ifS_.checkbox_active);
+            ifS_.Draw(new Rect(5, 42, 16, 16), ifS_.checkbox_active);
         else
-            ifS_.Draw(new Rect((float) 5, (float) 42, (float) 16, (float) 16), ifS_.checkbox);
+            ifS_.Draw(new Rect(5, 42, 16, 16), ifS_.checkbox);
         if (RuntimeServices.EqualityOperator(filterUebersicht, 2))
-            ifS_.Draw(new Rect((float) 5, (float) 62, (float) 16, (float) 16), ifS_.checkbox_active);
+            ifS_.Draw(new Rect(5, 62, 16, 16), ifS_.checkbox_active);
         else
-            ifS_.Draw(new Rect((float) 5, (float) 62, (float) 16, (float) 16), ifS_.checkbox);
+            ifS_.Draw(new Rect(5, 62, 16, 16), ifS_.checkbox);
         if (RuntimeServices.EqualityOperator(filterUebersicht, 3))
-            ifS_.Draw(new Rect((float) 5, (float) 82, (float) 16, (float) 16), ifS_.checkbox_active);
+            ifS_.Draw(new Rect(5, 82, 16, 16), ifS_.checkbox_active);
         else
-            ifS_.Draw(new Rect((float) 5, (float) 82, (float) 16, (float) 16), ifS_.checkbox);
+            ifS_.Draw(new Rect(5, 82, 16, 16), ifS_.checkbox);
         if (RuntimeServices.EqualityOperator(filterUebersicht, 4))
-            ifS_.Draw(new Rect((float) 5, (float) 102, (float) 16, (float) 16), ifS_.checkbox_active);
+            ifS_.Draw(new Rect(5, 102, 16, 16), ifS_.checkbox_active);
         else
-            ifS_.Draw(new Rect((float) 5, (float) 102, (float) 16, (float) 16), ifS_.checkbox);
+            ifS_.Draw(new Rect(5, 102, 16, 16), ifS_.checkbox);
         if (RuntimeServices.EqualityOperator(filterUebersicht, 5))
-            ifS_.Draw(new Rect((float) 5, (float) 122, (float) 16, (float) 16), ifS_.checkbox_active);
+            ifS_.Draw(new Rect(5, 122, 16, 16), ifS_.checkbox_active);
         else
-            ifS_.Draw(new Rect((float) 5, (float) 122, (float) 16, (float) 16), ifS_.checkbox);
+            ifS_.Draw(new Rect(5, 122, 16, 16), ifS_.checkbox);
         if (RuntimeServices.EqualityOperator(filterUebersicht, 6))
-            ifS_.Draw(new Rect((float) 5, (float) 142, (float) 16, (float) 16), ifS_.checkbox_active);
+            ifS_.Draw(new Rect(5, 142, 16, 16), ifS_.checkbox_active);
         else
-            ifS_.Draw(new Rect((float) 5, (float) 142, (float) 16, (float) 16), ifS_.checkbox);
+            ifS_.Draw(new Rect(5, 142, 16, 16), ifS_.checkbox);
         if (RuntimeServices.EqualityOperator(filterUebersicht, 7))
-            ifS_.Draw(new Rect((float) 5, (float) 162, (float) 16, (float) 16), ifS_.checkbox_active);
+            ifS_.Draw(new Rect(5, 162, 16, 16), ifS_.checkbox_active);
         else
-            ifS_.Draw(new Rect((float) 5, (float) 162, (float) 16, (float) 16), ifS_.checkbox);
+            ifS_.Draw(new Rect(5, 162, 16, 16), ifS_.checkbox);
         if (RuntimeServices.EqualityOperator(filterUebersicht, 8))
-            ifS_.Draw(new Rect((float) 5, (float) 182, (float) 16, (float) 16), ifS_.checkbox_active);
+            ifS_.Draw(new Rect(5, 182, 16, 16), ifS_.checkbox_active);
         else
-            ifS_.Draw(new Rect((float) 5, (float) 182, (float) 16, (float) 16), ifS_.checkbox);
+            ifS_.Draw(new Rect(5, 182, 16, 16), ifS_.checkbox);
         if (RuntimeServices.EqualityOperator(filterUebersicht, 9))
-            ifS_.Draw(new Rect((float) 5, (float) 202, (float) 16, (float) 16), ifS_.checkbox_active);
+            ifS_.Draw(new Rect(5, 202, 16, 16), ifS_.checkbox_active);
         else
-            ifS_.Draw(new Rect((float) 5, (float) 202, (float) 16, (float) 16), ifS_.checkbox);
+            ifS_.Draw(new Rect(5, 202, 16, 16), ifS_.checkbox);
         ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-        GUI.Label(new Rect((float) 5, (float) 0, (float) 300, (float) 20), ifS_.textScript_.textD[367]);
+        GUI.Label(new Rect(5, 0, 300, 20), ifS_.textScript_.textD[367]);
         ifS_.SetWrite(0, "UL", ifS_.colorWhite);
-        GUI.Label(new Rect((float) 25, (float) 20, (float) 300, (float) 20), ifS_.textScript_.textD[368]);
-        GUI.Label(new Rect((float) 25, (float) 40, (float) 300, (float) 20), ifS_.textScript_.textD[369]);
-        GUI.Label(new Rect((float) 25, (float) 60, (float) 300, (float) 20), ifS_.textScript_.textD[370]);
-        GUI.Label(new Rect((float) 25, (float) 80, (float) 300, (float) 20), ifS_.textScript_.textD[371]);
-        GUI.Label(new Rect((float) 25, (float) 100, (float) 300, (float) 20), ifS_.textScript_.textD[372]);
-        GUI.Label(new Rect((float) 25, (float) 120, (float) 300, (float) 20), ifS_.textScript_.textD[373]);
-        GUI.Label(new Rect((float) 25, (float) 140, (float) 300, (float) 20), ifS_.textScript_.textD[374]);
-        GUI.Label(new Rect((float) 25, (float) 160, (float) 300, (float) 20), ifS_.textScript_.textD[375]);
-        GUI.Label(new Rect((float) 25, (float) 180, (float) 300, (float) 20), ifS_.textScript_.textD[376]);
+        GUI.Label(new Rect(25, 20, 300, 20), ifS_.textScript_.textD[368]);
+        GUI.Label(new Rect(25, 40, 300, 20), ifS_.textScript_.textD[369]);
+        GUI.Label(new Rect(25, 60, 300, 20), ifS_.textScript_.textD[370]);
+        GUI.Label(new Rect(25, 80, 300, 20), ifS_.textScript_.textD[371]);
+        GUI.Label(new Rect(25, 100, 300, 20), ifS_.textScript_.textD[372]);
+        GUI.Label(new Rect(25, 120, 300, 20), ifS_.textScript_.textD[373]);
+        GUI.Label(new Rect(25, 140, 300, 20), ifS_.textScript_.textD[374]);
+        GUI.Label(new Rect(25, 160, 300, 20), ifS_.textScript_.textD[375]);
+        GUI.Label(new Rect(25, 180, 300, 20), ifS_.textScript_.textD[376]);
         ifS_.SetWrite(1, "UL", ifS_.colorWhite);
-        GUI.Label(new Rect((float) 25, (float) 200, (float) 300, (float) 20), ifS_.textScript_.textD[659]);
-        if (GUI.Button(new Rect((float) 5, (float) 22, (float) 16, (float) 16), String.Empty))
+        GUI.Label(new Rect(25, 200, 300, 20), ifS_.textScript_.textD[659]);
+        if (GUI.Button(new Rect(5, 22, 16, 16), String.Empty))
         {
             filterUebersicht = 0;
             ifS_.sS_.PlaySound(8, 1f);
         }
-        if (GUI.Button(new Rect((float) 5, (float) 42, (float) 16, (float) 16), String.Empty))
+        if (GUI.Button(new Rect(5, 42, 16, 16), String.Empty))
         {
             filterUebersicht = 1;
             ifS_.sS_.PlaySound(8, 1f);
         }
-        if (GUI.Button(new Rect((float) 5, (float) 62, (float) 16, (float) 16), String.Empty))
+        if (GUI.Button(new Rect(5, 62, 16, 16), String.Empty))
         {
             filterUebersicht = 2;
             ifS_.sS_.PlaySound(8, 1f);
         }
-        if (GUI.Button(new Rect((float) 5, (float) 82, (float) 16, (float) 16), String.Empty))
+        if (GUI.Button(new Rect(5, 82, 16, 16), String.Empty))
         {
             filterUebersicht = 3;
             ifS_.sS_.PlaySound(8, 1f);
         }
-        if (GUI.Button(new Rect((float) 5, (float) 102, (float) 16, (float) 16), String.Empty))
+        if (GUI.Button(new Rect(5, 102, 16, 16), String.Empty))
         {
             filterUebersicht = 4;
             ifS_.sS_.PlaySound(8, 1f);
         }
-        if (GUI.Button(new Rect((float) 5, (float) 122, (float) 16, (float) 16), String.Empty))
+        if (GUI.Button(new Rect(5, 122, 16, 16), String.Empty))
         {
             filterUebersicht = 5;
             ifS_.sS_.PlaySound(8, 1f);
         }
-        if (GUI.Button(new Rect((float) 5, (float) 142, (float) 16, (float) 16), String.Empty))
+        if (GUI.Button(new Rect(5, 142, 16, 16), String.Empty))
         {
             filterUebersicht = 6;
             ifS_.sS_.PlaySound(8, 1f);
         }
-        if (GUI.Button(new Rect((float) 5, (float) 162, (float) 16, (float) 16), String.Empty))
+        if (GUI.Button(new Rect(5, 162, 16, 16), String.Empty))
         {
             filterUebersicht = 7;
             ifS_.sS_.PlaySound(8, 1f);
         }
-        if (GUI.Button(new Rect((float) 5, (float) 182, (float) 16, (float) 16), String.Empty))
+        if (GUI.Button(new Rect(5, 182, 16, 16), String.Empty))
         {
             filterUebersicht = 8;
             ifS_.sS_.PlaySound(8, 1f);
         }
-        if (GUI.Button(new Rect((float) 5, (float) 202, (float) 16, (float) 16), String.Empty))
+        if (GUI.Button(new Rect(5, 202, 16, 16), String.Empty))
         {
             filterUebersicht = 9;
             ifS_.sS_.PlaySound(8, 1f);
         }
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 40, (float) 480, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(40, 480, 1024, 768));
         ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
-        ifS_.Draw(new Rect((float) 0, (float) 0, (float) 920, (float) 60), ifS_.liste_bg);
+        ifS_.Draw(new Rect(0, 0, 920, 60), ifS_.liste_bg);
         ifS_.SetWrite(1, "UL", Color.white);
-        scrollFarben = GUI.BeginScrollView(new Rect((float) 0, (float) 0, (float) 920, (float) 60), scrollFarben, new Rect((float) 0, (float) 0, (float) 1720, (float) 40));
+        scrollFarben = GUI.BeginScrollView(new Rect(0, 0, 920, 60), scrollFarben, new Rect(0, 0, 1720, 40));
         for (int i = 0; i < 50; i++)
         {
             ifS_.SetColor(ifS_.car1CarColorScript.colors[i]);
-            ifS_.Draw(new Rect((float) (5 + i * 34), (float) 5, (float) 32, (float) 32), bmpColor);
+            ifS_.Draw(new Rect((float) (5 + i * 34), 5, 32, 32), bmpColor);
             ifS_.SetColor(Color.white);
             int anzeigeFilter = filterUebersicht;
             if (RuntimeServices.EqualityOperator(anzeigeFilter, 0))
             {
                 if (RuntimeServices.EqualityOperator(ColorAirbox, i))
-                    ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                    ifS_.Draw(new Rect((float) (9 + i * 34), 9, 24, 24), bmpSelect);
             }
             else
                 if (RuntimeServices.EqualityOperator(anzeigeFilter, 1))
                 {
                     if (RuntimeServices.EqualityOperator(ColorDeflektor, i))
-                        ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                        ifS_.Draw(new Rect((float) (9 + i * 34), 9, 24, 24), bmpSelect);
                 }
                 else
                     if (RuntimeServices.EqualityOperator(anzeigeFilter, 2))
                     {
                         if (RuntimeServices.EqualityOperator(ColorDiffusor, i))
-                            ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                            ifS_.Draw(new Rect((float) (9 + i * 34), 9, 24, 24), bmpSelect);
                     }
                     else
                         if (RuntimeServices.EqualityOperator(anzeigeFilter, 3))
                         {
                             if (RuntimeServices.EqualityOperator(ColorFlipup, i))
-                                ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                ifS_.Draw(new Rect((float) (9 + i * 34), 9, 24, 24), bmpSelect);
                         }
                         else
                             if (RuntimeServices.EqualityOperator(anzeigeFilter, 4))
                             {
                                 if (RuntimeServices.EqualityOperator(ColorFrontfluegel, i))
-                                    ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                    ifS_.Draw(new Rect((float) (9 + i * 34), 9, 24, 24), bmpSelect);
                             }
                             else
                                 if (RuntimeServices.EqualityOperator(anzeigeFilter, 5))
                                 {
                                     if (RuntimeServices.EqualityOperator(ColorHeckfluegel, i))
-                                        ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                        ifS_.Draw(new Rect((float) (9 + i * 34), 9, 24, 24), bmpSelect);
                                 }
                                 else
                                     if (RuntimeServices.EqualityOperator(anzeigeFilter, 6))
                                     {
                                         if (RuntimeServices.EqualityOperator(ColorNase, i))
-                                            ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                            ifS_.Draw(new Rect((float) (9 + i * 34), 9, 24, 24), bmpSelect);
                                     }
                                     else
                                         if (RuntimeServices.EqualityOperator(anzeigeFilter, 7))
                                         {
                                             if (RuntimeServices.EqualityOperator(ColorSeitenkasten, i))
-                                                ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                                ifS_.Draw(new Rect((float) (9 + i * 34), 9, 24, 24), bmpSelect);
                                         }
                                         else
                                             if (RuntimeServices.EqualityOperator(anzeigeFilter, 8))
                                             {
                                                 if (RuntimeServices.EqualityOperator(ColorSpiegel, i))
-                                                    ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                                    ifS_.Draw(new Rect((float) (9 + i * 34), 9, 24, 24), bmpSelect);
                                             }
                                             else
                                                 if (RuntimeServices.EqualityOperator(anzeigeFilter, 9))
                                                 {
                                                     if (RuntimeServices.EqualityOperator(ColorSeitenkasten, i))
-                                                        ifS_.Draw(new Rect((float) (9 + i * 34), (float) 9, (float) 24, (float) 24), bmpSelect);
+                                                        ifS_.Draw(new Rect((float) (9 + i * 34), 9, 24, 24), bmpSelect);
                                                 }
 
-            if (GUI.Button(new Rect((float) (5 + i * 34), (float) 5, (float) 32, (float) 32), String.Empty))
+            if (GUI.Button(new Rect((float) (5 + i * 34), 5, 32, 32), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 int auswahlFilter = filterUebersicht;
@@ -1798,17 +1798,17 @@ public class editorScript : MonoBehaviour
 
         GUI.EndScrollView();
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 30, (float) 550, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(30, 550, 1024, 768));
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
-        if (GUI.Button(new Rect((float) 0, (float) 0, (float) 100, (float) 20), String.Empty))
+        if (GUI.Button(new Rect(0, 0, 100, 20), String.Empty))
         {
             ifS_.menue = "Menue_EditorTeam";
             ifS_.startFunction = true;
             ifS_.sS_.PlaySound(8, 1f);
         }
         ifS_.SetWrite(0, "MC", ifS_.colorGrey);
-        GUI.Label(new Rect((float) 0, (float) 0, (float) 100, (float) 20), ifS_.textScript_.textD[453]);
+        GUI.Label(new Rect(0, 0, 100, 20), ifS_.textScript_.textD[453]);
         GUI.EndGroup();
     }
 

@@ -11,19 +11,19 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         bool btrue = true;
         this.bufferCar = car;
         string var = string.Empty;
-        GUI.BeginGroup(new Rect((float) 90, (float) -30, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(90, -30, 1024, 768));
         this.ifS_.cameraRTT_.transform.position = new Vector3(3.35411f, 1.845107f, -4.44332f);
         Quaternion rotation = this.ifS_.cameraRTT_.transform.rotation;
         rotation.eulerAngles = new Vector3(27.10031f, 318.3607f, 357.7916f);
         this.ifS_.cameraRTT_.transform.rotation = rotation;
         this.ifS_.SetColor(Color.white);
-        GUI.DrawTexture(new Rect((float) 0, (float) 0, (float) 700, (float) 700), this.ifS_.renderTexture, ScaleMode.StretchToFill, true, (float) 0);
+        GUI.DrawTexture(new Rect(0, 0, 700, 700), this.ifS_.renderTexture, ScaleMode.StretchToFill, true, (float) 0);
         GUI.EndGroup();
         if (this.ifS_.CheckHint((int) (39 + this.windows[w].x), (int) (180 + this.windows[w].y), 40, 40))
             this.ifS_.SetHint(this.ifS_.textScript_.textD[1741], (int) (this.ifS_.Mouse.x - this.windows[w].x + 30), (int) (this.ifS_.Mouse.y - this.windows[w].y - 40));
         
         GUI.skin = this.ifS_.guiSkinButton;
-        Rect pos = new Rect((float) 39, (float) 180, (float) 40, (float) 40);
+        Rect pos = new Rect(39, 180, 40, 40);
         this.ifS_.SetColor(Color.white);
         if (GUI.Button(pos, string.Empty))
         {
@@ -36,7 +36,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
             this.ifS_.SetHint(this.ifS_.textScript_.textD[1740], (int) (this.ifS_.Mouse.x - this.windows[w].x + 30), (int) (this.ifS_.Mouse.y - this.windows[w].y - 40));
         
         GUI.skin = this.ifS_.guiSkinButton;
-        pos = new Rect((float) 39, (float) 225, (float) 40, (float) 40);
+        pos = new Rect(39, 225, 40, 40);
         this.ifS_.SetColor(Color.white);
         if (GUI.Button(pos, string.Empty))
         {
@@ -49,7 +49,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
             this.ifS_.SetHint(this.ifS_.textScript_.textD[1758], (int) (this.ifS_.Mouse.x - this.windows[w].x + 30), (int) (this.ifS_.Mouse.y - this.windows[w].y - 40));
         
         GUI.skin = this.ifS_.guiSkinButton;
-        pos = new Rect((float) 84, (float) 180, (float) 40, (float) 40);
+        pos = new Rect(84, 180, 40, 40);
         this.ifS_.SetColor(Color.white);
         if (GUI.Button(pos, string.Empty))
         {
@@ -72,7 +72,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
             }
         }
         
-        this.ifS_.Draw(new Rect((float) 900, (float) 530, (float) 64, (float) 64), this.ifS_.papierkorb);
+        this.ifS_.Draw(new Rect(900, 530, 64, 64), this.ifS_.papierkorb);
         Array dbA = new Array();
         dbA = this.dbScript_.GetDatabase("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("WHERE AktTeam = '", Convert.ToString(this.ifS_.myTeam[this.ifS_.tName]).Replace("'", "''")), "'"));
         int i = 0;
@@ -80,16 +80,16 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         {
             if (RuntimeServices.EqualityOperator(dbA[(i + (int) this.ifS_.fFahrerposition)], car))
             {
-                GUI.BeginGroup(new Rect((float) 870, (float) 232, (float) 1024, (float) 768));
+                GUI.BeginGroup(new Rect(870, 232, 1024, 768));
                 this.ifS_.SetColor(Color.white);
-                this.ifS_.Draw(new Rect((float) 0, (float) 0, (float) 128, (float) 256), this.ifS_.foto);
+                this.ifS_.Draw(new Rect(0, 0, 128, 256), this.ifS_.foto);
                 this.ifS_.SetColor(Color.white);
-                this.ifS_.Draw(new Rect((float) 15, (float) 19, (float) 128, (float) 128), this.ifS_.driverPics[RuntimeServices.UnboxInt32(dbA[(i + (int) this.ifS_.fPic)])]);
+                this.ifS_.Draw(new Rect(15, 19, 128, 128), this.ifS_.driverPics[RuntimeServices.UnboxInt32(dbA[(i + (int) this.ifS_.fPic)])]);
                 this.ifS_.Sterne(23, 120, RuntimeServices.UnboxSingle(dbA[(i + (int) this.ifS_.fTalent)]));
                 this.ifS_.SetWrite(5, "UC", this.ifS_.colorGrey);
-                GUI.Label(new Rect((float) 0, (float) 136, (float) 128, (float) 200), dbA[(i + (int) this.ifS_.fName)].ToString());
+                GUI.Label(new Rect(0, 136, 128, 200), dbA[(i + (int) this.ifS_.fName)].ToString());
                 GUI.skin = this.ifS_.guiSkinButton;
-                pos = new Rect((float) 10, (float) 155, (float) 110, (float) 20);
+                pos = new Rect(10, 155, 110, 20);
                 this.ifS_.SetColor(Color.white);
                 if (GUI.Button(pos, string.Empty))
                 {
@@ -107,14 +107,14 @@ public partial class fahrzeugsetupScript : MonoBehaviour
             i += this.ifS_.fSize;
         }
         
-        GUI.BeginGroup(new Rect((float) 39, (float) 518, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(39, 518, 1024, 768));
         this.ifS_.SetColor(Color.white);
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 854, (float) 87), string.Empty);
+        GUI.Box(new Rect(0, 0, 854, 87), string.Empty);
         GUI.EndGroup();
         dbA = this.dbScript_.GetDatabase("produktion", RuntimeServices.op_Addition("WHERE ID != ", this.ifS_.mausItem_id));
-        GUI.BeginGroup(new Rect((float) 40, (float) 520, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(40, 520, 1024, 768));
         this.ifS_.SetWrite(1, "UL", Color.white);
-        this.scrollLager = GUI.BeginScrollView(new Rect((float) 0, (float) 0, (float) 850, (float) 80), this.scrollLager, new Rect((float) 0, (float) 0, (float) (1000 + dbA.length / this.ifS_.prSize * 175), (float) 60));
+        this.scrollLager = GUI.BeginScrollView(new Rect(0, 0, 850, 80), this.scrollLager, new Rect(0, 0, (float) (1000 + dbA.length / this.ifS_.prSize * 175), 60));
         int ty = 0;
         i = 0;
         while (i < dbA.length)
@@ -227,15 +227,15 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         
         GUI.EndScrollView();
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 40, (float) 290, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(40, 290, 1024, 768));
         if (this.selKomponente == 0)
             this.ifS_.SetColor(Color.grey);
         else
             this.ifS_.SetColor(Color.white);
         
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty);
-        this.ifS_.Draw(new Rect((float) 0, (float) 0, (float) 48, (float) 48), this.ifS_.iconKomponenten[3]);
-        if ((GUI.Button(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
+        this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[3]);
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 0;
             if (this.ifS_.mausItem_id > 0)
@@ -295,15 +295,15 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         }
         
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 570, (float) 460, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(570, 460, 1024, 768));
         if (this.selKomponente == 1)
             this.ifS_.SetColor(Color.grey);
         else
             this.ifS_.SetColor(Color.white);
         
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty);
-        this.ifS_.Draw(new Rect((float) 0, (float) 0, (float) 48, (float) 48), this.ifS_.iconKomponenten[8]);
-        if ((GUI.Button(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
+        this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[8]);
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 1;
             if (this.ifS_.mausItem_id > 0)
@@ -363,15 +363,15 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         }
         
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 100, (float) 375, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(100, 375, 1024, 768));
         if (this.selKomponente == 2)
             this.ifS_.SetColor(Color.grey);
         else
             this.ifS_.SetColor(Color.white);
         
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty);
-        this.ifS_.Draw(new Rect((float) 0, (float) 0, (float) 48, (float) 48), this.ifS_.iconKomponenten[2]);
-        if ((GUI.Button(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
+        this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[2]);
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 2;
             if (this.ifS_.mausItem_id > 0)
@@ -431,15 +431,15 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         }
         
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 620, (float) 280, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(620, 280, 1024, 768));
         if (this.selKomponente == 3)
             this.ifS_.SetColor(Color.grey);
         else
             this.ifS_.SetColor(Color.white);
         
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty);
-        this.ifS_.Draw(new Rect((float) 0, (float) 0, (float) 48, (float) 48), this.ifS_.iconKomponenten[11]);
-        if ((GUI.Button(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
+        this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[11]);
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 3;
             if (this.ifS_.mausItem_id > 0)
@@ -499,15 +499,15 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         }
         
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 300, (float) 160, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(300, 160, 1024, 768));
         if (this.selKomponente == 4)
             this.ifS_.SetColor(Color.grey);
         else
             this.ifS_.SetColor(Color.white);
         
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty);
-        this.ifS_.Draw(new Rect((float) 0, (float) 0, (float) 48, (float) 48), this.ifS_.iconKomponenten[5]);
-        if ((GUI.Button(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
+        this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[5]);
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 4;
             if (this.ifS_.mausItem_id > 0)
@@ -567,15 +567,15 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         }
         
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 130, (float) 217, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(130, 217, 1024, 768));
         if (this.selKomponente == 5)
             this.ifS_.SetColor(Color.grey);
         else
             this.ifS_.SetColor(Color.white);
         
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty);
-        this.ifS_.Draw(new Rect((float) 0, (float) 0, (float) 48, (float) 48), this.ifS_.iconKomponenten[15]);
-        if ((GUI.Button(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
+        this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[15]);
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 5;
             if (this.ifS_.mausItem_id > 0)
@@ -635,15 +635,15 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         }
         
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 740, (float) 180, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(740, 180, 1024, 768));
         if (this.selKomponente == 6)
             this.ifS_.SetColor(Color.grey);
         else
             this.ifS_.SetColor(Color.white);
         
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty);
-        this.ifS_.Draw(new Rect((float) 0, (float) 0, (float) 48, (float) 48), this.ifS_.iconKomponenten[0]);
-        if ((GUI.Button(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
+        this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[0]);
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 6;
             if (this.ifS_.mausItem_id > 0)
@@ -703,15 +703,15 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         }
         
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 590, (float) 340, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(590, 340, 1024, 768));
         if (this.selKomponente == 7)
             this.ifS_.SetColor(Color.grey);
         else
             this.ifS_.SetColor(Color.white);
         
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty);
-        this.ifS_.Draw(new Rect((float) 0, (float) 0, (float) 48, (float) 48), this.ifS_.iconKomponenten[10]);
-        if ((GUI.Button(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
+        this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[10]);
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 7;
             if (this.ifS_.mausItem_id > 0)
@@ -771,15 +771,15 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         }
         
         GUI.EndGroup();
-        GUI.BeginGroup(new Rect((float) 400, (float) 460, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(400, 460, 1024, 768));
         if (this.selKomponente == 8)
             this.ifS_.SetColor(Color.grey);
         else
             this.ifS_.SetColor(Color.white);
         
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty);
-        this.ifS_.Draw(new Rect((float) 0, (float) 0, (float) 48, (float) 48), this.ifS_.iconKomponenten[12]);
-        if ((GUI.Button(new Rect((float) 0, (float) 0, (float) 164, (float) 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
+        this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[12]);
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 8;
             if (this.ifS_.mausItem_id > 0)
@@ -986,48 +986,48 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         }
         
         avgHaltbarkeit /= 9;
-        GUI.BeginGroup(new Rect((float) 782, (float) 408, (float) 1024, (float) 768));
+        GUI.BeginGroup(new Rect(782, 408, 1024, 768));
         this.ifS_.SetColor(Color.white);
-        GUI.Box(new Rect((float) 0, (float) 0, (float) 215, (float) 110), string.Empty);
+        GUI.Box(new Rect(0, 0, 215, 110), string.Empty);
         this.ifS_.SetColor(this.ifS_.colorGrey);
-        this.ifS_.Draw(new Rect((float) 2, (float) 0, (float) 210, (float) 19), this.ifS_.liste_balken);
+        this.ifS_.Draw(new Rect(2, 0, 210, 19), this.ifS_.liste_balken);
         this.ifS_.SetColor(Color.white);
-        this.ifS_.Draw(new Rect((float) 190, (float) 0, (float) 24, (float) 24), this.ifS_.iconLeistung);
+        this.ifS_.Draw(new Rect(190, 0, 24, 24), this.ifS_.iconLeistung);
         this.ifS_.SetColor(Color.grey);
-        this.ifS_.Draw(new Rect((float) 2, (float) 20, (float) 210, (float) 38), this.ifS_.liste_balken);
-        this.ifS_.Draw(new Rect((float) 2, (float) 59, (float) 210, (float) 28), this.ifS_.liste_balken);
-        this.ifS_.Draw(new Rect((float) 2, (float) 88, (float) 210, (float) 19), this.ifS_.liste_balken);
+        this.ifS_.Draw(new Rect(2, 20, 210, 38), this.ifS_.liste_balken);
+        this.ifS_.Draw(new Rect(2, 59, 210, 28), this.ifS_.liste_balken);
+        this.ifS_.Draw(new Rect(2, 88, 210, 19), this.ifS_.liste_balken);
         this.ifS_.SetColor(Color.white);
-        this.ifS_.Draw(new Rect((float) 2, (float) 2, (float) 16, (float) 16), this.ifS_.bmpInfo);
+        this.ifS_.Draw(new Rect(2, 2, 16, 16), this.ifS_.bmpInfo);
         this.ifS_.SetWrite(1, "UL", this.ifS_.colorGrey);
-        GUI.Label(new Rect((float) 20, (float) 0, (float) 300, (float) 20), this.ifS_.textScript_.textD[377]);
+        GUI.Label(new Rect(20, 0, 300, 20), this.ifS_.textScript_.textD[377]);
         this.ifS_.SetWrite(5, "UL", this.ifS_.colorGrey);
-        GUI.Label(new Rect((float) 5, (float) 20, (float) 300, (float) 20), this.ifS_.textScript_.textD[404]);
-        GUI.Label(new Rect((float) 5, (float) 59, (float) 300, (float) 20), this.ifS_.textScript_.textD[886]);
-        GUI.Label(new Rect((float) 5, (float) 88, (float) 300, (float) 20), this.ifS_.textScript_.textD[403]);
+        GUI.Label(new Rect(5, 20, 300, 20), this.ifS_.textScript_.textD[404]);
+        GUI.Label(new Rect(5, 59, 300, 20), this.ifS_.textScript_.textD[886]);
+        GUI.Label(new Rect(5, 88, 300, 20), this.ifS_.textScript_.textD[403]);
         this.ifS_.SetWrite(5, "UR", Color.red);
-        GUI.Label(new Rect((float) 5, (float) 20, (float) 200, (float) 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ifS_.textScript_.textD[272], " +"), formPower.ToString()));
-        GUI.Label(new Rect((float) 5, (float) 30, (float) 200, (float) 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ifS_.textScript_.textD[303], " +"), ACPower.ToString()));
-        GUI.Label(new Rect((float) 5, (float) 40, (float) 200, (float) 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ifS_.textScript_.textD[20], " "), torquePower.ToString()));
-        GUI.Label(new Rect((float) 5, (float) 59, (float) 200, (float) 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ifS_.textScript_.textD[303], " +"), this.fS_.GetOptimierungHandling().ToString()));
-        GUI.Label(new Rect((float) 5, (float) 69, (float) 200, (float) 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ifS_.textScript_.textD[20], " -"), this.fS_.GetOptimierungGewicht().ToString()));
+        GUI.Label(new Rect(5, 20, 200, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ifS_.textScript_.textD[272], " +"), formPower.ToString()));
+        GUI.Label(new Rect(5, 30, 200, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ifS_.textScript_.textD[303], " +"), ACPower.ToString()));
+        GUI.Label(new Rect(5, 40, 200, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ifS_.textScript_.textD[20], " "), torquePower.ToString()));
+        GUI.Label(new Rect(5, 59, 200, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ifS_.textScript_.textD[303], " +"), this.fS_.GetOptimierungHandling().ToString()));
+        GUI.Label(new Rect(5, 69, 200, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ifS_.textScript_.textD[20], " -"), this.fS_.GetOptimierungGewicht().ToString()));
         this.ifS_.SetColor(Color.white);
         this.ifS_.Sterne(127, 88, avgHaltbarkeit);
         GUI.EndGroup();
-        this.ifS_.SetColor(new Color((float) 1, (float) 1, (float) 1, 0.5f));
-        this.ifS_.Draw(new Rect((float) 262, (float) 382, (float) 120, (float) 2), this.ifS_.listenueberschrift);
-        this.ifS_.Draw(new Rect((float) 201, (float) 320, (float) 90, (float) 2), this.ifS_.listenueberschrift);
-        this.ifS_.Draw(new Rect((float) 292, (float) 228, (float) 220, (float) 2), this.ifS_.listenueberschrift);
-        this.ifS_.Draw(new Rect((float) 462, (float) 165, (float) 50, (float) 2), this.ifS_.listenueberschrift);
-        this.ifS_.Draw(new Rect((float) 592, (float) 214, (float) 148, (float) 2), this.ifS_.listenueberschrift);
-        this.ifS_.Draw(new Rect((float) 460, (float) 287, (float) 160, (float) 2), this.ifS_.listenueberschrift);
-        this.ifS_.Draw(new Rect((float) 350, (float) 350, (float) 240, (float) 2), this.ifS_.listenueberschrift);
+        this.ifS_.SetColor(new Color(1, 1, 1, 0.5f));
+        this.ifS_.Draw(new Rect(262, 382, 120, 2), this.ifS_.listenueberschrift);
+        this.ifS_.Draw(new Rect(201, 320, 90, 2), this.ifS_.listenueberschrift);
+        this.ifS_.Draw(new Rect(292, 228, 220, 2), this.ifS_.listenueberschrift);
+        this.ifS_.Draw(new Rect(462, 165, 50, 2), this.ifS_.listenueberschrift);
+        this.ifS_.Draw(new Rect(592, 214, 148, 2), this.ifS_.listenueberschrift);
+        this.ifS_.Draw(new Rect(460, 287, 160, 2), this.ifS_.listenueberschrift);
+        this.ifS_.Draw(new Rect(350, 350, 240, 2), this.ifS_.listenueberschrift);
         if (hasVerbot == btrue)
-            this.ifS_.SetColor(new Color((float) 1, (float) 1, (float) 1, 1f));
+            this.ifS_.SetColor(new Color(1, 1, 1, 1f));
         else
-            this.ifS_.SetColor(new Color((float) 1, (float) 1, (float) 1, 0.3f));
+            this.ifS_.SetColor(new Color(1, 1, 1, 0.3f));
         
-        this.ifS_.Draw(new Rect((float) 930, (float) 185, (float) 32, (float) 32), this.bmpVerboten);
+        this.ifS_.Draw(new Rect(930, 185, 32, 32), this.bmpVerboten);
         if (this.ifS_.CheckHint((int) (930 + this.windows[w].x), (int) (185 + this.windows[w].y), 32, 32))
         {
             if (hasVerbot == btrue)

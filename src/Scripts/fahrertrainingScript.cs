@@ -79,34 +79,34 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
     public virtual void Menue_Fahrertraining(int windowID)
     {
-        ifS_.cameraRTT_.transform.position = new UnityEngine.Vector3((float)99999, (float)99999, (float)99999);
+        ifS_.cameraRTT_.transform.position = new UnityEngine.Vector3(99999, 99999, 99999);
         SF_MenueFahrertraining();
         ifS_.Tutorial(ifS_.textScript_.textD[1411]);
         int myWin = 0;
-        UnityEngine.Rect myRect = new UnityEngine.Rect((float)0, (float)0, (float)1, (float)1);
+        UnityEngine.Rect myRect = new UnityEngine.Rect(0, 0, 1, 1);
         ifS_.SetWrite(4, "UL", ifS_.colorGrey);
         ifS_.SetColor(ifS_.colorGrey);
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)30, (float)45, (float)1024, (float)50), ifS_.textScript_.textD[438]);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(30, 45, 1024, 50), ifS_.textScript_.textD[438]);
         ifS_.Tab1(new UnityScript.Lang.Array(ifS_.textScript_.textD[1514]), new UnityScript.Lang.Array("null"), windows[myWin]);
         ifS_.Tab2(new UnityScript.Lang.Array(ifS_.textScript_.textD[1514]), new UnityScript.Lang.Array("null"), windows[myWin]);
         ifS_.Absatz(ifS_.textScript_.textD[43], 46, 155);
         ifS_.Absatz(ifS_.textScript_.textD[0], 546, 155);
         ifS_.Absatz(ifS_.textScript_.textD[439], 46, 337);
-        UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)30, (float)180, (float)1024, (float)768));
+        UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(30, 180, 1024, 768));
         ifS_.SetColor(UnityEngine.Color.white);
-        ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, (float)470, (float)20), ifS_.listenueberschrift);
+        ifS_.Draw(new UnityEngine.Rect(0, 0, 470, 20), ifS_.listenueberschrift);
         ifS_.SetWrite(5, "UL", UnityEngine.Color.white);
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)5, (float)0, (float)300, (float)20), ifS_.textScript_.textD[8]);
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)180, (float)0, (float)300, (float)20), ifS_.textScript_.textD[442]);
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)370, (float)0, (float)300, (float)20), ifS_.textScript_.textD[11]);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(5, 0, 300, 20), ifS_.textScript_.textD[8]);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(180, 0, 300, 20), ifS_.textScript_.textD[442]);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(370, 0, 300, 20), ifS_.textScript_.textD[11]);
         UnityEngine.GUI.EndGroup();
-        UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)30, (float)200, (float)1024, (float)768));
-        ifS_.SetColor(new UnityEngine.Color((float)0.5f, (float)0.5f, (float)0.5f, (float)0.5f));
-        ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, (float)470, (float)125), ifS_.liste_bg);
+        UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(30, 200, 1024, 768));
+        ifS_.SetColor(new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0.5f));
+        ifS_.Draw(new UnityEngine.Rect(0, 0, 470, 125), ifS_.liste_bg);
         UnityScript.Lang.Array myRennfahrer = new UnityScript.Lang.Array();
         myRennfahrer = dbScript_.GetDatabase("driver", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("WHERE AktTeam = '", System.Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'", "''")), "'"));
         ifS_.SetWrite(1, "UL", UnityEngine.Color.white);
-        scrollDriver = UnityEngine.GUI.BeginScrollView(new UnityEngine.Rect((float)0, (float)0, (float)470, (float)125), scrollDriver, new UnityEngine.Rect((float)0, (float)0, (float)450, (float)(125 + myRennfahrer.length / ifS_.fSize * 20)));
+        scrollDriver = UnityEngine.GUI.BeginScrollView(new UnityEngine.Rect(0, 0, 470, 125), scrollDriver, new UnityEngine.Rect(0, 0, 450, (float)(125 + myRennfahrer.length / ifS_.fSize * 20)));
         int py;
         int myDriversNum = py = 0;
         int myDriversSkillges = 0;
@@ -117,8 +117,8 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
                 ifS_.SetColor(UnityEngine.Color.grey);
             else
                 ifS_.SetColor(ifS_.colorGrey);
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)py, (float)900, (float)19), ifS_.liste_balken);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)0, (float)py, (float)900, (float)19), string.Empty))
+            ifS_.Draw(new UnityEngine.Rect(0, (float)py, 900, 19), ifS_.liste_balken);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, (float)py, 900, 19), string.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
                 selDriver = (int)Boo.Lang.Runtime.RuntimeServices.UnboxInt32(myRennfahrer[myNum + ifS_.fID]);
@@ -162,17 +162,17 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)selDriver, (object)vINT(myRennfahrer[myNum + ifS_.fID])))
                 myDriversNum += myDriversSkillges;
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)5, (float)py, (float)740, (float)200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[myNum + ifS_.fVorname], " "), (object)myRennfahrer[myNum + ifS_.fName]));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(5, (float)py, 740, 200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[myNum + ifS_.fVorname], " "), (object)myRennfahrer[myNum + ifS_.fName]));
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)180, (float)py, (float)740, (float)200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("(", myDriversSkillges.ToString()), ")"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(180, (float)py, 740, 200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("(", myDriversSkillges.ToString()), ")"));
             ifS_.SetColor(UnityEngine.Color.white);
             float c = (float)(100f / myDriversSkillges);
             if (!(c <= (float)30))
-                c = (float)30;
+                c = 30;
             int d = 0;
             while (d < myDriversSkillges)
             {
-                ifS_.Draw(new UnityEngine.Rect((float)((float)200 + d * c), (float)py, (float)20, (float)20), ifS_.iconTrainer);
+                ifS_.Draw(new UnityEngine.Rect((float)((float)200 + d * c), (float)py, 20, 20), ifS_.iconTrainer);
                 d++;
             }
 
@@ -186,35 +186,35 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
         myRennfahrer = dbScript_.GetDatabase("driver", Boo.Lang.Runtime.RuntimeServices.op_Addition("WHERE ID = ", selDriver.ToString()));
         if (myRennfahrer.length > 0)
         {
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)530, (float)180, (float)1024, (float)768));
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(530, 180, 1024, 768));
             ifS_.SetColor(UnityEngine.Color.white);
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, (float)128, (float)256), ifS_.foto);
+            ifS_.Draw(new UnityEngine.Rect(0, 0, 128, 256), ifS_.foto);
             ifS_.SetColor(UnityEngine.Color.white);
-            ifS_.Draw(new UnityEngine.Rect((float)15, (float)19, (float)128, (float)128), ifS_.driverPics[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(myRennfahrer[ifS_.fPic])]);
+            ifS_.Draw(new UnityEngine.Rect(15, 19, 128, 128), ifS_.driverPics[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(myRennfahrer[ifS_.fPic])]);
             ifS_.Sterne(23, 120, vFLOAT(myRennfahrer[ifS_.fTalent]));
             UnityEngine.GUI.EndGroup();
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)660, (float)195, (float)1024, (float)768));
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(660, 195, 1024, 768));
             ifS_.SetColor(UnityEngine.Color.white);
             ifS_.RenderNation(vINT(myRennfahrer[ifS_.fNation]), 0, 35);
             ifS_.SetWrite(4, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)0, (float)740, (float)200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[ifS_.fVorname], " "), (object)myRennfahrer[ifS_.fName]));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(0, 0, 740, 200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[ifS_.fVorname], " "), (object)myRennfahrer[ifS_.fName]));
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)26, (float)32, (float)740, (float)200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[ifS_.fAge], " "), ifS_.textScript_.textD[19]));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(26, 32, 740, 200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[ifS_.fAge], " "), ifS_.textScript_.textD[19]));
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)55, (float)305, (float)19), ifS_.liste_balken);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)55, (float)300, (float)19), ifS_.textScript_.textD[20]);
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)75, (float)305, (float)19), ifS_.liste_balken);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)75, (float)300, (float)19), ifS_.textScript_.textD[21]);
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)95, (float)305, (float)19), ifS_.liste_balken);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)95, (float)300, (float)19), ifS_.textScript_.textD[38]);
+            ifS_.Draw(new UnityEngine.Rect(0, 55, 305, 19), ifS_.liste_balken);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(2, 55, 300, 19), ifS_.textScript_.textD[20]);
+            ifS_.Draw(new UnityEngine.Rect(0, 75, 305, 19), ifS_.liste_balken);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(2, 75, 300, 19), ifS_.textScript_.textD[21]);
+            ifS_.Draw(new UnityEngine.Rect(0, 95, 305, 19), ifS_.liste_balken);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(2, 95, 300, 19), ifS_.textScript_.textD[38]);
             ifS_.SetWrite(1, "UR", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)55, (float)300, (float)19), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[ifS_.fGewicht], " "), ifS_.textScript_.textD[22]));
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)75, (float)300, (float)19), ifS_.GetDatum(vINT(myRennfahrer[ifS_.fGeburtstag]), false));
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)95, (float)300, (float)19), myRennfahrer[ifS_.fRenningenieur].ToString());
+            UnityEngine.GUI.Label(new UnityEngine.Rect(0, 55, 300, 19), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myRennfahrer[ifS_.fGewicht], " "), ifS_.textScript_.textD[22]));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(0, 75, 300, 19), ifS_.GetDatum(vINT(myRennfahrer[ifS_.fGeburtstag]), false));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(0, 95, 300, 19), myRennfahrer[ifS_.fRenningenieur].ToString());
             UnityEngine.GUI.EndGroup();
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)345, (float)-6, (float)1024, (float)768));
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(345, -6, 1024, 768));
             UnityEngine.GUI.skin = ifS_.guiSkinButton;
-            myRect = new UnityEngine.Rect((float)377, (float)320, (float)180, (float)35);
+            myRect = new UnityEngine.Rect(377, 320, 180, 35);
             ifS_.SetColor(UnityEngine.Color.white);
             if (UnityEngine.GUI.Button(myRect, string.Empty) && selDriver > -1)
             {
@@ -226,36 +226,36 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetWrite(1, "MC", UnityEngine.Color.black);
             UnityEngine.GUI.Label(myRect, ifS_.textScript_.textD[7]);
             ifS_.SetColor(UnityEngine.Color.white);
-            ifS_.Draw(new UnityEngine.Rect((float)380, (float)321, (float)32, (float)32), fmS_.buttonInfo);
+            ifS_.Draw(new UnityEngine.Rect(380, 321, 32, 32), fmS_.buttonInfo);
             UnityEngine.GUI.EndGroup();
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)30, (float)390, (float)1024, (float)768));
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(30, 390, 1024, 768));
             ifS_.SetColor(UnityEngine.Color.white);
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, (float)940, (float)20), ifS_.listenueberschrift);
+            ifS_.Draw(new UnityEngine.Rect(0, 0, 940, 20), ifS_.listenueberschrift);
             ifS_.SetWrite(1, "UL", UnityEngine.Color.white);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)5, (float)0, (float)300, (float)20), ifS_.textScript_.textD[440]);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)300, (float)0, (float)300, (float)20), ifS_.textScript_.textD[441]);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)500, (float)0, (float)300, (float)20), ifS_.textScript_.textD[442]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(5, 0, 300, 20), ifS_.textScript_.textD[440]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(300, 0, 300, 20), ifS_.textScript_.textD[441]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(500, 0, 300, 20), ifS_.textScript_.textD[442]);
             UnityEngine.GUI.EndGroup();
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)30, (float)410, (float)1024, (float)768));
-            ifS_.SetColor(new UnityEngine.Color((float)0.5f, (float)0.5f, (float)0.5f, (float)0.5f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, (float)940, (float)180), ifS_.liste_bg);
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(30, 410, 1024, 768));
+            ifS_.SetColor(new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0.5f));
+            ifS_.Draw(new UnityEngine.Rect(0, 0, 940, 180), ifS_.liste_bg);
             ifS_.SetWrite(1, "UL", UnityEngine.Color.white);
-            scrollFaehigkeit = UnityEngine.GUI.BeginScrollView(new UnityEngine.Rect((float)0, (float)0, (float)940, (float)180), scrollFaehigkeit, new UnityEngine.Rect((float)0, (float)0, (float)920, (float)1000));
+            scrollFaehigkeit = UnityEngine.GUI.BeginScrollView(new UnityEngine.Rect(0, 0, 940, 180), scrollFaehigkeit, new UnityEngine.Rect(0, 0, 920, 1000));
             py = 0;
             int ctrain = 0;
             ctrain = 0;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)1));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[5]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 1));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[5]);
             ifS_.SetColor(UnityEngine.Color.white);
             ifS_.Sterne(53, 10 + py, vFLOAT(myRennfahrer[ifS_.fTalent]));
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)138, (float)(8 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", myRennfahrer[ifS_.fTalent].ToString()), " / 100.0 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(138, (float)(8 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", myRennfahrer[ifS_.fTalent].ToString()), " / 100.0 ]"));
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(24 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[443]), "]"));
-            slider[16] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(14 + py), (float)120, (float)20), (float)slider[16], (float)0, (float)10);
-            RenderBar(300, 16 + py, (float)100f - vFLOAT(myRennfahrer[ifS_.fTalentFortschritt]));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(24 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[443]), "]"));
+            slider[16] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(14 + py), 120, 20), (float)slider[16], 0, 10);
+            RenderBar(300, 16 + py, 100f - vFLOAT(myRennfahrer[ifS_.fTalentFortschritt]));
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (100 - vINT(myRennfahrer[ifS_.fTalentFortschritt])).ToString()), " / 100 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (100 - vINT(myRennfahrer[ifS_.fTalentFortschritt])).ToString()), " / 100 ]"));
             RenderIcons(slider[16], py);
             myDriversNum += slider[16];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -266,19 +266,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 0;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[4]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[4]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fKurvenfahrt], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[4]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[4]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(14 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fKurvenfahrt])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(14 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fKurvenfahrt])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fKurvenfahrt])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fKurvenfahrt])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -289,19 +289,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 1;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[13]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[13]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fStarter], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[13]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[13]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(14 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fStarter])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(14 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fStarter])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fStarter])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fStarter])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -312,19 +312,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 2;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[16]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[16]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fVorsichtig], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[16]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[16]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(14 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fVorsichtig])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(14 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fVorsichtig])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fVorsichtig])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fVorsichtig])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -335,19 +335,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 3;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[15]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[15]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fUeberholexperte], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[15]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[15]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fUeberholexperte])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fUeberholexperte])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fUeberholexperte])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fUeberholexperte])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -358,19 +358,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 4;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[1]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[1]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fBlocker], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[1]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[1]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fBlocker])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fBlocker])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fBlocker])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fBlocker])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -381,19 +381,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 5;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[7]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[7]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fRegenfahrer], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[7]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[7]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fRegenfahrer])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fRegenfahrer])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fRegenfahrer])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fRegenfahrer])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -404,19 +404,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 6;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[14]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[14]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fTeamgeist], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[14]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[14]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fTeamgeist])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fTeamgeist])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fTeamgeist])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fTeamgeist])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -427,19 +427,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 7;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[9]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[9]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fReifenschonend], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[9]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[9]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fReifenschonend])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fReifenschonend])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fReifenschonend])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fReifenschonend])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -450,19 +450,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 8;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[12]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[12]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fSpritsparend], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[12]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[12]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fSpritsparend])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fSpritsparend])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fSpritsparend])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fSpritsparend])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -473,19 +473,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 9;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[6]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[6]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fQualifikationsexperte], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[6]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[6]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fQualifikationsexperte])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fQualifikationsexperte])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fQualifikationsexperte])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fQualifikationsexperte])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -496,19 +496,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 10;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[11]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[11]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fSponsormagnet], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[11]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[11]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fSponsormagnet])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fSponsormagnet])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fSponsormagnet])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fSponsormagnet])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -519,19 +519,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 11;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[3]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[3]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fFanliebling], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[3]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[3]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fFanliebling])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fFanliebling])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fFanliebling])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fFanliebling])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -542,19 +542,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 12;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[10]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[10]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fSiegeswillen], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[10]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[10]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fSiegeswillen])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fSiegeswillen])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fSiegeswillen])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fSiegeswillen])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -565,19 +565,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 13;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[2]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[2]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fEgoist], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[2]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[2]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fEgoist])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fEgoist])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fEgoist])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fEgoist])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -588,19 +588,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 14;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[8]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[8]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fReifenliebhaber], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[8]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[8]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fReifenliebhaber])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fReifenliebhaber])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fReifenliebhaber])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fReifenliebhaber])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -611,19 +611,19 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
             py += 52;
             ctrain = 15;
-            ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
-            ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[1]);
+            ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
+            ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[1]);
             ifS_.SetColor(UnityEngine.Color.white);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)myRennfahrer[ifS_.fTeamduellant], (object)0))
-                ifS_.Draw(new UnityEngine.Rect((float)0, (float)(0 + py), (float)48, (float)48), ifS_.bmpIconDriver[1]);
+                ifS_.Draw(new UnityEngine.Rect(0, (float)(0 + py), 48, 48), ifS_.bmpIconDriver[1]);
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(5 + py), (float)300, (float)20), ifS_.textScript_.textD[1130 + ctrain]);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(5 + py), 300, 20), ifS_.textScript_.textD[1130 + ctrain]);
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)53, (float)(17 + py), (float)210, (float)40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
-            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)760, (float)(10 + py), (float)120, (float)20), (float)slider[ctrain], (float)0, (float)20);
-            RenderBar(300, 16 + py, ((float)2000f - vFLOAT(myRennfahrer[ifS_.fTeamduellant])) * 0.05f);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(53, (float)(17 + py), 210, 40), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[", ifS_.textScript_.textD[1100 + ctrain]), "]"));
+            slider[ctrain] = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(760, (float)(10 + py), 120, 20), (float)slider[ctrain], 0, 20);
+            RenderBar(300, 16 + py, (2000f - vFLOAT(myRennfahrer[ifS_.fTeamduellant])) * 0.05f);
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)410, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fTeamduellant])).ToString()), " / 2000 ]"));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(410, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("[ ", (2000 - vINT(myRennfahrer[ifS_.fTeamduellant])).ToString()), " / 2000 ]"));
             RenderIcons(slider[ctrain], py);
             myDriversNum += slider[ctrain];
             if (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum < 0)
@@ -661,31 +661,31 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             UnityEngine.GUI.EndGroup();
         }
 
-        UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)18, (float)360, (float)1024, (float)768));
+        UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(18, 360, 1024, 768));
         ifS_.SetColor(ifS_.colorGrey);
-        ifS_.Draw(new UnityEngine.Rect((float)12, (float)0, (float)940, (float)27), ifS_.liste_balken);
+        ifS_.Draw(new UnityEngine.Rect(12, 0, 940, 27), ifS_.liste_balken);
         ifS_.SetWrite(2, "UL", ifS_.colorGrey);
         string myTString = (vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum).ToString();
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)20, (float)0, (float)300, (float)30), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ifS_.textScript_.textD[444], " ["), myTString), "/"), ifS_.myTeam[ifS_.tLeistungTrainer].ToString()), "]"));
-        ifS_.SetColor(new UnityEngine.Color((float)1, (float)1, (float)1, (float)0.3f));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(20, 0, 300, 30), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(ifS_.textScript_.textD[444], " ["), myTString), "/"), ifS_.myTeam[ifS_.tLeistungTrainer].ToString()), "]"));
+        ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.3f));
         float c2 = (float)(480f / vFLOAT(ifS_.myTeam[ifS_.tLeistungTrainer]));
         if (!(c2 <= (float)30))
-            c2 = (float)30;
+            c2 = 30;
         int d2 = 0;
         while (d2 < vINT(ifS_.myTeam[ifS_.tLeistungTrainer]))
         {
-            ifS_.Draw(new UnityEngine.Rect((float)((float)340 + d2 * c2), (float)3, (float)20, (float)20), ifS_.iconTrainer);
+            ifS_.Draw(new UnityEngine.Rect((float)((float)340 + d2 * c2), 3, 20, 20), ifS_.iconTrainer);
             d2++;
         }
 
         ifS_.SetColor(UnityEngine.Color.white);
         c2 = (float)(480f / (vFLOAT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum));
         if (!(c2 <= (float)30))
-            c2 = (float)30;
+            c2 = 30;
         int d3 = 0;
         while (d3 < vINT(ifS_.myTeam[ifS_.tLeistungTrainer]) - myDriversNum)
         {
-            ifS_.Draw(new UnityEngine.Rect((float)((float)340 + d3 * c2), (float)3, (float)20, (float)20), ifS_.iconTrainer);
+            ifS_.Draw(new UnityEngine.Rect((float)((float)340 + d3 * c2), 3, 20, 20), ifS_.iconTrainer);
             d3++;
         }
 
@@ -695,11 +695,11 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
     public virtual void RenderBar(int x, int y, float val)
     {
         ifS_.SetColor(UnityEngine.Color.white);
-        UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)x, (float)y, (float)100, (float)10));
-        ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, (float)100, (float)10), bar);
+        UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)x, (float)y, 100, 10));
+        ifS_.Draw(new UnityEngine.Rect(0, 0, 100, 10), bar);
         UnityEngine.GUI.EndGroup();
-        UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)x, (float)y, (float)100, (float)11));
-        ifS_.Draw(new UnityEngine.Rect((float)0, (float)0, val, (float)11), barFilled);
+        UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)x, (float)y, 100, 11));
+        ifS_.Draw(new UnityEngine.Rect(0, 0, val, 11), barFilled);
         UnityEngine.GUI.EndGroup();
     }
 
@@ -708,16 +708,16 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
         ifS_.SetColor(UnityEngine.Color.white);
         float step = (float)(200f / amount);
         if (!(step <= (float)30))
-            step = (float)30;
+            step = 30;
         int i = 0;
         while (i < amount)
         {
-            ifS_.Draw(new UnityEngine.Rect((float)((float)500 + i * step), (float)(9 + py), (float)20, (float)20), ifS_.iconTrainer);
+            ifS_.Draw(new UnityEngine.Rect((float)((float)500 + i * step), (float)(9 + py), 20, 20), ifS_.iconTrainer);
             i++;
         }
 
         ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)740, (float)(10 + py), (float)300, (float)20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("(", amount.ToString()), ")"));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(740, (float)(10 + py), 300, 20), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("(", amount.ToString()), ")"));
     }
 
     public virtual int vINT(object o)

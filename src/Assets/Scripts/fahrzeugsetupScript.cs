@@ -64,12 +64,12 @@ public partial class fahrzeugsetupScript : MonoBehaviour
     windows[0x03] = (Rect) ifS_.StandardRect();
     windows[0x04] = (Rect) ifS_.StandardRect();
     windows[0x05] = (Rect) ifS_.StandardRect();
-    windows[0x06] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
-    windows[0x07] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
-    windows[0x08] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
-    windows[0x09] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
-    windows[0x0a] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
-    windows[0x0b] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
+    windows[0x06] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
+    windows[0x07] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
+    windows[0x08] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
+    windows[0x09] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
+    windows[0x0a] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
+    windows[0x0b] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x0c] = (Rect) ifS_.StandardRect();
   }
   
@@ -81,12 +81,12 @@ public partial class fahrzeugsetupScript : MonoBehaviour
     windows[0x03] = (Rect) ifS_.StandardRect();
     windows[0x04] = (Rect) ifS_.StandardRect();
     windows[0x05] = (Rect) ifS_.StandardRect();
-    windows[0x06] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
-    windows[0x07] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
-    windows[0x08] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
-    windows[0x09] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
-    windows[0x0a] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
-    windows[0x0b] = new Rect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height);
+    windows[0x06] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
+    windows[0x07] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
+    windows[0x08] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
+    windows[0x09] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
+    windows[0x0a] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
+    windows[0x0b] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x0c] = (Rect) ifS_.StandardRect();
   }
   

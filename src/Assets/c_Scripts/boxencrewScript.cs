@@ -57,13 +57,13 @@ public class boxencrewScript : MonoBehaviour
 		ifS_ = (interfaceScript)((Component)this.gameObject.transform).GetComponent(typeof(interfaceScript));
 		dbScript_ = (dbScript)((Component)this.gameObject.transform).GetComponent(typeof(dbScript));
 		windows[0] = ifS_.StandardRect();
-		windows[1] = new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height);
+		windows[1] = new Rect(0, 0, (float)Screen.width, (float)Screen.height);
 	}
 
 	public virtual void Update()
 	{
 		windows[0] = ifS_.StandardRect();
-		windows[1] = new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height);
+		windows[1] = new Rect(0, 0, (float)Screen.width, (float)Screen.height);
 	}
 
 	public virtual void OnGUI()
@@ -91,10 +91,10 @@ public class boxencrewScript : MonoBehaviour
 		{
 			selPersonal = -1;
 			selPosition = -1;
-			scrollPersonal = new Vector2((float)0, (float)0);
+			scrollPersonal = new Vector2(0, 0);
 			ifS_.car1CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(ifS_.myTeam[ifS_.tID]), "teams");
 			Quaternion val = ifS_.car1_.transform.rotation;
-			val.eulerAngles = new Vector3((float)0, (float)0, (float)0);
+			val.eulerAngles = new Vector3(0, 0, 0);
 			ifS_.car1_.transform.rotation = val;
 			ifS_.car1CarTeileScript.ShowChassis(false);
 			ifS_.car1CarTeileScript.ShowMotor(false);
@@ -134,35 +134,35 @@ public class boxencrewScript : MonoBehaviour
 		team = dbScript_.GetDatabase("mitarbeiter", "WHERE Job = 7 AND AktTeam = '" + RuntimeServices.op_Addition(EscapeSql(ifS_.myTeam[ifS_.tName]), "'"));
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
-		GUI.Label(new Rect((float)30, (float)45, (float)1024, (float)50), ifS_.textScript_.textD[360]);
+		GUI.Label(new Rect(30, 45, 1024, 50), ifS_.textScript_.textD[360]);
 		ifS_.Tab1(new Array(ifS_.textScript_.textD[1502]), new Array("null"), windows[pos]);
 		ifS_.Tab2(new Array(ifS_.textScript_.textD[1502]), new Array("null"), windows[pos]);
 		ifS_.Absatz(ifS_.textScript_.textD[361], 40, 155);
-		GUI.BeginGroup(new Rect((float)110, (float)50, (float)1024, (float)768));
-		ifS_.cameraRTT_.transform.position = new Vector3((float)0, (float)7.149682, (float)0.274714);
+		GUI.BeginGroup(new Rect(110, 50, 1024, 768));
+		ifS_.cameraRTT_.transform.position = new Vector3(0, (float)7.149682, (float)0.274714);
 		Quaternion val = ifS_.cameraRTT_.transform.rotation;
-		val.eulerAngles = new Vector3((float)90, (float)90, (float)0);
+		val.eulerAngles = new Vector3(90, 90, 0);
 		ifS_.cameraRTT_.transform.rotation = val;
 		ifS_.SetColor(Color.white);
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)700, (float)700), (Texture)(object)ifS_.renderTexture, ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(0, 0, 700, 700), (Texture)(object)ifS_.renderTexture, ScaleMode.StretchToFill, true, (float)0);
 		GUI.EndGroup();
 		gesamtLeistung = 0;
-		GUI.BeginGroup(new Rect((float)220, (float)208, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(220, 208, 1024, 768));
 		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
 		GUI.skin = ifS_.guiSkinButton;
-		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 0, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)0;
 			ifS_.sS_.PlaySound((int)8, 1f);
 		}
-		if (GUI.Button(new Rect((float)0, (float)22, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 22, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)1;
 			ifS_.sS_.PlaySound((int)8, 1f);
 		}
-		if (GUI.Button(new Rect((float)0, (float)44, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 44, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)2;
@@ -174,49 +174,49 @@ public class boxencrewScript : MonoBehaviour
 		{
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[0]))
 			{
-				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 1, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[1]))
 			{
-				GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 23, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[2]))
 			{
-				GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 45, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[0]))
 			{
-				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 1, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[1]))
 			{
-				GUI.Label(new Rect((float)176, (float)23, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 23, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[2]))
 			{
-				GUI.Label(new Rect((float)176, (float)45, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 45, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			num += ifS_.pSize;
 		}
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
-		ifS_.Draw(new Rect((float)154, (float)22, (float)20, (float)20), ifS_.iconBoxencrew);
-		ifS_.Draw(new Rect((float)154, (float)44, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 0, 20, 20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 22, 20, 20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 44, 20, 20), ifS_.iconBoxencrew);
 		ifS_.SetWrite(5, "UL", Color.red);
 		if (ifS_.boxenaufstellung[0] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 1, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		if (ifS_.boxenaufstellung[1] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 23, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		if (ifS_.boxenaufstellung[2] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 45, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		ifS_.SetColor(ifS_.colorGrey);
 		if (boxtimeFastest == boxtime1)
@@ -227,28 +227,28 @@ public class boxencrewScript : MonoBehaviour
 		{
 			ifS_.SetColor(Color.red);
 		}
-		ifS_.Draw(new Rect((float)0, (float)65, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 65, 174, 19), ifS_.liste_balken);
 		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)65, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		GUI.Label(new Rect(2, 65, 174, 20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
 		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)65, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime1, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect(2, 65, 168, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime1, (int)2), " "), ifS_.textScript_.textD[380]));
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)540, (float)208, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(540, 208, 1024, 768));
 		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
 		GUI.skin = ifS_.guiSkinButton;
-		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 0, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)3;
 			ifS_.sS_.PlaySound((int)8, 1f);
 		}
-		if (GUI.Button(new Rect((float)0, (float)22, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 22, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)4;
 			ifS_.sS_.PlaySound((int)8, 1f);
 		}
-		if (GUI.Button(new Rect((float)0, (float)44, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 44, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)5;
@@ -260,49 +260,49 @@ public class boxencrewScript : MonoBehaviour
 		{
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[3]))
 			{
-				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 1, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[4]))
 			{
-				GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 23, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[5]))
 			{
-				GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 45, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[3]))
 			{
-				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 1, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[4]))
 			{
-				GUI.Label(new Rect((float)176, (float)23, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 23, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[5]))
 			{
-				GUI.Label(new Rect((float)176, (float)45, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 45, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			num += ifS_.pSize;
 		}
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
-		ifS_.Draw(new Rect((float)154, (float)22, (float)20, (float)20), ifS_.iconBoxencrew);
-		ifS_.Draw(new Rect((float)154, (float)44, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 0, 20, 20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 22, 20, 20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 44, 20, 20), ifS_.iconBoxencrew);
 		ifS_.SetWrite(5, "UL", Color.red);
 		if (ifS_.boxenaufstellung[3] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 1, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		if (ifS_.boxenaufstellung[4] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 23, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		if (ifS_.boxenaufstellung[5] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 45, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		ifS_.SetColor(ifS_.colorGrey);
 		if (boxtimeFastest == boxtime2)
@@ -313,28 +313,28 @@ public class boxencrewScript : MonoBehaviour
 		{
 			ifS_.SetColor(Color.red);
 		}
-		ifS_.Draw(new Rect((float)0, (float)65, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 65, 174, 19), ifS_.liste_balken);
 		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)65, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		GUI.Label(new Rect(2, 65, 174, 20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
 		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)65, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime2, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect(2, 65, 168, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime2, (int)2), " "), ifS_.textScript_.textD[380]));
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)220, (float)510, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(220, 510, 1024, 768));
 		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
 		GUI.skin = ifS_.guiSkinButton;
-		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 0, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)6;
 			ifS_.sS_.PlaySound((int)8, 1f);
 		}
-		if (GUI.Button(new Rect((float)0, (float)22, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 22, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)7;
 			ifS_.sS_.PlaySound((int)8, 1f);
 		}
-		if (GUI.Button(new Rect((float)0, (float)44, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 44, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)8;
@@ -346,49 +346,49 @@ public class boxencrewScript : MonoBehaviour
 		{
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[6]))
 			{
-				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 1, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[7]))
 			{
-				GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 23, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[8]))
 			{
-				GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 45, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[6]))
 			{
-				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 1, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[7]))
 			{
-				GUI.Label(new Rect((float)176, (float)23, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 23, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[8]))
 			{
-				GUI.Label(new Rect((float)176, (float)45, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 45, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			num += ifS_.pSize;
 		}
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
-		ifS_.Draw(new Rect((float)154, (float)22, (float)20, (float)20), ifS_.iconBoxencrew);
-		ifS_.Draw(new Rect((float)154, (float)44, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 0, 20, 20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 22, 20, 20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 44, 20, 20), ifS_.iconBoxencrew);
 		ifS_.SetWrite(5, "UL", Color.red);
 		if (ifS_.boxenaufstellung[6] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 1, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		if (ifS_.boxenaufstellung[7] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 23, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		if (ifS_.boxenaufstellung[8] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 45, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		ifS_.SetColor(ifS_.colorGrey);
 		if (boxtimeFastest == boxtime3)
@@ -399,28 +399,28 @@ public class boxencrewScript : MonoBehaviour
 		{
 			ifS_.SetColor(Color.red);
 		}
-		ifS_.Draw(new Rect((float)0, (float)65, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 65, 174, 19), ifS_.liste_balken);
 		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)65, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		GUI.Label(new Rect(2, 65, 174, 20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
 		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)65, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime3, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect(2, 65, 168, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime3, (int)2), " "), ifS_.textScript_.textD[380]));
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)540, (float)510, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(540, 510, 1024, 768));
 		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
 		GUI.skin = ifS_.guiSkinButton;
-		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 0, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)9;
 			ifS_.sS_.PlaySound((int)8, 1f);
 		}
-		if (GUI.Button(new Rect((float)0, (float)22, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 22, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)10;
 			ifS_.sS_.PlaySound((int)8, 1f);
 		}
-		if (GUI.Button(new Rect((float)0, (float)44, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 44, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)11;
@@ -432,49 +432,49 @@ public class boxencrewScript : MonoBehaviour
 		{
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[9]))
 			{
-				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 1, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[10]))
 			{
-				GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 23, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[11]))
 			{
-				GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 45, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[9]))
 			{
-				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 1, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[10]))
 			{
-				GUI.Label(new Rect((float)176, (float)23, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 23, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[11]))
 			{
-				GUI.Label(new Rect((float)176, (float)45, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 45, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			num += ifS_.pSize;
 		}
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
-		ifS_.Draw(new Rect((float)154, (float)22, (float)20, (float)20), ifS_.iconBoxencrew);
-		ifS_.Draw(new Rect((float)154, (float)44, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 0, 20, 20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 22, 20, 20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 44, 20, 20), ifS_.iconBoxencrew);
 		ifS_.SetWrite(5, "UL", Color.red);
 		if (ifS_.boxenaufstellung[9] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 1, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		if (ifS_.boxenaufstellung[10] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)23, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 23, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		if (ifS_.boxenaufstellung[11] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)45, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 45, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		ifS_.SetColor(ifS_.colorGrey);
 		if (boxtimeFastest == boxtime4)
@@ -485,16 +485,16 @@ public class boxencrewScript : MonoBehaviour
 		{
 			ifS_.SetColor(Color.red);
 		}
-		ifS_.Draw(new Rect((float)0, (float)65, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 65, 174, 19), ifS_.liste_balken);
 		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)65, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		GUI.Label(new Rect(2, 65, 174, 20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
 		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)65, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime4, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect(2, 65, 168, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime4, (int)2), " "), ifS_.textScript_.textD[380]));
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)750, (float)390, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(750, 390, 1024, 768));
 		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
 		GUI.skin = ifS_.guiSkinButton;
-		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 0, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)12;
@@ -506,21 +506,21 @@ public class boxencrewScript : MonoBehaviour
 		{
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[12]))
 			{
-				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 1, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[12]))
 			{
-				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 1, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			num += ifS_.pSize;
 		}
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 0, 20, 20), ifS_.iconBoxencrew);
 		ifS_.SetWrite(5, "UL", Color.red);
 		if (ifS_.boxenaufstellung[12] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 1, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		ifS_.SetColor(ifS_.colorGrey);
 		if (boxtimeFastest == boxtime5)
@@ -531,16 +531,16 @@ public class boxencrewScript : MonoBehaviour
 		{
 			ifS_.SetColor(Color.red);
 		}
-		ifS_.Draw(new Rect((float)0, (float)21, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 21, 174, 19), ifS_.liste_balken);
 		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)21, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		GUI.Label(new Rect(2, 21, 174, 20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
 		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)21, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime5, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect(2, 21, 168, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime5, (int)2), " "), ifS_.textScript_.textD[380]));
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)30, (float)390, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(30, 390, 1024, 768));
 		ifS_.SetWrite(4, "UL", ifS_.colorWhite);
 		GUI.skin = ifS_.guiSkinButton;
-		if (GUI.Button(new Rect((float)0, (float)0, (float)150, (float)20), string.Empty))
+		if (GUI.Button(new Rect(0, 0, 150, 20), string.Empty))
 		{
 			ifS_.messageBox = "MB_SetBoxencrew";
 			selPosition = (int)13;
@@ -552,21 +552,21 @@ public class boxencrewScript : MonoBehaviour
 		{
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[13]))
 			{
-				GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ((object)team[num + ifS_.pName]).ToString());
+				GUI.Label(new Rect(2, 1, 150, 20), ((object)team[num + ifS_.pName]).ToString());
 			}
 			if (RuntimeServices.EqualityOperator(team[num + ifS_.pID], ifS_.boxenaufstellung[13]))
 			{
-				GUI.Label(new Rect((float)176, (float)1, (float)150, (float)20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
+				GUI.Label(new Rect(176, 1, 150, 20), "x " + RuntimeServices.op_Addition(((object)team[num + ifS_.pTalent]).ToString(), string.Empty));
 				gesamtLeistung += vINT((object)team[num + ifS_.pTalent]);
 			}
 			num += ifS_.pSize;
 		}
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)154, (float)0, (float)20, (float)20), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(154, 0, 20, 20), ifS_.iconBoxencrew);
 		ifS_.SetWrite(5, "UL", Color.red);
 		if (ifS_.boxenaufstellung[13] == -1)
 		{
-			GUI.Label(new Rect((float)2, (float)1, (float)150, (float)20), ifS_.textScript_.textD[362]);
+			GUI.Label(new Rect(2, 1, 150, 20), ifS_.textScript_.textD[362]);
 		}
 		ifS_.SetColor(ifS_.colorGrey);
 		if (boxtimeFastest == boxtime6)
@@ -577,68 +577,68 @@ public class boxencrewScript : MonoBehaviour
 		{
 			ifS_.SetColor(Color.red);
 		}
-		ifS_.Draw(new Rect((float)0, (float)21, (float)174, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 21, 174, 19), ifS_.liste_balken);
 		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)21, (float)174, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		GUI.Label(new Rect(2, 21, 174, 20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
 		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
-		GUI.Label(new Rect((float)2, (float)21, (float)168, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime6, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect(2, 21, 168, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtime6, (int)2), " "), ifS_.textScript_.textD[380]));
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)780, (float)180, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(780, 180, 1024, 768));
 		ifS_.SetColor(ifS_.colorGrey);
-		ifS_.Draw(new Rect((float)0, (float)0, (float)180, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 0, 180, 19), ifS_.liste_balken);
 		ifS_.SetColor(Color.grey);
-		ifS_.Draw(new Rect((float)0, (float)20, (float)180, (float)19), ifS_.liste_balken);
-		ifS_.Draw(new Rect((float)0, (float)40, (float)180, (float)40), ifS_.liste_bg);
-		ifS_.Draw(new Rect((float)0, (float)81, (float)180, (float)19), ifS_.liste_balken);
-		ifS_.Draw(new Rect((float)0, (float)101, (float)180, (float)19), ifS_.liste_balken);
-		ifS_.Draw(new Rect((float)0, (float)121, (float)180, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 20, 180, 19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 40, 180, 40), ifS_.liste_bg);
+		ifS_.Draw(new Rect(0, 81, 180, 19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 101, 180, 19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 121, 180, 19), ifS_.liste_balken);
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)2, (float)2, (float)16, (float)16), ifS_.bmpInfo);
+		ifS_.Draw(new Rect(2, 2, 16, 16), ifS_.bmpInfo);
 		ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-		GUI.Label(new Rect((float)20, (float)0, (float)300, (float)20), ifS_.textScript_.textD[377]);
+		GUI.Label(new Rect(20, 0, 300, 20), ifS_.textScript_.textD[377]);
 		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-		GUI.Label(new Rect((float)5, (float)20, (float)300, (float)20), ifS_.textScript_.textD[282]);
+		GUI.Label(new Rect(5, 20, 300, 20), ifS_.textScript_.textD[282]);
 		ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-		GUI.Label(new Rect((float)5, (float)81, (float)300, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[1736], ":"));
-		GUI.Label(new Rect((float)5, (float)101, (float)300, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[1737], ":"));
-		GUI.Label(new Rect((float)5, (float)121, (float)300, (float)20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
+		GUI.Label(new Rect(5, 81, 300, 20), RuntimeServices.op_Addition(ifS_.textScript_.textD[1736], ":"));
+		GUI.Label(new Rect(5, 101, 300, 20), RuntimeServices.op_Addition(ifS_.textScript_.textD[1737], ":"));
+		GUI.Label(new Rect(5, 121, 300, 20), RuntimeServices.op_Addition(ifS_.textScript_.textD[379], ":"));
 		ifS_.SetWrite(5, "UR", ifS_.colorGrey);
-		GUI.Label(new Rect((float)5, (float)81, (float)172, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtimeFastest, (int)2), " "), ifS_.textScript_.textD[380]));
-		GUI.Label(new Rect((float)5, (float)101, (float)172, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtimeDurchschnitt, (int)2), " "), ifS_.textScript_.textD[380]));
-		GUI.Label(new Rect((float)5, (float)121, (float)172, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtimeComplete, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect(5, 81, 172, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtimeFastest, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect(5, 101, 172, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtimeDurchschnitt, (int)2), " "), ifS_.textScript_.textD[380]));
+		GUI.Label(new Rect(5, 121, 172, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ShowNumber((float)boxtimeComplete, (int)2), " "), ifS_.textScript_.textD[380]));
 		ifS_.SetWrite(1, "UR", ifS_.colorGrey);
-		GUI.Label(new Rect((float)5, (float)20, (float)150, (float)20), RuntimeServices.op_Addition(((object)gesamtLeistung).ToString(), " x"));
+		GUI.Label(new Rect(5, 20, 150, 20), RuntimeServices.op_Addition(((object)gesamtLeistung).ToString(), " x"));
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)160, (float)20, (float)19, (float)19), ifS_.iconBoxencrew);
+		ifS_.Draw(new Rect(160, 20, 19, 19), ifS_.iconBoxencrew);
 		ifS_.SetColor(Color.white);
 		GUI.skin = ifS_.guiSkinButton;
-		if (GUI.Button(new Rect((float)30, (float)50, (float)120, (float)20), string.Empty))
+		if (GUI.Button(new Rect(30, 50, 120, 20), string.Empty))
 		{
 			GetBoxenzeit();
 			ifS_.sS_.PlaySound((int)8, 1f);
 		}
 		ifS_.SetWrite(5, "UC", ifS_.colorGrey);
-		GUI.Label(new Rect((float)30, (float)51, (float)120, (float)20), ifS_.textScript_.textD[378]);
+		GUI.Label(new Rect(30, 51, 120, 20), ifS_.textScript_.textD[378]);
 		GUI.EndGroup();
 		ifS_.SetColor(Color.white);
-		GUI.DrawTexture(new Rect((float)930, (float)170, (float)32, (float)32), (Texture)(object)bmpReifen, ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(930, 170, 32, 32), (Texture)(object)bmpReifen, ScaleMode.StretchToFill, true, (float)0);
 	}
 
 	public virtual void MB_SetBoxencrew()
 	{
-		Rect gruppenRect = new Rect((float)0, (float)0, (float)1, (float)1);
+		Rect gruppenRect = new Rect(0, 0, 1, 1);
 		Array team = new Array();
 		team = dbScript_.GetDatabase("mitarbeiter", "WHERE Job = 7 AND AktTeam = '" + RuntimeServices.op_Addition(EscapeSql(ifS_.myTeam[ifS_.tName]), "' ORDER BY Talent DESC"));
-		ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, (float)1));
-		ifS_.Draw(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), ifS_.liste_balken);
-		GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 250), (float)(Screen.height / 2 - 150), (float)500, (float)300));
+		ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, 1));
+		ifS_.Draw(new Rect(0, 0, (float)Screen.width, (float)Screen.height), ifS_.liste_balken);
+		GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 250), (float)(Screen.height / 2 - 150), 500, 300));
 		GUI.skin = ifS_.guiSkinMessageBox;
 		ifS_.SetColor(Color.white);
-		GUI.Box(new Rect((float)0, (float)0, (float)500, (float)300), string.Empty);
+		GUI.Box(new Rect(0, 0, 500, 300), string.Empty);
 		ifS_.SetWrite(2, "UC", ifS_.colorGrey);
-		GUI.Label(new Rect((float)0, (float)23, (float)500, (float)300), ifS_.textScript_.textD[363]);
+		GUI.Label(new Rect(0, 23, 500, 300), ifS_.textScript_.textD[363]);
 		GUI.skin = ifS_.guiSkinButton;
-		gruppenRect = new Rect((float)20, (float)240, (float)140, (float)25);
+		gruppenRect = new Rect(20, 240, 140, 25);
 		ifS_.SetColor(Color.white);
 		if (GUI.Button(gruppenRect, string.Empty))
 		{
@@ -661,7 +661,7 @@ public class boxencrewScript : MonoBehaviour
 		ifS_.SetWrite(5, "MC", Color.black);
 		GUI.Label(gruppenRect, ifS_.textScript_.textD[1679]);
 		GUI.skin = ifS_.guiSkinButton;
-		gruppenRect = new Rect((float)180, (float)240, (float)140, (float)25);
+		gruppenRect = new Rect(180, 240, 140, 25);
 		ifS_.SetColor(Color.white);
 		if (GUI.Button(gruppenRect, string.Empty))
 		{
@@ -671,7 +671,7 @@ public class boxencrewScript : MonoBehaviour
 		ifS_.SetWrite(5, "MC", Color.black);
 		GUI.Label(gruppenRect, ifS_.textScript_.textD[46]);
 		GUI.skin = ifS_.guiSkinButton;
-		gruppenRect = new Rect((float)340, (float)240, (float)140, (float)25);
+		gruppenRect = new Rect(340, 240, 140, 25);
 		ifS_.SetColor(Color.white);
 		if (GUI.Button(gruppenRect, string.Empty))
 		{
@@ -682,11 +682,11 @@ public class boxencrewScript : MonoBehaviour
 		}
 		ifS_.SetWrite(5, "MC", Color.black);
 		GUI.Label(gruppenRect, ifS_.textScript_.textD[1680]);
-		GUI.BeginGroup(new Rect((float)50, (float)60, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(50, 60, 1024, 768));
 		ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.9f));
-		ifS_.Draw(new Rect((float)0, (float)0, (float)400, (float)150), ifS_.liste_bg);
+		ifS_.Draw(new Rect(0, 0, 400, 150), ifS_.liste_bg);
 		ifS_.SetWrite(1, "UL", Color.white);
-		scrollPersonal = GUI.BeginScrollView(new Rect((float)0, (float)0, (float)400, (float)150), scrollPersonal, new Rect((float)0, (float)0, (float)380, (float)(160 + team.length / ifS_.pSize * 20)));
+		scrollPersonal = GUI.BeginScrollView(new Rect(0, 0, 400, 150), scrollPersonal, new Rect(0, 0, 380, (float)(160 + team.length / ifS_.pSize * 20)));
 		int y = (int)0;
 		int num = (int)0;
 		while (num < team.length)
@@ -699,8 +699,8 @@ public class boxencrewScript : MonoBehaviour
 			{
 				ifS_.SetColor(ifS_.colorGrey);
 			}
-			ifS_.Draw(new Rect((float)0, (float)y, (float)900, (float)19), ifS_.liste_balken);
-			if (GUI.Button(new Rect((float)0, (float)y, (float)900, (float)19), string.Empty))
+			ifS_.Draw(new Rect(0, (float)y, 900, 19), ifS_.liste_balken);
+			if (GUI.Button(new Rect(0, (float)y, 900, 19), string.Empty))
 			{
 				selPersonal = RuntimeServices.UnboxInt32(team[num + ifS_.pID]);
 				ifS_.sS_.PlaySound((int)8, 1f);
@@ -715,11 +715,11 @@ public class boxencrewScript : MonoBehaviour
 				}
 				i++;
 			}
-			GUI.Label(new Rect((float)5, (float)y, (float)500, (float)20), ((object)team[num + ifS_.pName]).ToString());
+			GUI.Label(new Rect(5, (float)y, 500, 20), ((object)team[num + ifS_.pName]).ToString());
 			ifS_.SetColor(Color.white);
 			for (int j = (int)0; j < vINT((object)team[num + ifS_.pTalent]); j++)
 			{
-				ifS_.Draw(new Rect((float)(200 + j * 22), (float)y, (float)20, (float)20), ifS_.iconBoxencrew);
+				ifS_.Draw(new Rect((float)(200 + j * 22), (float)y, 20, 20), ifS_.iconBoxencrew);
 			}
 			y += (int)20;
 			num += ifS_.pSize;
@@ -818,7 +818,7 @@ public class boxencrewScript : MonoBehaviour
 		boxtime5 = (float)num6 / 1000f;
 		int num7 = (int)(boxtime6 * 1000f);
 		boxtime6 = (float)num7 / 1000f;
-		boxtimeComplete = (float)0;
+		boxtimeComplete = 0;
 		if (!(boxtime1 <= boxtimeComplete))
 		{
 			boxtimeComplete = boxtime1;
@@ -874,12 +874,12 @@ public class boxencrewScript : MonoBehaviour
 		boxtimeDurchschnitt += boxtime4;
 		boxtimeDurchschnitt += boxtime5;
 		boxtimeDurchschnitt += boxtime6;
-		boxtimeDurchschnitt /= (float)6;
+		boxtimeDurchschnitt /= 6;
 	}
 
 	public virtual float BerechneBoxenzeit(int i)
 	{
-		float zeit = (float)10;
+		float zeit = 10;
 		for (int j = (int)0; j < i; j++)
 		{
 			zeit -= (float)Random.Range(0.3f, 0.4f);
@@ -894,7 +894,7 @@ public class boxencrewScript : MonoBehaviour
 
 	public virtual string ShowNumber(float number, int decimalPlaces)
 	{
-		float basis = (float)10f;
+		float basis = 10f;
 		int potenz;
 		if (decimalPlaces == 0)
 		{

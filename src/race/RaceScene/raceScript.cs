@@ -118,33 +118,33 @@ public partial class raceScript : MonoBehaviour
             }
             if (ifS_.messageBox != "MB_RaceScene")
             {
-                ifS_.cameraRTT_.transform.position = new Vector3(((float) 0), ((float) 0), ((float) 0));
+                ifS_.cameraRTT_.transform.position = new Vector3(0, 0, 0);
                 Vector3 eulers;
-                eulers = new Vector3(((float) 0), ((float) 0), ((float) 0));
+                eulers = new Vector3(0, 0, 0);
                 Quaternion rotation = ifS_.cameraRTT_.transform.rotation;
                 rotation.eulerAngles = (eulers);
                 ifS_.cameraRTT_.transform.rotation = (rotation);
-                cameraRotation = new Vector3(((float) 34), ((float) -25.8f), ((float) 0));
+                cameraRotation = new Vector3(34, -25.8f, 0);
             }
             raceLights_ =
                 ((GameObject)
-                    (UnityEngine.Object.Instantiate(raceLights, new Vector3(((float) 0), ((float) 0), ((float) 0)),
-                        Quaternion.Euler(((float) 0), ((float) 0), ((float) 0)))));
-            wolken_ = ((GameObject)(UnityEngine.Object.Instantiate(wolken, new Vector3(((float) 0), ((float) -1.6f),
-                ((float) -26.94751f)), Quaternion.Euler(((float) 0), ((float) 0), ((float) 0)))));
+                    (UnityEngine.Object.Instantiate(raceLights, new Vector3(0, 0, 0),
+                        Quaternion.Euler(0, 0, 0))));
+            wolken_ = ((GameObject)(UnityEngine.Object.Instantiate(wolken, new Vector3(0, -1.6f,
+                -26.94751f), Quaternion.Euler(0, 0, 0))));
             iconErster_ = ((GameObject)
-                (UnityEngine.Object.Instantiate(iconErster, new Vector3(((float) 9999999), ((float) 9999999),
-                    ((float) 9999999)), Quaternion.Euler(((float) 0), ((float) 0), ((float) 0)))));
+                (UnityEngine.Object.Instantiate(iconErster, new Vector3(9999999, 9999999,
+                    9999999), Quaternion.Euler(0, 0, 0))));
             iconErster_.name = "iconErster";
             iconSelect_ = ((GameObject)
-                (UnityEngine.Object.Instantiate(iconSelect, new Vector3(((float) 9999999), ((float) 9999999),
-                    ((float) 9999999)), Quaternion.Euler(((float) 0), ((float) 0), ((float) 0)))));
+                (UnityEngine.Object.Instantiate(iconSelect, new Vector3(9999999, 9999999,
+                    9999999), Quaternion.Euler(0, 0, 0))));
             iconSelect_.name = "iconSelect";
-            ifS_.car1_.transform.position = new Vector3(((float) 9999999), ((float) 9999999), ((float) 9999999));
+            ifS_.car1_.transform.position = new Vector3(9999999, 9999999, 9999999);
             trackModel_ = ((GameObject)
                 (UnityEngine.Object.Instantiate(raceTracks[ifS_.streckenkalender[ifS_.nextRace]],
-                    new Vector3(((float) 0), ((float) 0), ((float) 0)),
-                    Quaternion.Euler(((float) 0), ((float) 0), ((float) 0)))));
+                    new Vector3(0, 0, 0),
+                    Quaternion.Euler(0, 0, 0))));
             waypoints = GameObject.FindGameObjectsWithTag("waypoint");
             GameObject[] waypointList = waypoints;
             for (int k = 0; k < waypointList.Length; k++)
@@ -153,8 +153,8 @@ public partial class raceScript : MonoBehaviour
                 {
                     iconStart_ = ((GameObject)
                         (UnityEngine.Object.Instantiate(iconStart, waypointList[k].transform.position,
-                            Quaternion.Euler(((float) 0), ((float) 0), ((float) 0)))));
-                    float startY = iconStart_.transform.position.y + ((float) 0.5f);
+                            Quaternion.Euler(0, 0, 0))));
+                    float startY = iconStart_.transform.position.y + 0.5f;
                     Vector3 position = iconStart_.transform.position;
                     position.y = startY;
                     iconStart_.transform.position = position;
@@ -176,15 +176,15 @@ public partial class raceScript : MonoBehaviour
                 {
                     carIcon = ((GameObject)
                         (UnityEngine.Object.Instantiate(iconCar, startPoint.transform.position,
-                            Quaternion.Euler(((float) 0), ((float) 0), ((float) 0)))));
+                            Quaternion.Euler(0, 0, 0))));
                     carIcon.name = database[index + ifS_.fID].ToString();
                     logo = ((Component) carIcon.transform.Find("logo")).gameObject;
                     logo.renderer.material = iconMaterials[RuntimeServices.UnboxInt32(teamData[ifS_.tLogo])];
                     carIconScript ciS_ = (carIconScript) ((Component) carIcon.transform).GetComponent(typeof (carIconScript));
                     ciS_.id = RuntimeServices.UnboxInt32(database[index + ifS_.fID]);
                     ciS_.anweisung = 4;
-                    ciS_.max_speed = ((float) 2.5f);
-                    ciS_.beschleunigung = ((float) 0.015f);
+                    ciS_.max_speed = 2.5f;
+                    ciS_.beschleunigung = 0.015f;
                     ciS_.kurvenspeed = 0;
                     ciS_.bremskraft = 0;
                     ciS_.handling = ((int) (float) baseHandling);
@@ -254,15 +254,15 @@ public partial class raceScript : MonoBehaviour
                     }
                     if (ifS_.nextEvent == 0)
                     {
-                        ciS_.benzin = ((float) 350);
+                        ciS_.benzin = 350;
                     }
                     if (ifS_.nextEvent == 1)
                     {
-                        ciS_.benzin = ((float) 50);
+                        ciS_.benzin = 50;
                     }
                     if (ifS_.nextEvent == 2)
                     {
-                        ciS_.benzin = ((float) 350);
+                        ciS_.benzin = 350;
                     }
                     if (!ciS_.npc)
                     {
@@ -279,74 +279,74 @@ public partial class raceScript : MonoBehaviour
                             ciS_.benzin = ifS_.benzinRennen;
                         }
                     }
-                    float speedBonus = ((float) 0);
-                    float curveBonus = ((float) 0);
-                    float accelBonus = ((float) 0);
-                    float miscBonus = ((float) 0);
-                    float handlingBonus = ((float) 0);
-                    float gripBonus = ((float) 0);
-                    float fuelBonus = ((float) 0);
-                    float brakeBonus = ((float) 0);
+                    float speedBonus = 0;
+                    float curveBonus = 0;
+                    float accelBonus = 0;
+                    float miscBonus = 0;
+                    float handlingBonus = 0;
+                    float gripBonus = 0;
+                    float fuelBonus = 0;
+                    float brakeBonus = 0;
                     if (ciS_.npc)
                     {
-                        speedBonus += ((float) 0.03f);
-                        curveBonus += ((float) 0.03f);
-                        speedBonus += ((float) 0.03f);
-                        curveBonus += ((float) 0.03f);
-                        speedBonus += ((float) 0.01f);
-                        curveBonus += ((float) 0.01f);
-                        speedBonus += ((float) 0.01f);
-                        curveBonus += ((float) 0.01f);
-                        accelBonus += ((float) 0.001f);
-                        miscBonus += ((float) 0.01f);
+                        speedBonus += 0.03f;
+                        curveBonus += 0.03f;
+                        speedBonus += 0.03f;
+                        curveBonus += 0.03f;
+                        speedBonus += 0.01f;
+                        curveBonus += 0.01f;
+                        speedBonus += 0.01f;
+                        curveBonus += 0.01f;
+                        accelBonus += 0.001f;
+                        miscBonus += 0.01f;
                         handlingBonus += 3;
-                        miscBonus += ((float) 0.01f);
-                        gripBonus += ((float) 0.001f);
-                        speedBonus += ((float) 0.01f);
-                        gripBonus += ((float) 0.001f);
-                        speedBonus += ((float) 0.01f);
-                        gripBonus += ((float) 0.001f);
-                        miscBonus += ((float) 0.01f);
-                        gripBonus += ((float) 0.001f);
-                        miscBonus += ((float) 0.01f);
+                        miscBonus += 0.01f;
+                        gripBonus += 0.001f;
+                        speedBonus += 0.01f;
+                        gripBonus += 0.001f;
+                        speedBonus += 0.01f;
+                        gripBonus += 0.001f;
+                        miscBonus += 0.01f;
+                        gripBonus += 0.001f;
+                        miscBonus += 0.01f;
                         handlingBonus += 3;
-                        miscBonus += ((float) 0.01f);
+                        miscBonus += 0.01f;
                         handlingBonus += 3;
-                        miscBonus += ((float) 0.01f);
-                        brakeBonus += ((float) 0.01f);
-                        miscBonus += ((float) 0.01f);
-                        brakeBonus += ((float) 0.01f);
-                        miscBonus += ((float) 0.01f);
-                        accelBonus += ((float) 0.001f);
-                        speedBonus += ((float) 0.03f);
-                        speedBonus += ((float) 0.02f);
-                        miscBonus += ((float) 0.01f);
-                        speedBonus += ((float) 0.02f);
-                        miscBonus += ((float) 0.01f);
-                        speedBonus += ((float) 0.02f);
-                        fuelBonus += ((float) 0.0002f);
+                        miscBonus += 0.01f;
+                        brakeBonus += 0.01f;
+                        miscBonus += 0.01f;
+                        brakeBonus += 0.01f;
+                        miscBonus += 0.01f;
+                        accelBonus += 0.001f;
+                        speedBonus += 0.03f;
+                        speedBonus += 0.02f;
+                        miscBonus += 0.01f;
+                        speedBonus += 0.02f;
+                        miscBonus += 0.01f;
+                        speedBonus += 0.02f;
+                        fuelBonus += 0.0002f;
                         ciS_.max_speed = (ciS_.max_speed + speedBonus);
                         ciS_.beschleunigung = ciS_.beschleunigung + accelBonus;
                         ciS_.kurvenspeed = ciS_.kurvenspeed + curveBonus;
                         ciS_.kurvenspeed = ciS_.kurvenspeed + gripBonus;
-                        ciS_.beschleunigung = ciS_.beschleunigung + gripBonus*((float) 0.1f);
+                        ciS_.beschleunigung = ciS_.beschleunigung + gripBonus*0.1f;
                         ciS_.bremskraft = ciS_.bremskraft + brakeBonus;
                         ciS_.handling = ((int) (ciS_.handling + handlingBonus));
                         ciS_.verbrauchBonus = ciS_.verbrauchBonus + fuelBonus;
                         float strength =
                             RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division",
                                 teamData[ifS_.tStaerke],
-                                ((float) 4.3f)));
+                                4.3f));
                         ciS_.beschleunigung = ciS_.beschleunigung + strength/10000;
                         strength =
                             RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division",
                                 teamData[ifS_.tStaerke],
-                                ((float) 1.8f)));
+                                1.8f));
                         ciS_.max_speed = ciS_.max_speed + strength/100;
                         strength =
                             RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division",
                                 teamData[ifS_.tStaerke],
-                                ((float) 1.7f)));
+                                1.7f));
                         ciS_.kurvenspeed = ciS_.kurvenspeed + strength/250;
                         ciS_.handling = ciS_.handling + 10;
                     }
@@ -356,100 +356,100 @@ public partial class raceScript : MonoBehaviour
                         switch (frontWing)
                         {
                             case 0:
-                                speedBonus += ((float) 0.05f);
+                                speedBonus += 0.05f;
                                 break;
                             case 1:
-                                speedBonus += ((float) 0.04f);
+                                speedBonus += 0.04f;
                                 break;
                             case 2:
-                                speedBonus += ((float) 0.03f);
-                                curveBonus += ((float) 0.03f);
+                                speedBonus += 0.03f;
+                                curveBonus += 0.03f;
                                 break;
                             case 3:
-                                curveBonus += ((float) 0.04f);
+                                curveBonus += 0.04f;
                                 break;
                             case 4:
-                                curveBonus += ((float) 0.05f);
+                                curveBonus += 0.05f;
                                 break;
                         }
                         int rearWing = ifS_.setupHeckfluegel[ciS_.fahrerposition - 1];
                         switch (rearWing)
                         {
                             case 0:
-                                speedBonus += ((float) 0.05f);
+                                speedBonus += 0.05f;
                                 break;
                             case 1:
-                                speedBonus += ((float) 0.04f);
+                                speedBonus += 0.04f;
                                 break;
                             case 2:
-                                speedBonus += ((float) 0.03f);
-                                curveBonus += ((float) 0.03f);
+                                speedBonus += 0.03f;
+                                curveBonus += 0.03f;
                                 break;
                             case 3:
-                                curveBonus += ((float) 0.04f);
+                                curveBonus += 0.04f;
                                 break;
                             case 4:
-                                curveBonus += ((float) 0.05f);
+                                curveBonus += 0.05f;
                                 break;
                         }
                         int deflector = ifS_.setupDeflektor[ciS_.fahrerposition - 1];
                         switch (deflector)
                         {
                             case 0:
-                                speedBonus += ((float) 0.03f);
+                                speedBonus += 0.03f;
                                 break;
                             case 1:
-                                speedBonus += ((float) 0.02f);
+                                speedBonus += 0.02f;
                                 break;
                             case 2:
-                                speedBonus += ((float) 0.01f);
-                                curveBonus += ((float) 0.01f);
+                                speedBonus += 0.01f;
+                                curveBonus += 0.01f;
                                 break;
                             case 3:
-                                curveBonus += ((float) 0.02f);
+                                curveBonus += 0.02f;
                                 break;
                             case 4:
-                                curveBonus += ((float) 0.03f);
+                                curveBonus += 0.03f;
                                 break;
                         }
                         int flipup = ifS_.setupFlipup[ciS_.fahrerposition - 1];
                         switch (flipup)
                         {
                             case 0:
-                                speedBonus += ((float) 0.03f);
+                                speedBonus += 0.03f;
                                 break;
                             case 1:
-                                speedBonus += ((float) 0.02f);
+                                speedBonus += 0.02f;
                                 break;
                             case 2:
-                                speedBonus += ((float) 0.01f);
-                                curveBonus += ((float) 0.01f);
+                                speedBonus += 0.01f;
+                                curveBonus += 0.01f;
                                 break;
                             case 3:
-                                curveBonus += ((float) 0.02f);
+                                curveBonus += 0.02f;
                                 break;
                             case 4:
-                                curveBonus += ((float) 0.03f);
+                                curveBonus += 0.03f;
                                 break;
                         }
                         int coolingOpening = ifS_.setupKuehloeffnung[ciS_.fahrerposition - 1];
                         switch (coolingOpening)
                         {
                             case 0:
-                                accelBonus += ((float) 0.003f);
+                                accelBonus += 0.003f;
                                 break;
                             case 1:
-                                accelBonus += ((float) 0.002f);
+                                accelBonus += 0.002f;
                                 break;
                             case 2:
-                                accelBonus += ((float) 0.001f);
-                                miscBonus += ((float) 0.01f);
+                                accelBonus += 0.001f;
+                                miscBonus += 0.01f;
                                 break;
                             case 3:
-                                miscBonus += ((float) 0.02f);
+                                miscBonus += 0.02f;
                                 break;
                             case 4:
-                                miscBonus += ((float) 0.03f);
+                                miscBonus += 0.03f;
                                 break;
                         }
                         int groundClearance = ifS_.setupBodenfreiheit[ciS_.fahrerposition - 1];
@@ -463,93 +463,93 @@ public partial class raceScript : MonoBehaviour
                                 break;
                             case 2:
                                 handlingBonus += 3;
-                                miscBonus += ((float) 0.01f);
+                                miscBonus += 0.01f;
                                 break;
                             case 3:
-                                miscBonus += ((float) 0.02f);
+                                miscBonus += 0.02f;
                                 break;
                             case 4:
-                                miscBonus += ((float) 0.03f);
+                                miscBonus += 0.03f;
                                 break;
                         }
                         int tyrePressureFront = ifS_.setupReifendruckVorne[ciS_.fahrerposition - 1];
                         switch (tyrePressureFront)
                         {
                             case 0:
-                                gripBonus += ((float) 0.003f);
+                                gripBonus += 0.003f;
                                 break;
                             case 1:
-                                gripBonus += ((float) 0.002f);
+                                gripBonus += 0.002f;
                                 break;
                             case 2:
-                                gripBonus += ((float) 0.001f);
-                                speedBonus += ((float) 0.01f);
+                                gripBonus += 0.001f;
+                                speedBonus += 0.01f;
                                 break;
                             case 3:
-                                speedBonus += ((float) 0.02f);
+                                speedBonus += 0.02f;
                                 break;
                             case 4:
-                                speedBonus += ((float) 0.03f);
+                                speedBonus += 0.03f;
                                 break;
                         }
                         int tyrePressureRear = ifS_.setupReifendruckHinten[ciS_.fahrerposition - 1];
                         switch (tyrePressureRear)
                         {
                             case 0:
-                                gripBonus += ((float) 0.003f);
+                                gripBonus += 0.003f;
                                 break;
                             case 1:
-                                gripBonus += ((float) 0.002f);
+                                gripBonus += 0.002f;
                                 break;
                             case 2:
-                                gripBonus += ((float) 0.001f);
-                                speedBonus += ((float) 0.01f);
+                                gripBonus += 0.001f;
+                                speedBonus += 0.01f;
                                 break;
                             case 3:
-                                speedBonus += ((float) 0.02f);
+                                speedBonus += 0.02f;
                                 break;
                             case 4:
-                                speedBonus += ((float) 0.03f);
+                                speedBonus += 0.03f;
                                 break;
                         }
                         int camberFront = ifS_.setupRadsturzVorne[ciS_.fahrerposition - 1];
                         switch (camberFront)
                         {
                             case 0:
-                                gripBonus += ((float) 0.003f);
+                                gripBonus += 0.003f;
                                 break;
                             case 1:
-                                gripBonus += ((float) 0.002f);
+                                gripBonus += 0.002f;
                                 break;
                             case 2:
-                                gripBonus += ((float) 0.001f);
-                                miscBonus += ((float) 0.01f);
+                                gripBonus += 0.001f;
+                                miscBonus += 0.01f;
                                 break;
                             case 3:
-                                miscBonus += ((float) 0.02f);
+                                miscBonus += 0.02f;
                                 break;
                             case 4:
-                                miscBonus += ((float) 0.03f);
+                                miscBonus += 0.03f;
                                 break;
                         }
                         int camberRear = ifS_.setupRadsturzHinten[ciS_.fahrerposition - 1];
                         switch (camberRear)
                         {
                             case 0:
-                                gripBonus += ((float) 0.003f);
+                                gripBonus += 0.003f;
                                 break;
                             case 1:
-                                gripBonus += ((float) 0.002f);
+                                gripBonus += 0.002f;
                                 break;
                             case 2:
-                                gripBonus += ((float) 0.001f);
-                                miscBonus += ((float) 0.01f);
+                                gripBonus += 0.001f;
+                                miscBonus += 0.01f;
                                 break;
                             case 3:
-                                miscBonus += ((float) 0.02f);
+                                miscBonus += 0.02f;
                                 break;
                             case 4:
-                                miscBonus += ((float) 0.03f);
+                                miscBonus += 0.03f;
                                 break;
                         }
                         int suspensionFront = ifS_.setupFederungVorne[ciS_.fahrerposition - 1];
@@ -563,13 +563,13 @@ public partial class raceScript : MonoBehaviour
                                 break;
                             case 2:
                                 handlingBonus += 3;
-                                miscBonus += ((float) 0.01f);
+                                miscBonus += 0.01f;
                                 break;
                             case 3:
-                                miscBonus += ((float) 0.02f);
+                                miscBonus += 0.02f;
                                 break;
                             case 4:
-                                miscBonus += ((float) 0.03f);
+                                miscBonus += 0.03f;
                                 break;
                         }
                         int suspensionRear = ifS_.setupFederungHinten[ciS_.fahrerposition - 1];
@@ -583,140 +583,140 @@ public partial class raceScript : MonoBehaviour
                                 break;
                             case 2:
                                 handlingBonus += 3;
-                                miscBonus += ((float) 0.01f);
+                                miscBonus += 0.01f;
                                 break;
                             case 3:
-                                miscBonus += ((float) 0.02f);
+                                miscBonus += 0.02f;
                                 break;
                             case 4:
-                                miscBonus += ((float) 0.03f);
+                                miscBonus += 0.03f;
                                 break;
                         }
                         int brakesFront = ifS_.setupBremsenVorne[ciS_.fahrerposition - 1];
                         switch (brakesFront)
                         {
                             case 0:
-                                brakeBonus += ((float) 0.03f);
+                                brakeBonus += 0.03f;
                                 break;
                             case 1:
-                                brakeBonus += ((float) 0.02f);
+                                brakeBonus += 0.02f;
                                 break;
                             case 2:
-                                brakeBonus += ((float) 0.01f);
-                                miscBonus += ((float) 0.01f);
+                                brakeBonus += 0.01f;
+                                miscBonus += 0.01f;
                                 break;
                             case 3:
-                                miscBonus += ((float) 0.02f);
+                                miscBonus += 0.02f;
                                 break;
                             case 4:
-                                miscBonus += ((float) 0.03f);
+                                miscBonus += 0.03f;
                                 break;
                         }
                         int brakesRear = ifS_.setupBremsenHinten[ciS_.fahrerposition - 1];
                         switch (brakesRear)
                         {
                             case 0:
-                                brakeBonus += ((float) 0.03f);
+                                brakeBonus += 0.03f;
                                 break;
                             case 1:
-                                brakeBonus += ((float) 0.02f);
+                                brakeBonus += 0.02f;
                                 break;
                             case 2:
-                                brakeBonus += ((float) 0.01f);
-                                miscBonus += ((float) 0.01f);
+                                brakeBonus += 0.01f;
+                                miscBonus += 0.01f;
                                 break;
                             case 3:
-                                miscBonus += ((float) 0.02f);
+                                miscBonus += 0.02f;
                                 break;
                             case 4:
-                                miscBonus += ((float) 0.03f);
+                                miscBonus += 0.03f;
                                 break;
                         }
                         int gearRatio = ifS_.setupAchsuebersetzung[ciS_.fahrerposition - 1];
                         switch (gearRatio)
                         {
                             case 0:
-                                accelBonus += ((float) 0.003f);
+                                accelBonus += 0.003f;
                                 break;
                             case 1:
-                                accelBonus += ((float) 0.002f);
+                                accelBonus += 0.002f;
                                 break;
                             case 2:
-                                accelBonus += ((float) 0.001f);
-                                speedBonus += ((float) 0.03f);
+                                accelBonus += 0.001f;
+                                speedBonus += 0.03f;
                                 break;
                             case 3:
-                                speedBonus += ((float) 0.04f);
+                                speedBonus += 0.04f;
                                 break;
                             case 4:
-                                speedBonus += ((float) 0.05f);
+                                speedBonus += 0.05f;
                                 break;
                         }
                         int revs = ifS_.setupUmdrehungen[ciS_.fahrerposition - 1];
                         switch (revs)
                         {
                             case 0:
-                                speedBonus += ((float) 0.06f);
+                                speedBonus += 0.06f;
                                 break;
                             case 1:
-                                speedBonus += ((float) 0.04f);
+                                speedBonus += 0.04f;
                                 break;
                             case 2:
-                                speedBonus += ((float) 0.02f);
-                                miscBonus += ((float) 0.01f);
+                                speedBonus += 0.02f;
+                                miscBonus += 0.01f;
                                 break;
                             case 3:
-                                miscBonus += ((float) 0.02f);
+                                miscBonus += 0.02f;
                                 break;
                             case 4:
-                                miscBonus += ((float) 0.03f);
+                                miscBonus += 0.03f;
                                 break;
                         }
                         int kers = ifS_.setupKers[ciS_.fahrerposition - 1];
                         switch (kers)
                         {
                             case 0:
-                                speedBonus += ((float) 0.08f);
+                                speedBonus += 0.08f;
                                 break;
                             case 1:
-                                speedBonus += ((float) 0.06f);
+                                speedBonus += 0.06f;
                                 break;
                             case 2:
-                                speedBonus += ((float) 0.02f);
-                                miscBonus += ((float) 0.01f);
+                                speedBonus += 0.02f;
+                                miscBonus += 0.01f;
                                 break;
                             case 3:
-                                miscBonus += ((float) 0.02f);
+                                miscBonus += 0.02f;
                                 break;
                             case 4:
-                                miscBonus += ((float) 0.03f);
+                                miscBonus += 0.03f;
                                 break;
                         }
                         int engineMode = ifS_.setupMotoreinstellung[ciS_.fahrerposition - 1];
                         switch (engineMode)
                         {
                             case 0:
-                                speedBonus += ((float) 0.1f);
+                                speedBonus += 0.1f;
                                 break;
                             case 1:
-                                speedBonus += ((float) 0.05f);
+                                speedBonus += 0.05f;
                                 break;
                             case 2:
-                                speedBonus += ((float) 0.02f);
-                                fuelBonus += ((float) 0.0002f);
+                                speedBonus += 0.02f;
+                                fuelBonus += 0.0002f;
                                 break;
                             case 3:
-                                fuelBonus += ((float) 0.0004f);
+                                fuelBonus += 0.0004f;
                                 break;
                             case 4:
-                                fuelBonus += ((float) 0.0008f);
+                                fuelBonus += 0.0008f;
                                 break;
                         }
                         ciS_.max_speed = (ciS_.max_speed + speedBonus);
                         ciS_.beschleunigung = ciS_.beschleunigung + accelBonus;
                         ciS_.kurvenspeed = ciS_.kurvenspeed + curveBonus;
                         ciS_.kurvenspeed = ciS_.kurvenspeed + gripBonus;
-                        ciS_.beschleunigung = ciS_.beschleunigung + gripBonus*((float) 0.1f);
+                        ciS_.beschleunigung = ciS_.beschleunigung + gripBonus*0.1f;
                         ciS_.bremskraft = ciS_.bremskraft + brakeBonus;
                         ciS_.handling = ((int) (ciS_.handling + handlingBonus));
                         ciS_.verbrauchBonus = ciS_.verbrauchBonus + fuelBonus;
@@ -742,385 +742,385 @@ public partial class raceScript : MonoBehaviour
     public virtual void AutoSetup(carIconScript ciS_)
     {
         int baseHandling = ((int) 0);
-        ciS_.max_speed = ((float) 2.5f);
-        ciS_.beschleunigung = ((float) 0.015f);
+        ciS_.max_speed = 2.5f;
+        ciS_.beschleunigung = 0.015f;
         ciS_.kurvenspeed = 0;
         ciS_.bremskraft = 0;
         ciS_.handling = ((int) (float) baseHandling);
         ciS_.verbrauchBonus = 0;
-        float speedBonus = ((float) 0);
-        float curveBonus = ((float) 0);
-        float accelBonus = ((float) 0);
-        float miscBonus = ((float) 0);
-        float handlingBonus = ((float) 0);
-        float gripBonus = ((float) 0);
-        float fuelBonus = ((float) 0);
-        float brakeBonus = ((float) 0);
+        float speedBonus = 0;
+        float curveBonus = 0;
+        float accelBonus = 0;
+        float miscBonus = 0;
+        float handlingBonus = 0;
+        float gripBonus = 0;
+        float fuelBonus = 0;
+        float brakeBonus = 0;
         int frontWing = ifS_.setupFrontfluegel[selectedDriver - 1];
         switch (frontWing)
         {
             case 0:
-                speedBonus += ((float) 0.05f);
+                speedBonus += 0.05f;
                 break;
             case 1:
-                speedBonus += ((float) 0.04f);
+                speedBonus += 0.04f;
                 break;
             case 2:
-                speedBonus += ((float) 0.03f);
-                curveBonus += ((float) 0.03f);
+                speedBonus += 0.03f;
+                curveBonus += 0.03f;
                 break;
             case 3:
-                curveBonus += ((float) 0.04f);
+                curveBonus += 0.04f;
                 break;
             case 4:
-                curveBonus += ((float) 0.05f);
+                curveBonus += 0.05f;
                 break;
         }
         int rearWing = ifS_.setupHeckfluegel[selectedDriver - 1];
         switch (rearWing)
         {
             case 0:
-                speedBonus += ((float) 0.05f);
+                speedBonus += 0.05f;
                 break;
             case 1:
-                speedBonus += ((float) 0.04f);
+                speedBonus += 0.04f;
                 break;
             case 2:
-                speedBonus += ((float) 0.03f);
-                curveBonus += ((float) 0.03f);
+                speedBonus += 0.03f;
+                curveBonus += 0.03f;
                 break;
             case 3:
-                curveBonus += ((float) 0.04f);
+                curveBonus += 0.04f;
                 break;
             case 4:
-                curveBonus += ((float) 0.05f);
+                curveBonus += 0.05f;
                 break;
         }
         int deflector = ifS_.setupDeflektor[selectedDriver - 1];
         switch (deflector)
         {
             case 0:
-                speedBonus += ((float) 0.03f);
+                speedBonus += 0.03f;
                 break;
             case 1:
-                speedBonus += ((float) 0.02f);
+                speedBonus += 0.02f;
                 break;
             case 2:
-                speedBonus += ((float) 0.01f);
-                curveBonus += ((float) 0.01f);
+                speedBonus += 0.01f;
+                curveBonus += 0.01f;
                 break;
             case 3:
-                curveBonus += ((float) 0.02f);
+                curveBonus += 0.02f;
                 break;
             case 4:
-                curveBonus += ((float) 0.03f);
+                curveBonus += 0.03f;
                 break;
         }
         int flipup = ifS_.setupFlipup[selectedDriver - 1];
         switch (flipup)
         {
             case 0:
-                speedBonus += ((float) 0.03f);
+                speedBonus += 0.03f;
                 break;
             case 1:
-                speedBonus += ((float) 0.02f);
+                speedBonus += 0.02f;
                 break;
             case 2:
-                speedBonus += ((float) 0.01f);
-                curveBonus += ((float) 0.01f);
+                speedBonus += 0.01f;
+                curveBonus += 0.01f;
                 break;
             case 3:
-                curveBonus += ((float) 0.02f);
+                curveBonus += 0.02f;
                 break;
             case 4:
-                curveBonus += ((float) 0.03f);
+                curveBonus += 0.03f;
                 break;
         }
         int coolingOpening = ifS_.setupKuehloeffnung[selectedDriver - 1];
         switch (coolingOpening)
         {
             case 0:
-                accelBonus += ((float) 0.003f);
+                accelBonus += 0.003f;
                 break;
             case 1:
-                accelBonus += ((float) 0.002f);
+                accelBonus += 0.002f;
                 break;
             case 2:
-                accelBonus += ((float) 0.001f);
-                miscBonus += ((float) 0.01f);
+                accelBonus += 0.001f;
+                miscBonus += 0.01f;
                 break;
             case 3:
-                miscBonus += ((float) 0.02f);
+                miscBonus += 0.02f;
                 break;
             case 4:
-                miscBonus += ((float) 0.03f);
+                miscBonus += 0.03f;
                 break;
         }
         int groundClearance = ifS_.setupBodenfreiheit[selectedDriver - 1];
         switch (groundClearance)
         {
             case 0:
-                handlingBonus += ((float) 20);
+                handlingBonus += 20;
                 break;
             case 1:
-                handlingBonus += ((float) 10);
+                handlingBonus += 10;
                 break;
             case 2:
-                handlingBonus += ((float) 3);
-                miscBonus += ((float) 0.01f);
+                handlingBonus += 3;
+                miscBonus += 0.01f;
                 break;
             case 3:
-                miscBonus += ((float) 0.02f);
+                miscBonus += 0.02f;
                 break;
             case 4:
-                miscBonus += ((float) 0.03f);
+                miscBonus += 0.03f;
                 break;
         }
         int tyrePressureFront = ifS_.setupReifendruckVorne[selectedDriver - 1];
         switch (tyrePressureFront)
         {
             case 0:
-                gripBonus += ((float) 0.003f);
+                gripBonus += 0.003f;
                 break;
             case 1:
-                gripBonus += ((float) 0.002f);
+                gripBonus += 0.002f;
                 break;
             case 2:
-                gripBonus += ((float) 0.001f);
-                speedBonus += ((float) 0.01f);
+                gripBonus += 0.001f;
+                speedBonus += 0.01f;
                 break;
             case 3:
-                speedBonus += ((float) 0.02f);
+                speedBonus += 0.02f;
                 break;
             case 4:
-                speedBonus += ((float) 0.03f);
+                speedBonus += 0.03f;
                 break;
         }
         int tyrePressureRear = ifS_.setupReifendruckHinten[selectedDriver - 1];
         switch (tyrePressureRear)
         {
             case 0:
-                gripBonus += ((float) 0.003f);
+                gripBonus += 0.003f;
                 break;
             case 1:
-                gripBonus += ((float) 0.002f);
+                gripBonus += 0.002f;
                 break;
             case 2:
-                gripBonus += ((float) 0.001f);
-                speedBonus += ((float) 0.01f);
+                gripBonus += 0.001f;
+                speedBonus += 0.01f;
                 break;
             case 3:
-                speedBonus += ((float) 0.02f);
+                speedBonus += 0.02f;
                 break;
             case 4:
-                speedBonus += ((float) 0.03f);
+                speedBonus += 0.03f;
                 break;
         }
         int camberFront = ifS_.setupRadsturzVorne[selectedDriver - 1];
         switch (camberFront)
         {
             case 0:
-                gripBonus += ((float) 0.003f);
+                gripBonus += 0.003f;
                 break;
             case 1:
-                gripBonus += ((float) 0.002f);
+                gripBonus += 0.002f;
                 break;
             case 2:
-                gripBonus += ((float) 0.001f);
-                miscBonus += ((float) 0.01f);
+                gripBonus += 0.001f;
+                miscBonus += 0.01f;
                 break;
             case 3:
-                miscBonus += ((float) 0.02f);
+                miscBonus += 0.02f;
                 break;
             case 4:
-                miscBonus += ((float) 0.03f);
+                miscBonus += 0.03f;
                 break;
         }
         int camberRear = ifS_.setupRadsturzHinten[selectedDriver - 1];
         switch (camberRear)
         {
             case 0:
-                gripBonus += ((float) 0.003f);
+                gripBonus += 0.003f;
                 break;
             case 1:
-                gripBonus += ((float) 0.002f);
+                gripBonus += 0.002f;
                 break;
             case 2:
-                gripBonus += ((float) 0.001f);
-                miscBonus += ((float) 0.01f);
+                gripBonus += 0.001f;
+                miscBonus += 0.01f;
                 break;
             case 3:
-                miscBonus += ((float) 0.02f);
+                miscBonus += 0.02f;
                 break;
             case 4:
-                miscBonus += ((float) 0.03f);
+                miscBonus += 0.03f;
                 break;
         }
         int suspensionFront = ifS_.setupFederungVorne[selectedDriver - 1];
         switch (suspensionFront)
         {
             case 0:
-                handlingBonus += ((float) 20);
+                handlingBonus += 20;
                 break;
             case 1:
-                handlingBonus += ((float) 10);
+                handlingBonus += 10;
                 break;
             case 2:
-                handlingBonus += ((float) 3);
-                miscBonus += ((float) 0.01f);
+                handlingBonus += 3;
+                miscBonus += 0.01f;
                 break;
             case 3:
-                miscBonus += ((float) 0.02f);
+                miscBonus += 0.02f;
                 break;
             case 4:
-                miscBonus += ((float) 0.03f);
+                miscBonus += 0.03f;
                 break;
         }
         int suspensionRear = ifS_.setupFederungHinten[selectedDriver - 1];
         switch (suspensionRear)
         {
             case 0:
-                handlingBonus += ((float) 20);
+                handlingBonus += 20;
                 break;
             case 1:
-                handlingBonus += ((float) 10);
+                handlingBonus += 10;
                 break;
             case 2:
-                handlingBonus += ((float) 3);
-                miscBonus += ((float) 0.01f);
+                handlingBonus += 3;
+                miscBonus += 0.01f;
                 break;
             case 3:
-                miscBonus += ((float) 0.02f);
+                miscBonus += 0.02f;
                 break;
             case 4:
-                miscBonus += ((float) 0.03f);
+                miscBonus += 0.03f;
                 break;
         }
         int brakesFront = ifS_.setupBremsenVorne[selectedDriver - 1];
         switch (brakesFront)
         {
             case 0:
-                brakeBonus += ((float) 0.03f);
+                brakeBonus += 0.03f;
                 break;
             case 1:
-                brakeBonus += ((float) 0.02f);
+                brakeBonus += 0.02f;
                 break;
             case 2:
-                brakeBonus += ((float) 0.01f);
-                miscBonus += ((float) 0.01f);
+                brakeBonus += 0.01f;
+                miscBonus += 0.01f;
                 break;
             case 3:
-                miscBonus += ((float) 0.02f);
+                miscBonus += 0.02f;
                 break;
             case 4:
-                miscBonus += ((float) 0.03f);
+                miscBonus += 0.03f;
                 break;
         }
         int brakesRear = ifS_.setupBremsenHinten[selectedDriver - 1];
         switch (brakesRear)
         {
             case 0:
-                brakeBonus += ((float) 0.03f);
+                brakeBonus += 0.03f;
                 break;
             case 1:
-                brakeBonus += ((float) 0.02f);
+                brakeBonus += 0.02f;
                 break;
             case 2:
-                brakeBonus += ((float) 0.01f);
-                miscBonus += ((float) 0.01f);
+                brakeBonus += 0.01f;
+                miscBonus += 0.01f;
                 break;
             case 3:
-                miscBonus += ((float) 0.02f);
+                miscBonus += 0.02f;
                 break;
             case 4:
-                miscBonus += ((float) 0.03f);
+                miscBonus += 0.03f;
                 break;
         }
         int gearRatio = ifS_.setupAchsuebersetzung[selectedDriver - 1];
         switch (gearRatio)
         {
             case 0:
-                accelBonus += ((float) 0.003f);
+                accelBonus += 0.003f;
                 break;
             case 1:
-                accelBonus += ((float) 0.002f);
+                accelBonus += 0.002f;
                 break;
             case 2:
-                accelBonus += ((float) 0.001f);
-                speedBonus += ((float) 0.03f);
+                accelBonus += 0.001f;
+                speedBonus += 0.03f;
                 break;
             case 3:
-                speedBonus += ((float) 0.04f);
+                speedBonus += 0.04f;
                 break;
             case 4:
-                speedBonus += ((float) 0.05f);
+                speedBonus += 0.05f;
                 break;
         }
         int revs = ifS_.setupUmdrehungen[selectedDriver - 1];
         switch (revs)
         {
             case 0:
-                speedBonus += ((float) 0.06f);
+                speedBonus += 0.06f;
                 break;
             case 1:
-                speedBonus += ((float) 0.04f);
+                speedBonus += 0.04f;
                 break;
             case 2:
-                speedBonus += ((float) 0.02f);
-                miscBonus += ((float) 0.01f);
+                speedBonus += 0.02f;
+                miscBonus += 0.01f;
                 break;
             case 3:
-                miscBonus += ((float) 0.02f);
+                miscBonus += 0.02f;
                 break;
             case 4:
-                miscBonus += ((float) 0.03f);
+                miscBonus += 0.03f;
                 break;
         }
         int kers = ifS_.setupKers[selectedDriver - 1];
         switch (kers)
         {
             case 0:
-                speedBonus += ((float) 0.08f);
+                speedBonus += 0.08f;
                 break;
             case 1:
-                speedBonus += ((float) 0.06f);
+                speedBonus += 0.06f;
                 break;
             case 2:
-                speedBonus += ((float) 0.02f);
-                miscBonus += ((float) 0.01f);
+                speedBonus += 0.02f;
+                miscBonus += 0.01f;
                 break;
             case 3:
-                miscBonus += ((float) 0.02f);
+                miscBonus += 0.02f;
                 break;
             case 4:
-                miscBonus += ((float) 0.03f);
+                miscBonus += 0.03f;
                 break;
         }
         int engineMode = ifS_.setupMotoreinstellung[selectedDriver - 1];
         switch (engineMode)
         {
             case 0:
-                speedBonus += ((float) 0.1f);
+                speedBonus += 0.1f;
                 break;
             case 1:
-                speedBonus += ((float) 0.05f);
+                speedBonus += 0.05f;
                 break;
             case 2:
-                speedBonus += ((float) 0.02f);
-                fuelBonus += ((float) 0.0002f);
+                speedBonus += 0.02f;
+                fuelBonus += 0.0002f;
                 break;
             case 3:
-                fuelBonus += ((float) 0.0004f);
+                fuelBonus += 0.0004f;
                 break;
             case 4:
-                fuelBonus += ((float) 0.0008f);
+                fuelBonus += 0.0008f;
                 break;
         }
         ciS_.max_speed = ciS_.max_speed + speedBonus;
         ciS_.beschleunigung = ciS_.beschleunigung + accelBonus;
         ciS_.kurvenspeed = ciS_.kurvenspeed + curveBonus;
         ciS_.kurvenspeed = ciS_.kurvenspeed + gripBonus;
-        ciS_.beschleunigung = ciS_.beschleunigung + gripBonus*((float) 0.1f);
+        ciS_.beschleunigung = ciS_.beschleunigung + gripBonus*0.1f;
         ciS_.bremskraft = ciS_.bremskraft + brakeBonus;
         ciS_.handling = ((int) (ciS_.handling + handlingBonus));
         ciS_.verbrauchBonus = ciS_.verbrauchBonus + fuelBonus;

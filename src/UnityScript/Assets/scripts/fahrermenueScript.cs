@@ -15,10 +15,10 @@ public partial class fahrermenueScript : MonoBehaviour
 		SF_Fahrerpositionen();
 		ifS_.Tutorial(ifS_.textScript_.textD[1405]);
 		int num = 0;
-		Rect position = new Rect((float)0, (float)0, (float)1, (float)1);
+		Rect position = new Rect(0, 0, 1, 1);
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
-		GUI.Label(new Rect((float)30, (float)45, (float)1024, (float)50), ifS_.textScript_.textD[0]);
+		GUI.Label(new Rect(30, 45, 1024, 50), ifS_.textScript_.textD[0]);
 		ifS_.Tab1(new Array(new object[3]
 		{
 			ifS_.textScript_.textD[1505],
@@ -32,61 +32,61 @@ public partial class fahrermenueScript : MonoBehaviour
 			ifS_.textScript_.textD[1510]
 		}), new Array(new object[3] { "Menue_ErsterFahrer", "null", "Menue_NaechsteSaison" }), windows[num]);
 		ifS_.Absatz(ifS_.textScript_.textD[56], 46, 155);
-		GUI.BeginGroup(new Rect((float)30, (float)180, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(30, 180, 1024, 768));
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)0, (float)0, (float)940, (float)20), ifS_.listenueberschrift);
+		ifS_.Draw(new Rect(0, 0, 940, 20), ifS_.listenueberschrift);
 		ifS_.SetWrite(5, "UL", Color.white);
-		GUI.Label(new Rect((float)5, (float)0, (float)300, (float)20), ifS_.textScript_.textD[8]);
-		GUI.Label(new Rect((float)200, (float)0, (float)300, (float)20), ifS_.textScript_.textD[11]);
-		GUI.Label(new Rect((float)300, (float)0, (float)300, (float)20), ifS_.textScript_.textD[14]);
-		GUI.Label(new Rect((float)440, (float)0, (float)300, (float)20), ifS_.textScript_.textD[1]);
-		GUI.Label(new Rect((float)520, (float)0, (float)300, (float)20), ifS_.textScript_.textD[2]);
-		GUI.Label(new Rect((float)620, (float)0, (float)300, (float)20), ifS_.textScript_.textD[3]);
-		GUI.Label(new Rect((float)750, (float)0, (float)300, (float)20), ifS_.textScript_.textD[44]);
+		GUI.Label(new Rect(5, 0, 300, 20), ifS_.textScript_.textD[8]);
+		GUI.Label(new Rect(200, 0, 300, 20), ifS_.textScript_.textD[11]);
+		GUI.Label(new Rect(300, 0, 300, 20), ifS_.textScript_.textD[14]);
+		GUI.Label(new Rect(440, 0, 300, 20), ifS_.textScript_.textD[1]);
+		GUI.Label(new Rect(520, 0, 300, 20), ifS_.textScript_.textD[2]);
+		GUI.Label(new Rect(620, 0, 300, 20), ifS_.textScript_.textD[3]);
+		GUI.Label(new Rect(750, 0, 300, 20), ifS_.textScript_.textD[44]);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)30, (float)200, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(30, 200, 1024, 768));
 		ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
-		ifS_.Draw(new Rect((float)0, (float)0, (float)940, (float)310), ifS_.liste_bg);
+		ifS_.Draw(new Rect(0, 0, 940, 310), ifS_.liste_bg);
 		Array array = dbScript_.GetDatabase("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("WHERE Nachwuchs = 0 AND AktTeam = '", EscapeSqlValue(ifS_.myTeam[ifS_.tName])), "'"));
 		ifS_.SetWrite(1, "UL", Color.white);
-		scrollDriver = GUI.BeginScrollView(new Rect((float)0, (float)0, (float)940, (float)310), scrollDriver, new Rect((float)0, (float)0, (float)920, (float)(320 + array.length / ifS_.tSize * 20)));
+		scrollDriver = GUI.BeginScrollView(new Rect(0, 0, 940, 310), scrollDriver, new Rect(0, 0, 920, (float)(320 + array.length / ifS_.tSize * 20)));
 		int num2 = 0;
 		int num3 = 0;
 		while (num3 < array.length)
 		{
 			ifS_.SetColor(Color.grey);
-			ifS_.Draw(new Rect((float)0, (float)num2, (float)940, (float)19), ifS_.liste_balken);
+			ifS_.Draw(new Rect(0, (float)num2, 940, 19), ifS_.liste_balken);
 			ifS_.SetColor(ifS_.colorGrey);
-			GUI.Label(new Rect((float)29, (float)num2, (float)500, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(array[num3 + ifS_.fName], " "), array[num3 + ifS_.fVorname]));
-			GUI.Label(new Rect((float)300, (float)num2, (float)500, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), array[num3 + ifS_.fVertragsende].ToString()));
+			GUI.Label(new Rect(29, (float)num2, 500, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(array[num3 + ifS_.fName], " "), array[num3 + ifS_.fVorname]));
+			GUI.Label(new Rect(300, (float)num2, 500, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), array[num3 + ifS_.fVertragsende].ToString()));
 			object obj = array[num3 + ifS_.fFahrerposition];
 			if (RuntimeServices.EqualityOperator(obj, 0))
 			{
-				GUI.Label(new Rect((float)750, (float)num2, (float)740, (float)200), ifS_.textScript_.textD[3]);
+				GUI.Label(new Rect(750, (float)num2, 740, 200), ifS_.textScript_.textD[3]);
 			}
 			else if (RuntimeServices.EqualityOperator(obj, 1))
 			{
-				GUI.Label(new Rect((float)750, (float)num2, (float)740, (float)200), ifS_.textScript_.textD[1]);
+				GUI.Label(new Rect(750, (float)num2, 740, 200), ifS_.textScript_.textD[1]);
 			}
 			else if (RuntimeServices.EqualityOperator(obj, 2))
 			{
-				GUI.Label(new Rect((float)750, (float)num2, (float)740, (float)200), ifS_.textScript_.textD[2]);
+				GUI.Label(new Rect(750, (float)num2, 740, 200), ifS_.textScript_.textD[2]);
 			}
 			ifS_.SetColor(Color.white);
-			ifS_.Draw(new Rect((float)650, (float)num2, (float)16, (float)16), ifS_.checkbox);
-			ifS_.Draw(new Rect((float)450, (float)num2, (float)16, (float)16), ifS_.checkbox);
-			ifS_.Draw(new Rect((float)550, (float)num2, (float)16, (float)16), ifS_.checkbox);
-			if (GUI.Button(new Rect((float)450, (float)num2, (float)24, (float)19), string.Empty))
+			ifS_.Draw(new Rect(650, (float)num2, 16, 16), ifS_.checkbox);
+			ifS_.Draw(new Rect(450, (float)num2, 16, 16), ifS_.checkbox);
+			ifS_.Draw(new Rect(550, (float)num2, 16, 16), ifS_.checkbox);
+			if (GUI.Button(new Rect(450, (float)num2, 24, 19), string.Empty))
 			{
 				SetFahrerRolle(RuntimeServices.UnboxInt32(array[num3 + ifS_.fID]), (string)RuntimeServices.Coerce(ifS_.myTeam[ifS_.tName], typeof(string)), 1);
 				ifS_.sS_.PlaySound(8, 1f);
 			}
-			if (GUI.Button(new Rect((float)550, (float)num2, (float)24, (float)19), string.Empty))
+			if (GUI.Button(new Rect(550, (float)num2, 24, 19), string.Empty))
 			{
 				SetFahrerRolle(RuntimeServices.UnboxInt32(array[num3 + ifS_.fID]), (string)RuntimeServices.Coerce(ifS_.myTeam[ifS_.tName], typeof(string)), 2);
 				ifS_.sS_.PlaySound(8, 1f);
 			}
-			if (GUI.Button(new Rect((float)650, (float)num2, (float)24, (float)19), string.Empty))
+			if (GUI.Button(new Rect(650, (float)num2, 24, 19), string.Empty))
 			{
 				SetFahrerRolle(RuntimeServices.UnboxInt32(array[num3 + ifS_.fID]), (string)RuntimeServices.Coerce(ifS_.myTeam[ifS_.tName], typeof(string)), 0);
 				ifS_.sS_.PlaySound(8, 1f);
@@ -94,15 +94,15 @@ public partial class fahrermenueScript : MonoBehaviour
 			object obj2 = array[num3 + ifS_.fFahrerposition];
 			if (RuntimeServices.EqualityOperator(obj2, 0))
 			{
-				ifS_.Draw(new Rect((float)650, (float)num2, (float)16, (float)16), ifS_.checkbox_active);
+				ifS_.Draw(new Rect(650, (float)num2, 16, 16), ifS_.checkbox_active);
 			}
 			else if (RuntimeServices.EqualityOperator(obj2, 1))
 			{
-				ifS_.Draw(new Rect((float)450, (float)num2, (float)16, (float)16), ifS_.checkbox_active);
+				ifS_.Draw(new Rect(450, (float)num2, 16, 16), ifS_.checkbox_active);
 			}
 			else if (RuntimeServices.EqualityOperator(obj2, 2))
 			{
-				ifS_.Draw(new Rect((float)550, (float)num2, (float)16, (float)16), ifS_.checkbox_active);
+				ifS_.Draw(new Rect(550, (float)num2, 16, 16), ifS_.checkbox_active);
 			}
 			ifS_.SetColor(Color.white);
 			ifS_.RenderNation(RuntimeServices.UnboxInt32(array[num3 + ifS_.fNation]), 5, num2 + 2);
@@ -133,8 +133,8 @@ public partial class fahrermenueScript : MonoBehaviour
 		{
 			return;
 		}
-		scrollDriver = new Vector2((float)0, (float)0);
-		scrollTeams = new Vector2((float)0, (float)0);
+		scrollDriver = new Vector2(0, 0);
+		scrollTeams = new Vector2(0, 0);
 		bufferTeamName = string.Empty;
 		selDriver = -1;
 		Array array = new Array();
@@ -151,10 +151,10 @@ public partial class fahrermenueScript : MonoBehaviour
 		SF_NaechsteSaison();
 		ifS_.Tutorial(ifS_.textScript_.textD[1406]);
 		int num = 0;
-		Rect rect = new Rect((float)0, (float)0, (float)1, (float)1);
+		Rect rect = new Rect(0, 0, 1, 1);
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
-		GUI.Label(new Rect((float)30, (float)45, (float)1024, (float)50), ifS_.textScript_.textD[0]);
+		GUI.Label(new Rect(30, 45, 1024, 50), ifS_.textScript_.textD[0]);
 		ifS_.Tab1(new Array(new object[3]
 		{
 			ifS_.textScript_.textD[1505],
@@ -168,7 +168,7 @@ public partial class fahrermenueScript : MonoBehaviour
 			ifS_.textScript_.textD[1510]
 		}), new Array(new object[3] { "Menue_ErsterFahrer", "Menue_Fahrerpositionen", "null" }), windows[num]);
 		GUI.skin = ifS_.guiSkinButton;
-		rect = new Rect((float)65, (float)520, (float)140, (float)30);
+		rect = new Rect(65, 520, 140, 30);
 		ifS_.SetColor(Color.white);
 		if (GUI.Button(rect, string.Empty))
 		{
@@ -178,26 +178,26 @@ public partial class fahrermenueScript : MonoBehaviour
 		ifS_.SetWrite(1, "MC", Color.black);
 		GUI.Label(rect, ifS_.textScript_.textD[7]);
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)30, (float)519, (float)32, (float)32), buttonInfo);
+		ifS_.Draw(new Rect(30, 519, 32, 32), buttonInfo);
 		ifS_.Absatz(ifS_.textScript_.textD[90], 42, 155);
-		GUI.BeginGroup(new Rect((float)30, (float)180, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(30, 180, 1024, 768));
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)0, (float)0, (float)940, (float)20), ifS_.listenueberschrift);
+		ifS_.Draw(new Rect(0, 0, 940, 20), ifS_.listenueberschrift);
 		ifS_.SetWrite(5, "UL", Color.white);
-		GUI.Label(new Rect((float)5, (float)0, (float)300, (float)20), ifS_.textScript_.textD[8]);
-		GUI.Label(new Rect((float)200, (float)0, (float)300, (float)20), ifS_.textScript_.textD[11]);
-		GUI.Label(new Rect((float)310, (float)0, (float)300, (float)20), ifS_.textScript_.textD[10]);
-		GUI.Label(new Rect((float)420, (float)0, (float)300, (float)20), ifS_.textScript_.textD[27]);
-		GUI.Label(new Rect((float)520, (float)0, (float)300, (float)20), ifS_.textScript_.textD[29]);
-		GUI.Label(new Rect((float)620, (float)0, (float)300, (float)20), ifS_.textScript_.textD[28]);
-		GUI.Label(new Rect((float)810, (float)0, (float)300, (float)20), ifS_.textScript_.textD[26]);
+		GUI.Label(new Rect(5, 0, 300, 20), ifS_.textScript_.textD[8]);
+		GUI.Label(new Rect(200, 0, 300, 20), ifS_.textScript_.textD[11]);
+		GUI.Label(new Rect(310, 0, 300, 20), ifS_.textScript_.textD[10]);
+		GUI.Label(new Rect(420, 0, 300, 20), ifS_.textScript_.textD[27]);
+		GUI.Label(new Rect(520, 0, 300, 20), ifS_.textScript_.textD[29]);
+		GUI.Label(new Rect(620, 0, 300, 20), ifS_.textScript_.textD[28]);
+		GUI.Label(new Rect(810, 0, 300, 20), ifS_.textScript_.textD[26]);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)30, (float)200, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(30, 200, 1024, 768));
 		ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
-		ifS_.Draw(new Rect((float)0, (float)0, (float)940, (float)310), ifS_.liste_bg);
+		ifS_.Draw(new Rect(0, 0, 940, 310), ifS_.liste_bg);
 		Array array = dbScript_.GetDatabase("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("WHERE AktTeam_next = '", EscapeSqlValue(ifS_.myTeam[ifS_.tName])), "'"));
 		ifS_.SetWrite(5, "UL", Color.white);
-		scrollDriver = GUI.BeginScrollView(new Rect((float)0, (float)0, (float)940, (float)310), scrollDriver, new Rect((float)0, (float)0, (float)920, (float)(320 + array.length / ifS_.tSize * 20)));
+		scrollDriver = GUI.BeginScrollView(new Rect(0, 0, 940, 310), scrollDriver, new Rect(0, 0, 920, (float)(320 + array.length / ifS_.tSize * 20)));
 		int num2 = 0;
 		int num3 = 0;
 		while (num3 < array.length)
@@ -210,19 +210,19 @@ public partial class fahrermenueScript : MonoBehaviour
 			{
 				ifS_.SetColor(ifS_.colorGrey);
 			}
-			ifS_.Draw(new Rect((float)0, (float)num2, (float)940, (float)19), ifS_.liste_balken);
-			if (GUI.Button(new Rect((float)0, (float)num2, (float)940, (float)19), string.Empty))
+			ifS_.Draw(new Rect(0, (float)num2, 940, 19), ifS_.liste_balken);
+			if (GUI.Button(new Rect(0, (float)num2, 940, 19), string.Empty))
 			{
 				selDriver = RuntimeServices.UnboxInt32(array[num3 + ifS_.fID]);
 				ifS_.sS_.PlaySound(8, 1f);
 			}
 			ifS_.SetColor(ifS_.colorGrey);
-			GUI.Label(new Rect((float)29, (float)num2, (float)500, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(array[num3 + ifS_.fVorname], " "), array[num3 + ifS_.fName]));
-			GUI.Label(new Rect((float)310, (float)num2, (float)500, (float)20), array[num3 + ifS_.fAktTeam].ToString());
-			GUI.Label(new Rect((float)420, (float)num2, (float)500, (float)20), ifS_.GetMoney(RuntimeServices.UnboxInt32(array[num3 + ifS_.fGehaltNext])));
-			GUI.Label(new Rect((float)520, (float)num2, (float)500, (float)20), ifS_.GetMoney(RuntimeServices.UnboxInt32(array[num3 + ifS_.fSiegpraemieNext])));
-			GUI.Label(new Rect((float)620, (float)num2, (float)500, (float)20), ifS_.GetMoney(RuntimeServices.UnboxInt32(array[num3 + ifS_.fWMPraemieNext])));
-			GUI.Label(new Rect((float)810, (float)num2, (float)500, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), array[num3 + ifS_.fVertragsendeNext].ToString()));
+			GUI.Label(new Rect(29, (float)num2, 500, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(array[num3 + ifS_.fVorname], " "), array[num3 + ifS_.fName]));
+			GUI.Label(new Rect(310, (float)num2, 500, 20), array[num3 + ifS_.fAktTeam].ToString());
+			GUI.Label(new Rect(420, (float)num2, 500, 20), ifS_.GetMoney(RuntimeServices.UnboxInt32(array[num3 + ifS_.fGehaltNext])));
+			GUI.Label(new Rect(520, (float)num2, 500, 20), ifS_.GetMoney(RuntimeServices.UnboxInt32(array[num3 + ifS_.fSiegpraemieNext])));
+			GUI.Label(new Rect(620, (float)num2, 500, 20), ifS_.GetMoney(RuntimeServices.UnboxInt32(array[num3 + ifS_.fWMPraemieNext])));
+			GUI.Label(new Rect(810, (float)num2, 500, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), array[num3 + ifS_.fVertragsendeNext].ToString()));
 			ifS_.SetColor(Color.white);
 			ifS_.RenderNation(RuntimeServices.UnboxInt32(array[num3 + ifS_.fNation]), 5, num2 + 2);
 			ifS_.Sterne(200, num2, RuntimeServices.UnboxSingle(array[num3 + ifS_.fTalent]));
@@ -238,10 +238,10 @@ public partial class fahrermenueScript : MonoBehaviour
 		SF_AndereTeams();
 		ifS_.Tutorial(ifS_.textScript_.textD[1407]);
 		int num = 0;
-		Rect rect = new Rect((float)0, (float)0, (float)1, (float)1);
+		Rect rect = new Rect(0, 0, 1, 1);
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
-		GUI.Label(new Rect((float)30, (float)45, (float)1024, (float)50), ifS_.textScript_.textD[0]);
+		GUI.Label(new Rect(30, 45, 1024, 50), ifS_.textScript_.textD[0]);
 		ifS_.Tab1(new Array(new object[3]
 		{
 			ifS_.textScript_.textD[1505],
@@ -252,7 +252,7 @@ public partial class fahrermenueScript : MonoBehaviour
 		ifS_.Absatz(ifS_.textScript_.textD[48], 42, 155);
 		ifS_.Absatz(ifS_.textScript_.textD[49], 542, 155);
 		GUI.skin = ifS_.guiSkinButton;
-		rect = new Rect((float)180, (float)520, (float)150, (float)25);
+		rect = new Rect(180, 520, 150, 25);
 		ifS_.SetColor(Color.white);
 		if (GUI.Button(rect, string.Empty) && selTeam > -1)
 		{
@@ -262,9 +262,9 @@ public partial class fahrermenueScript : MonoBehaviour
 		ifS_.SetWrite(1, "MC", Color.black);
 		GUI.Label(rect, ifS_.textScript_.textD[51]);
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)150, (float)519, (float)28, (float)28), buttonInfo);
+		ifS_.Draw(new Rect(150, 519, 28, 28), buttonInfo);
 		GUI.skin = ifS_.guiSkinButton;
-		rect = new Rect((float)680, (float)520, (float)150, (float)25);
+		rect = new Rect(680, 520, 150, 25);
 		ifS_.SetColor(Color.white);
 		if (GUI.Button(rect, string.Empty) && selDriver > -1)
 		{
@@ -274,21 +274,21 @@ public partial class fahrermenueScript : MonoBehaviour
 		ifS_.SetWrite(1, "MC", Color.black);
 		GUI.Label(rect, ifS_.textScript_.textD[7]);
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)650, (float)519, (float)28, (float)28), buttonInfo);
-		GUI.BeginGroup(new Rect((float)30, (float)180, (float)1024, (float)768));
+		ifS_.Draw(new Rect(650, 519, 28, 28), buttonInfo);
+		GUI.BeginGroup(new Rect(30, 180, 1024, 768));
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)0, (float)0, (float)440, (float)20), ifS_.listenueberschrift);
+		ifS_.Draw(new Rect(0, 0, 440, 20), ifS_.listenueberschrift);
 		ifS_.SetWrite(5, "UL", Color.white);
-		GUI.Label(new Rect((float)5, (float)0, (float)300, (float)20), ifS_.textScript_.textD[8]);
-		GUI.Label(new Rect((float)200, (float)0, (float)300, (float)20), ifS_.textScript_.textD[50]);
-		GUI.Label(new Rect((float)330, (float)0, (float)300, (float)20), ifS_.textScript_.textD[9]);
+		GUI.Label(new Rect(5, 0, 300, 20), ifS_.textScript_.textD[8]);
+		GUI.Label(new Rect(200, 0, 300, 20), ifS_.textScript_.textD[50]);
+		GUI.Label(new Rect(330, 0, 300, 20), ifS_.textScript_.textD[9]);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)30, (float)200, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(30, 200, 1024, 768));
 		ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
-		ifS_.Draw(new Rect((float)0, (float)0, (float)440, (float)310), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 0, 440, 310), ifS_.liste_balken);
 		Array array = dbScript_.GetDatabase("teams", "WHERE Spieler = 0");
 		ifS_.SetWrite(1, "UL", Color.white);
-		scrollTeams = GUI.BeginScrollView(new Rect((float)0, (float)0, (float)440, (float)310), scrollTeams, new Rect((float)0, (float)0, (float)420, (float)(320 + array.length / ifS_.tSize * 20)));
+		scrollTeams = GUI.BeginScrollView(new Rect(0, 0, 440, 310), scrollTeams, new Rect(0, 0, 420, (float)(320 + array.length / ifS_.tSize * 20)));
 		int num2 = 0;
 		int num3 = 0;
 		while (num3 < array.length)
@@ -301,15 +301,15 @@ public partial class fahrermenueScript : MonoBehaviour
 			{
 				ifS_.SetColor(ifS_.colorGrey);
 			}
-			ifS_.Draw(new Rect((float)0, (float)num2, (float)900, (float)19), ifS_.liste_balken);
-			if (GUI.Button(new Rect((float)0, (float)num2, (float)900, (float)19), string.Empty))
+			ifS_.Draw(new Rect(0, (float)num2, 900, 19), ifS_.liste_balken);
+			if (GUI.Button(new Rect(0, (float)num2, 900, 19), string.Empty))
 			{
 				selTeam = RuntimeServices.UnboxInt32(array[num3 + ifS_.tID]);
 				bufferTeamName = (string)RuntimeServices.Coerce(array[num3 + ifS_.tName], typeof(string));
 				ifS_.sS_.PlaySound(8, 1f);
 			}
 			ifS_.SetColor(ifS_.colorGrey);
-			GUI.Label(new Rect((float)5, (float)num2, (float)740, (float)200), array[num3 + ifS_.tName].ToString());
+			GUI.Label(new Rect(5, (float)num2, 740, 200), array[num3 + ifS_.tName].ToString());
 			ifS_.SetColor(Color.white);
 			ifS_.RenderNation(RuntimeServices.UnboxInt32(array[num3 + ifS_.tNation]), 330, num2 + 2);
 			ifS_.Sterne(200, num2, RuntimeServices.UnboxSingle(array[num3 + ifS_.tStaerke]));
@@ -318,20 +318,20 @@ public partial class fahrermenueScript : MonoBehaviour
 		}
 		GUI.EndScrollView();
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)530, (float)180, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(530, 180, 1024, 768));
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)0, (float)0, (float)460, (float)20), ifS_.listenueberschrift);
+		ifS_.Draw(new Rect(0, 0, 460, 20), ifS_.listenueberschrift);
 		ifS_.SetWrite(5, "UL", Color.white);
-		GUI.Label(new Rect((float)5, (float)0, (float)300, (float)20), ifS_.textScript_.textD[8]);
-		GUI.Label(new Rect((float)200, (float)0, (float)300, (float)20), ifS_.textScript_.textD[11]);
-		GUI.Label(new Rect((float)330, (float)0, (float)300, (float)20), ifS_.textScript_.textD[14]);
+		GUI.Label(new Rect(5, 0, 300, 20), ifS_.textScript_.textD[8]);
+		GUI.Label(new Rect(200, 0, 300, 20), ifS_.textScript_.textD[11]);
+		GUI.Label(new Rect(330, 0, 300, 20), ifS_.textScript_.textD[14]);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)530, (float)200, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(530, 200, 1024, 768));
 		ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
-		ifS_.Draw(new Rect((float)0, (float)0, (float)460, (float)310), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 0, 460, 310), ifS_.liste_balken);
 		array = dbScript_.GetDatabase("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("WHERE AktTeam = '", EscapeSqlValue(bufferTeamName)), "'"));
 		ifS_.SetWrite(1, "UL", Color.white);
-		scrollDriver = GUI.BeginScrollView(new Rect((float)0, (float)0, (float)460, (float)310), scrollDriver, new Rect((float)0, (float)0, (float)440, (float)(320 + array.length / ifS_.tSize * 20)));
+		scrollDriver = GUI.BeginScrollView(new Rect(0, 0, 460, 310), scrollDriver, new Rect(0, 0, 440, (float)(320 + array.length / ifS_.tSize * 20)));
 		num2 = 0;
 		num3 = 0;
 		while (num3 < array.length)
@@ -344,15 +344,15 @@ public partial class fahrermenueScript : MonoBehaviour
 			{
 				ifS_.SetColor(ifS_.colorGrey);
 			}
-			ifS_.Draw(new Rect((float)0, (float)num2, (float)900, (float)19), ifS_.liste_balken);
-			if (GUI.Button(new Rect((float)0, (float)num2, (float)900, (float)19), string.Empty))
+			ifS_.Draw(new Rect(0, (float)num2, 900, 19), ifS_.liste_balken);
+			if (GUI.Button(new Rect(0, (float)num2, 900, 19), string.Empty))
 			{
 				selDriver = RuntimeServices.UnboxInt32(array[num3 + ifS_.fID]);
 				ifS_.sS_.PlaySound(8, 1f);
 			}
 			ifS_.SetColor(ifS_.colorGrey);
-			GUI.Label(new Rect((float)29, (float)num2, (float)500, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(array[num3 + ifS_.fVorname], " "), array[num3 + ifS_.fName]));
-			GUI.Label(new Rect((float)330, (float)num2, (float)500, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), array[num3 + ifS_.fVertragsende].ToString()));
+			GUI.Label(new Rect(29, (float)num2, 500, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(array[num3 + ifS_.fVorname], " "), array[num3 + ifS_.fName]));
+			GUI.Label(new Rect(330, (float)num2, 500, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), array[num3 + ifS_.fVertragsende].ToString()));
 			ifS_.SetColor(Color.white);
 			ifS_.RenderNation(RuntimeServices.UnboxInt32(array[num3 + ifS_.fNation]), 5, num2 + 2);
 			ifS_.Sterne(200, num2, RuntimeServices.UnboxSingle(array[num3 + ifS_.fTalent]));
@@ -370,8 +370,8 @@ public partial class fahrermenueScript : MonoBehaviour
 		{
 			return;
 		}
-		scrollDriver = new Vector2((float)0, (float)0);
-		scrollTeams = new Vector2((float)0, (float)0);
+		scrollDriver = new Vector2(0, 0);
+		scrollTeams = new Vector2(0, 0);
 		bufferTeamName = string.Empty;
 		selDriver = -1;
 		Array array = new Array();
