@@ -110,11 +110,11 @@ public class MenuTests
 		Assert.Equal(10, Rows("teams", "WHERE ID > 0", ifS.tSize));
 		Assert.Equal(2, Rows("driver", "WHERE AktTeam = 'Muster Racing'", ifS.fSize));
 		Assert.Equal(0, Rows("driver", "WHERE AktTeam = 'Nordlicht Racing'", ifS.fSize));
-		Assert.Equal(40, Rows("mitarbeiter", "WHERE AktTeam = ''", 8));
+		Assert.Equal(40, Rows("mitarbeiter", "WHERE AktTeam = ''", ifS.pSize));
 		UnityScript.Lang.Array crew = Game.Get<dbScript>().GetDatabase("mitarbeiter", "WHERE AktTeam = 'Muster Racing' AND Job = 7");
-		Assert.Equal(14, crew.length / 8);
+		Assert.Equal(14, crew.length / ifS.pSize);
 		for (int i = 0; i < 14; i++)
-			Assert.Equal(System.Convert.ToInt32(crew[i * 8]), ifS.boxenaufstellung[i]);
+			Assert.Equal(System.Convert.ToInt32(crew[i * ifS.pSize]), ifS.boxenaufstellung[i]);
 		Assert.Equal(180, ifS.fanclubs);
 	}
 
@@ -178,7 +178,7 @@ public class MenuTests
 		Game.Frames(2);
 		Type("Eins");
 		Game.Click("Ok");
-		int tag = ifS.aktTag, geld = System.Convert.ToInt32(ifS.myTeam[ifS.tGeld]), personal = Rows("mitarbeiter", "WHERE ID > 0", 8);
+		int tag = ifS.aktTag, geld = System.Convert.ToInt32(ifS.myTeam[ifS.tGeld]), personal = Rows("mitarbeiter", "WHERE ID > 0", ifS.pSize);
 		int[] forschung = (int[])ifS.forschung.Clone();
 		Game.Click("4");
 		Game.Frames(30);
@@ -196,7 +196,7 @@ public class MenuTests
 		Assert.True(ifS.inGame && ifS.aktTag == tag, Start.Program.Text() + Game.Errors);
 		Assert.Equal(geld, System.Convert.ToInt32(ifS.myTeam[ifS.tGeld]));
 		Assert.Equal(forschung, ifS.forschung);
-		Assert.Equal(personal, Rows("mitarbeiter", "WHERE ID > 0", 8));
+		Assert.Equal(personal, Rows("mitarbeiter", "WHERE ID > 0", ifS.pSize));
 		Assert.True(Game.Shows("Max Muster"));
 	}
 
