@@ -112,24 +112,24 @@ public class saisonScript : MonoBehaviour
 		ifS_.Draw(new Rect(0,0,910,310),  ifS_.liste_bg);
 		ifS_.SetColor(Color.white);
 		scrollWMDriver = GUI.BeginScrollView (new Rect (0,0,910,310), scrollWMDriver, new Rect (0,0,890, 310 + ifS_.fahrerWMStand.length / ifS_.fSize * 20) );   
-		int lol = 0;
+		int gefahreneRennen = 0;
 		for (int i = 0; i < 19;i++)
 			if(ifS_.streckensieger[i].Length > 0)
-				lol++;
+				gefahreneRennen++;
 		
-		if(lol == 0) lol = 1;	
+		if(gefahreneRennen == 0) gefahreneRennen = 1;	
 		int plus = 0;
 		int counter = 0;
 		int y = 0;
 		for(int i = 0; i < ifS_.fahrerWMStand.length;i+= ifS_.fSize){
-			if(i == 0) plus = (System.Convert.ToInt32(ifS_.fahrerWMStand[i+ifS_.fAktPunkte]) * 19) / lol;
+			if(i == 0) plus = (System.Convert.ToInt32(ifS_.fahrerWMStand[i+ifS_.fAktPunkte]) * 19) / gefahreneRennen;
 			counter ++;
 			if(object.Equals(ifS_.fahrerWMStand[i + ifS_.fAktTeam], ifS_.myTeam[ifS_.tName])){
 				ifS_.SetColor(Color.magenta);
 				ifS_.Draw(new Rect(0, y, 910, 19),  ifS_.liste_balken);
 			}
-			int fahrerPunkte = (System.Convert.ToInt32(ifS_.fahrerWMStand[i + ifS_.fAktPunkte]) * 19) / lol;
-			int fahrerSiege = (System.Convert.ToInt32(ifS_.fahrerWMStand[i +  ifS_.fAktSiege]) * 19) / lol;
+			int fahrerPunkte = (System.Convert.ToInt32(ifS_.fahrerWMStand[i + ifS_.fAktPunkte]) * 19) / gefahreneRennen;
+			int fahrerSiege = (System.Convert.ToInt32(ifS_.fahrerWMStand[i +  ifS_.fAktSiege]) * 19) / gefahreneRennen;
 			if(selDriver != System.Convert.ToInt32(ifS_.fahrerWMStand[i + ifS_.fID])) ifS_.SetColor(Color.grey); else ifS_.SetColor(ifS_.colorGrey);
 			ifS_.Draw(new Rect(0, y, 910, 19),  ifS_.liste_balken);
 			if(GUI.Button(new Rect(0, y, 910, 19), string.Empty)){ifS_.sS_.PlaySound(8,1.0f);selDriver = System.Convert.ToInt32(ifS_.fahrerWMStand[i + ifS_.fID]);}
@@ -200,24 +200,24 @@ public class saisonScript : MonoBehaviour
 		ifS_.Draw(new Rect(0,0,750,310),  ifS_.liste_bg);
 		ifS_.SetColor(Color.white);
 		scrollWMTeams = GUI.BeginScrollView (new Rect (0,0,750,310), scrollWMTeams, new Rect (0,0,730, 310 + ifS_.teamWMStand.length / ifS_.tSize * 20) );   
-		int lol = 0;
+		int gefahreneRennen = 0;
 		for (int i = 0; i < 19;i++)
 			if(ifS_.streckensieger[i].Length > 0)
-				lol++;
+				gefahreneRennen++;
 		
-		if(lol == 0) lol = 1;	
+		if(gefahreneRennen == 0) gefahreneRennen = 1;	
 		int plus = 0;
 		int counter = 0;
 		int y = 0;
 		for(int i = 0; i < ifS_.teamWMStand.length;i+= ifS_.tSize){
-			if(i == 0) plus = (System.Convert.ToInt32(ifS_.teamWMStand[i+ifS_.tAktPunkte]) * 19) / lol;
+			if(i == 0) plus = (System.Convert.ToInt32(ifS_.teamWMStand[i+ifS_.tAktPunkte]) * 19) / gefahreneRennen;
 			counter ++;
 			if(object.Equals(ifS_.teamWMStand[i + ifS_.tName], ifS_.myTeam[ifS_.tName])){
 				ifS_.SetColor(Color.magenta);
 				ifS_.Draw(new Rect(0, y, 750, 19),  ifS_.liste_balken);
 			}
-			int teamPunkte = (System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tAktPunkte]) * 19) / lol;
-			int teamSiege = (System.Convert.ToInt32(ifS_.teamWMStand[i +  ifS_.tAktSiege]) * 19) / lol;
+			int teamPunkte = (System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tAktPunkte]) * 19) / gefahreneRennen;
+			int teamSiege = (System.Convert.ToInt32(ifS_.teamWMStand[i +  ifS_.tAktSiege]) * 19) / gefahreneRennen;
 			if(selTeam != System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tID])) ifS_.SetColor(Color.grey); else ifS_.SetColor(ifS_.colorGrey);
 			ifS_.Draw(new Rect(0, y, 750, 19),  ifS_.liste_balken);
 			if(GUI.Button(new Rect(0, y, 750, 19), string.Empty)){ifS_.sS_.PlaySound(8,1.0f);selTeam = System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tID]);}
@@ -287,11 +287,11 @@ public class saisonScript : MonoBehaviour
 		ifS_.Draw(new Rect(0,0,750,310),  ifS_.liste_bg);
 		ifS_.SetColor(Color.white);
 		scrollWMTeams = GUI.BeginScrollView (new Rect (0,0,750,310), scrollWMTeams, new Rect (0,0,730, 310 + ifS_.teamWMStand.length / ifS_.tSize * 20) );   
-		int lol = 0;
+		int punkteErster = 0;
 		int counter = 0;
 		int y = 0;
 		for(int i = 0; i < ifS_.teamWMStand.length;i+= ifS_.tSize){
-			if(i == 0) lol = System.Convert.ToInt32(ifS_.teamWMStand[i+ifS_.tAktPunkte]);
+			if(i == 0) punkteErster = System.Convert.ToInt32(ifS_.teamWMStand[i+ifS_.tAktPunkte]);
 			counter ++;
 			if(object.Equals(ifS_.teamWMStand[i + ifS_.tName], ifS_.myTeam[ifS_.tName])){
 				ifS_.SetColor(Color.magenta);
@@ -306,7 +306,7 @@ public class saisonScript : MonoBehaviour
 			GUI.Label(new Rect(60, y, 740,20), (string)ifS_.teamWMStand[i + ifS_.tName]);
 			GUI.Label(new Rect(330, y, 130,20), ifS_.teamWMStand[i + ifS_.tAktPunkte] + "");
 			GUI.Label(new Rect(420, y, 130,20), ifS_.teamWMStand[i + ifS_.tAktSiege] + "");
-			GUI.Label(new Rect(510, y, 130,20), (System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tAktPunkte]) - lol) + "");			
+			GUI.Label(new Rect(510, y, 130,20), (System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tAktPunkte]) - punkteErster) + "");			
 			ifS_.SetColor(Color.white);
 			ifS_.RenderNation(System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tNation]),245, 2 + y);
 			ifS_.RenderLogo(System.Convert.ToInt32(ifS_.teamWMStand[i + ifS_.tLogo]),40, y, 18, 18);
@@ -368,11 +368,11 @@ public class saisonScript : MonoBehaviour
 		ifS_.Draw(new Rect(0,0,910,310),  ifS_.liste_bg);
 		ifS_.SetColor(Color.white);
 		scrollWMDriver = GUI.BeginScrollView (new Rect (0,0,910,310), scrollWMDriver, new Rect (0,0,890, 310 + ifS_.fahrerWMStand.length / ifS_.fSize * 20) );   
-		int lol = 0;
+		int punkteErster = 0;
 		int counter = 0;
 		int y = 0;
 		for(int i = 0; i < ifS_.fahrerWMStand.length;i+= ifS_.fSize){
-			if(i == 0) lol =  System.Convert.ToInt32(ifS_.fahrerWMStand[i+ifS_.fAktPunkte]);
+			if(i == 0) punkteErster =  System.Convert.ToInt32(ifS_.fahrerWMStand[i+ifS_.fAktPunkte]);
 			counter ++;
 			if(object.Equals(ifS_.fahrerWMStand[i + ifS_.fAktTeam], ifS_.myTeam[ifS_.tName])){
 				ifS_.SetColor(Color.magenta);
@@ -386,7 +386,7 @@ public class saisonScript : MonoBehaviour
 			GUI.Label(new Rect(40, y, 740,20), ifS_.fahrerWMStand[i + ifS_.fVorname] + " " + ifS_.fahrerWMStand[i + ifS_.fName]);
 			GUI.Label(new Rect(330, y, 130,20), (ifS_.fahrerWMStand[i + ifS_.fAktPunkte]) + "");
 			GUI.Label(new Rect(420, y, 130,20), (ifS_.fahrerWMStand[i +  ifS_.fAktSiege]) + "");
-			GUI.Label(new Rect(510, y, 130,20), (System.Convert.ToInt32(ifS_.fahrerWMStand[i +  ifS_.fAktPunkte]) - lol) + "");	
+			GUI.Label(new Rect(510, y, 130,20), (System.Convert.ToInt32(ifS_.fahrerWMStand[i +  ifS_.fAktPunkte]) - punkteErster) + "");	
 			GUI.Label(new Rect(610, y, 730,20),(string)ifS_.fahrerWMStand[i + ifS_.fAktTeam]);	
 			ifS_.SetColor(Color.white);
 			ifS_.RenderNation(System.Convert.ToInt32(ifS_.fahrerWMStand[i + ifS_.fNation]),245, 2 + y);
