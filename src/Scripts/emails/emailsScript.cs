@@ -320,7 +320,7 @@ public class emailsScript : MonoBehaviour
 
 
 
-		int foo = 0;
+		int posY = 0;
 
 		i=0;
 
@@ -341,11 +341,11 @@ public class emailsScript : MonoBehaviour
 				ifS_.SetColor(Color.magenta);
 
 
-				ifS_.Draw(new Rect(0,foo,940,19), ifS_.liste_balken);
+				ifS_.Draw(new Rect(0,posY,940,19), ifS_.liste_balken);
 					
 					
 					
-					if(GUI.Button(new Rect(0,foo,457,19), string.Empty))
+					if(GUI.Button(new Rect(0,posY,457,19), string.Empty))
 					{
 
 						ifS_.sS_.PlaySound(8,1);
@@ -365,19 +365,19 @@ public class emailsScript : MonoBehaviour
 
 
 					ifS_.SetWrite(1,"UL",ifS_.colorGrey);
-					GUI.Label(new Rect(5,foo,500,20), emails2[i+ifS_.eBetreff].ToString());//nicht anklicken über überschrift draufzeichnen
+					GUI.Label(new Rect(5,posY,500,20), emails2[i+ifS_.eBetreff].ToString());//nicht anklicken über überschrift draufzeichnen
 					
 					ifS_.SetWrite(0,"UL",ifS_.colorGrey);
-					GUI.Label(new Rect(200,foo,500,20), emails2[i+ifS_.eAbsender].ToString());
+					GUI.Label(new Rect(200,posY,500,20), emails2[i+ifS_.eAbsender].ToString());
 					
-					GUI.Label(new Rect(340,foo,500,20), emails2[i+ifS_.eEingangsdatum].ToString());
+					GUI.Label(new Rect(340,posY,500,20), emails2[i+ifS_.eEingangsdatum].ToString());
 					
 					
 					//-------Löschbutton
 					GUI.skin = ifS_.guiSkinCloseButton;
 					
 					ifS_.SetColor(Color.white);
-					if(GUI.Button(new Rect(458,foo-7,32,32), string.Empty))
+					if(GUI.Button(new Rect(458,posY-7,32,32), string.Empty))
 					{
 						ifS_.sS_.PlaySound(8,1);
 
@@ -401,11 +401,11 @@ public class emailsScript : MonoBehaviour
 					
 					ifS_.SetColor(Color.white);
 					if(vINT(emails2 [i+ifS_.eUngelesen]) == 1)
-					ifS_.Draw(new Rect(440,foo+1,16,16), ifS_.iconEmail); 
+					ifS_.Draw(new Rect(440,posY+1,16,16), ifS_.iconEmail); 
 					else
-					ifS_.Draw(new Rect(440,foo+1,16,16), ifS_.iconEmailUngelesen); 					
+					ifS_.Draw(new Rect(440,posY+1,16,16), ifS_.iconEmailUngelesen); 					
 
-				foo = foo + 20;
+				posY = posY + 20;
 
 			i = i + ifS_.eSize;
 			}
@@ -684,7 +684,7 @@ public class emailsScript : MonoBehaviour
 
 
 
-		int foo = 0;
+		int posY = 0;
 
 		i=0;
 
@@ -705,11 +705,11 @@ public class emailsScript : MonoBehaviour
 				ifS_.SetColor(Color.magenta);
 
 
-				ifS_.Draw(new Rect(0,foo,940,19), ifS_.liste_balken);
+				ifS_.Draw(new Rect(0,posY,940,19), ifS_.liste_balken);
 					
 					
 					
-					if(GUI.Button(new Rect(0,foo,457,19), string.Empty))
+					if(GUI.Button(new Rect(0,posY,457,19), string.Empty))
 					{
 
 						ifS_.sS_.PlaySound(8,1);
@@ -729,21 +729,21 @@ public class emailsScript : MonoBehaviour
 
 
 					ifS_.SetWrite(1,"UL",ifS_.colorGrey);
-					GUI.Label(new Rect(5,foo,500,20), emails2[i+ifS_.eBetreff].ToString());//nicht anklicken über überschrift draufzeichnen
+					GUI.Label(new Rect(5,posY,500,20), emails2[i+ifS_.eBetreff].ToString());//nicht anklicken über überschrift draufzeichnen
 					
 					ifS_.SetWrite(0,"UL",ifS_.colorGrey);
-					GUI.Label(new Rect(200,foo,500,20), emails2[i+ifS_.eAbsender].ToString());
+					GUI.Label(new Rect(200,posY,500,20), emails2[i+ifS_.eAbsender].ToString());
 					
-					GUI.Label(new Rect(340,foo,500,20), emails2[i+ifS_.eEingangsdatum].ToString());
+					GUI.Label(new Rect(340,posY,500,20), emails2[i+ifS_.eEingangsdatum].ToString());
 					
 					
 					//-------Löschbutton
 
 					ifS_.SetColor(Color.white);
 					if(vINT(emails2 [i+ifS_.eUngelesen]) == 1)
-					ifS_.Draw(new Rect(440,foo+1,16,16), ifS_.iconEmail); 
+					ifS_.Draw(new Rect(440,posY+1,16,16), ifS_.iconEmail); 
 					else
-					ifS_.Draw(new Rect(440,foo+1,16,16), ifS_.iconEmailUngelesen); 					
+					ifS_.Draw(new Rect(440,posY+1,16,16), ifS_.iconEmailUngelesen); 					
 
 
 
@@ -753,7 +753,7 @@ public class emailsScript : MonoBehaviour
 					GUI.skin = ifS_.guiSkinCloseButton;
 					
 					ifS_.SetColor(Color.white);
-					if(GUI.Button(new Rect(458,foo-7,32,32), string.Empty))
+					if(GUI.Button(new Rect(458,posY-7,32,32), string.Empty))
 					{
 						ifS_.sS_.PlaySound(8,1);
 
@@ -777,7 +777,7 @@ public class emailsScript : MonoBehaviour
 					
 
 
-				foo = foo + 20;
+				posY = posY + 20;
 
 			i = i + ifS_.eSize;
 			}
