@@ -201,7 +201,7 @@ public class sponsorScript : MonoBehaviour
 		ifS_.Draw(new Rect(0f, 0f, 730f, 310f), ifS_.liste_bg);
 		ifS_.SetColor(Color.white);
 		scrollSponsorVertrag = GUI.BeginScrollView(new Rect(0f, 0f, 730f, 310f), scrollSponsorVertrag, new Rect(0f, 0f, 710f, 1210f));
-		int num = 0;
+		int posY = 0;
 		for (int i = 0; i < 30; i++)
 		{
 			if (ifS_.sponsorInteresse[i] < 50)
@@ -216,23 +216,23 @@ public class sponsorScript : MonoBehaviour
 			{
 				ifS_.SetColor(ifS_.colorGrey);
 			}
-			ifS_.Draw(new Rect(0f, num, 910f, 32f), ifS_.liste_balken);
-			if (GUI.Button(new Rect(0f, num, 910f, 32f), string.Empty))
+			ifS_.Draw(new Rect(0f, posY, 910f, 32f), ifS_.liste_balken);
+			if (GUI.Button(new Rect(0f, posY, 910f, 32f), string.Empty))
 			{
 				selVertrag = i;
 				ifS_.sS_.PlaySound(8, 1f);
 			}
 			ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-			GUI.Label(new Rect(39f, 6 + num, 740f, 20f), ifS_.textScript_.textD[1000 + i]);
+			GUI.Label(new Rect(39f, 6 + posY, 740f, 20f), ifS_.textScript_.textD[1000 + i]);
 			ifS_.SetColor(Color.white);
-			ifS_.Draw(new Rect(2f, 0 + num, 32f, 32f), sponsorBMP[i]);
-			ifS_.Sterne(160, 6 + num, sponsorAttraktivitaet[i]);
-			ifS_.Sterne(610, 6 + num, ifS_.sponsorInteresse[i]);
+			ifS_.Draw(new Rect(2f, 0 + posY, 32f, 32f), sponsorBMP[i]);
+			ifS_.Sterne(160, 6 + posY, sponsorAttraktivitaet[i]);
+			ifS_.Sterne(610, 6 + posY, ifS_.sponsorInteresse[i]);
 			ifS_.SetColor(ifS_.colorGrey);
-			GUI.Label(new Rect(280f, 6 + num, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (3540 + ifS_.sponsorBonus[i]) * laufzeit));
-			GUI.Label(new Rect(390f, 6 + num, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (2630 + ifS_.sponsorBonus[i])));
-			GUI.Label(new Rect(490f, 6 + num, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (7280 + ifS_.sponsorBonus[i])));
-			num += 40;
+			GUI.Label(new Rect(280f, 6 + posY, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (3540 + ifS_.sponsorBonus[i]) * laufzeit));
+			GUI.Label(new Rect(390f, 6 + posY, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (2630 + ifS_.sponsorBonus[i])));
+			GUI.Label(new Rect(490f, 6 + posY, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (7280 + ifS_.sponsorBonus[i])));
+			posY += 40;
 		}
 		GUI.EndScrollView();
 		GUI.EndGroup();
@@ -349,31 +349,31 @@ public class sponsorScript : MonoBehaviour
 		GUI.Label(new Rect(490f, 0f, 300f, 20f), ifS_.textScript_.textD[29]);
 		GUI.Label(new Rect(610f, 0f, 300f, 20f), ifS_.textScript_.textD[389]);
 		GUI.EndGroup();
-		int num = 0;
+		int anzahlKontakte = 0;
 		GUI.BeginGroup(new Rect(146f, 210f, 1024f, 768f));
 		ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
 		ifS_.Draw(new Rect(0f, 0f, 730f, 310f), ifS_.liste_bg);
 		ifS_.SetColor(Color.white);
 		scrollSponsorKontakte = GUI.BeginScrollView(new Rect(0f, 0f, 730f, 310f), scrollSponsorKontakte, new Rect(0f, 0f, 710f, 1210f));
-		int num2 = 0;
+		int posY = 0;
 		for (int i = 0; i < 30; i++)
 		{
 			if (ifS_.sponsorInteresse[i] >= 50)
 			{
-				num++;
+				anzahlKontakte++;
 				ifS_.SetColor(Color.grey);
-				ifS_.Draw(new Rect(0f, num2, 910f, 32f), ifS_.liste_balken);
+				ifS_.Draw(new Rect(0f, posY, 910f, 32f), ifS_.liste_balken);
 				ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-				GUI.Label(new Rect(39f, 6 + num2, 740f, 20f), ifS_.textScript_.textD[1000 + i]);
+				GUI.Label(new Rect(39f, 6 + posY, 740f, 20f), ifS_.textScript_.textD[1000 + i]);
 				ifS_.SetColor(Color.white);
-				ifS_.Draw(new Rect(2f, 0 + num2, 32f, 32f), sponsorBMP[i]);
-				ifS_.Sterne(160, 6 + num2, sponsorAttraktivitaet[i]);
-				ifS_.Sterne(610, 6 + num2, ifS_.sponsorInteresse[i]);
+				ifS_.Draw(new Rect(2f, 0 + posY, 32f, 32f), sponsorBMP[i]);
+				ifS_.Sterne(160, 6 + posY, sponsorAttraktivitaet[i]);
+				ifS_.Sterne(610, 6 + posY, ifS_.sponsorInteresse[i]);
 				ifS_.SetColor(ifS_.colorGrey);
-				GUI.Label(new Rect(280f, 6 + num2, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (3540 + ifS_.sponsorBonus[i]) * laufzeit));
-				GUI.Label(new Rect(390f, 6 + num2, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (2630 + ifS_.sponsorBonus[i])));
-				GUI.Label(new Rect(490f, 6 + num2, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (7280 + ifS_.sponsorBonus[i])));
-				num2 += 40;
+				GUI.Label(new Rect(280f, 6 + posY, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (3540 + ifS_.sponsorBonus[i]) * laufzeit));
+				GUI.Label(new Rect(390f, 6 + posY, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (2630 + ifS_.sponsorBonus[i])));
+				GUI.Label(new Rect(490f, 6 + posY, 740f, 20f), ifS_.GetMoney(sponsorAttraktivitaet[i] * (7280 + ifS_.sponsorBonus[i])));
+				posY += 40;
 			}
 		}
 		GUI.EndScrollView();
@@ -382,7 +382,7 @@ public class sponsorScript : MonoBehaviour
 		ifS_.SetColor(ifS_.colorGrey);
 		ifS_.Draw(new Rect(15f, 0f, 860f, 27f), ifS_.liste_balken);
 		ifS_.SetWrite(2, "UL", ifS_.colorGrey);
-		GUI.Label(new Rect(20f, 0f, 800f, 30f), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.textScript_.textD[1826], " "), num.ToString()), " / 30"));
+		GUI.Label(new Rect(20f, 0f, 800f, 30f), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.textScript_.textD[1826], " "), anzahlKontakte.ToString()), " / 30"));
 		GUI.EndGroup();
 	}
 
@@ -423,28 +423,28 @@ public class sponsorScript : MonoBehaviour
 		ifS_.Draw(new Rect(0f, 0f, 910f, 310f), ifS_.liste_bg);
 		ifS_.SetColor(Color.white);
 		scrollSponsor = GUI.BeginScrollView(new Rect(0f, 0f, 910f, 310f), scrollSponsor, new Rect(0f, 0f, 890f, 1210f));
-		int num = 0;
-		int num2 = 0;
-		float num3;
+		int summePflege = 0;
+		int posY = 0;
+		float iconAbstand;
 		for (int i = 0; i < 30; i++)
 		{
 			ifS_.SetColor(Color.grey);
-			ifS_.Draw(new Rect(0f, num2, 910f, 32f), ifS_.liste_balken);
+			ifS_.Draw(new Rect(0f, posY, 910f, 32f), ifS_.liste_balken);
 			ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-			GUI.Label(new Rect(39f, 6 + num2, 740f, 20f), ifS_.textScript_.textD[1000 + i]);
-			GUI.Label(new Rect(480f, 6 + num2, 740f, 20f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("[", ifS_.sponsorPflege[i].ToString()), "]"));
+			GUI.Label(new Rect(39f, 6 + posY, 740f, 20f), ifS_.textScript_.textD[1000 + i]);
+			GUI.Label(new Rect(480f, 6 + posY, 740f, 20f), RuntimeServices.op_Addition(RuntimeServices.op_Addition("[", ifS_.sponsorPflege[i].ToString()), "]"));
 			ifS_.SetColor(Color.white);
-			ifS_.Draw(new Rect(2f, 0 + num2, 32f, 32f), sponsorBMP[i]);
-			ifS_.Sterne(170, 6 + num2, sponsorAttraktivitaet[i]);
-			ifS_.Sterne(340, 6 + num2, ifS_.sponsorInteresse[i]);
-			num3 = 220f / (float)ifS_.sponsorPflege[i];
-			if (num3 > 30f)
+			ifS_.Draw(new Rect(2f, 0 + posY, 32f, 32f), sponsorBMP[i]);
+			ifS_.Sterne(170, 6 + posY, sponsorAttraktivitaet[i]);
+			ifS_.Sterne(340, 6 + posY, ifS_.sponsorInteresse[i]);
+			iconAbstand = 220f / (float)ifS_.sponsorPflege[i];
+			if (iconAbstand > 30f)
 			{
-				num3 = 30f;
+				iconAbstand = 30f;
 			}
 			for (int j = 0; j < ifS_.sponsorPflege[i]; j++)
 			{
-				ifS_.Draw(new Rect(510f + (float)j * num3, 6 + num2, 20f, 20f), ifS_.iconMarketing);
+				ifS_.Draw(new Rect(510f + (float)j * iconAbstand, 6 + posY, 20f, 20f), ifS_.iconMarketing);
 			}
 			if (ifS_.sponsorInteresse[i] < 50)
 			{
@@ -454,15 +454,15 @@ public class sponsorScript : MonoBehaviour
 			{
 				ifS_.SetColor(new Color(1f, 1f, 1f, 0.2f));
 			}
-			ifS_.Draw(new Rect(300f, 0 + num2, 32f, 32f), ifS_.bmpNeuSchloss);
-			ifS_.sponsorPflege[i] = (int)GUI.HorizontalSlider(new Rect(760f, 10 + num2, 120f, 20f), ifS_.sponsorPflege[i], 0f, 20f);
-			num += ifS_.sponsorPflege[i];
-			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tLeistungMarketing], num), 0)))
+			ifS_.Draw(new Rect(300f, 0 + posY, 32f, 32f), ifS_.bmpNeuSchloss);
+			ifS_.sponsorPflege[i] = (int)GUI.HorizontalSlider(new Rect(760f, 10 + posY, 120f, 20f), ifS_.sponsorPflege[i], 0f, 20f);
+			summePflege += ifS_.sponsorPflege[i];
+			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tLeistungMarketing], summePflege), 0)))
 			{
-				ifS_.sponsorPflege[i] = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", ifS_.sponsorPflege[i], RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tLeistungMarketing], num)));
-				num = RuntimeServices.UnboxInt32(ifS_.myTeam[ifS_.tLeistungMarketing]);
+				ifS_.sponsorPflege[i] = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", ifS_.sponsorPflege[i], RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tLeistungMarketing], summePflege)));
+				summePflege = RuntimeServices.UnboxInt32(ifS_.myTeam[ifS_.tLeistungMarketing]);
 			}
-			num2 += 40;
+			posY += 40;
 		}
 		GUI.EndScrollView();
 		GUI.EndGroup();
@@ -470,31 +470,31 @@ public class sponsorScript : MonoBehaviour
 		ifS_.SetColor(ifS_.colorGrey);
 		ifS_.Draw(new Rect(15f, 0f, 860f, 27f), ifS_.liste_balken);
 		ifS_.SetWrite(2, "UL", ifS_.colorGrey);
-		string arg = RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tLeistungMarketing], num).ToString();
-		GUI.Label(new Rect(20f, 0f, 300f, 30f), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.textScript_.textD[391], " ["), arg), "/"), ifS_.myTeam[ifS_.tLeistungMarketing].ToString()), "]"));
+		string freiePunkte = RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tLeistungMarketing], summePflege).ToString();
+		GUI.Label(new Rect(20f, 0f, 300f, 30f), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.textScript_.textD[391], " ["), freiePunkte), "/"), ifS_.myTeam[ifS_.tLeistungMarketing].ToString()), "]"));
 		ifS_.SetColor(new Color(1f, 1f, 1f, 0.3f));
-		num3 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", 480f, ifS_.myTeam[ifS_.tLeistungMarketing]));
-		if (num3 > 30f)
+		iconAbstand = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", 480f, ifS_.myTeam[ifS_.tLeistungMarketing]));
+		if (iconAbstand > 30f)
 		{
-			num3 = 30f;
+			iconAbstand = 30f;
 		}
-		int num4 = 0;
-		while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", num4, ifS_.myTeam[ifS_.tLeistungMarketing])))
+		int k = 0;
+		while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", k, ifS_.myTeam[ifS_.tLeistungMarketing])))
 		{
-			ifS_.Draw(new Rect(340f + (float)num4 * num3, 3f, 20f, 20f), ifS_.iconMarketing);
-			num4++;
+			ifS_.Draw(new Rect(340f + (float)k * iconAbstand, 3f, 20f, 20f), ifS_.iconMarketing);
+			k++;
 		}
 		ifS_.SetColor(Color.white);
-		num3 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", 480f, RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tLeistungMarketing], num)));
-		if (num3 > 30f)
+		iconAbstand = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", 480f, RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tLeistungMarketing], summePflege)));
+		if (iconAbstand > 30f)
 		{
-			num3 = 30f;
+			iconAbstand = 30f;
 		}
-		num4 = 0;
-		while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", num4, RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tLeistungMarketing], num))))
+		k = 0;
+		while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", k, RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tLeistungMarketing], summePflege))))
 		{
-			ifS_.Draw(new Rect(340f + (float)num4 * num3, 3f, 20f, 20f), ifS_.iconMarketing);
-			num4++;
+			ifS_.Draw(new Rect(340f + (float)k * iconAbstand, 3f, 20f, 20f), ifS_.iconMarketing);
+			k++;
 		}
 		GUI.EndGroup();
 	}
@@ -556,7 +556,7 @@ public class sponsorScript : MonoBehaviour
 		GUI.DrawTexture(new Rect(0f, 0f, 700f, 700f), ifS_.renderTexture, ScaleMode.StretchToFill, true, 0f);
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect(40f, 390f, 1024f, 768f));
-		int num = 1;
+		int flaeche = 1;
 		ifS_.SetColor(Color.white);
 		ifS_.Draw(new Rect(50f, 0f, 79f, 79f), bmpSlot);
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", ifS_.myTeam[ifS_.tSponsor1], 0)))
@@ -584,7 +584,7 @@ public class sponsorScript : MonoBehaviour
 		{
 			if (GUI.Button(new Rect(15f, 120f, 150f, 20f), string.Empty))
 			{
-				selFlaeche = num;
+				selFlaeche = flaeche;
 				ifS_.messageBox = "MB_SponsorAngebot";
 				ifS_.sS_.PlaySound(8, 1f);
 			}
@@ -595,7 +595,7 @@ public class sponsorScript : MonoBehaviour
 		{
 			if (GUI.Button(new Rect(15f, 120f, 150f, 20f), string.Empty))
 			{
-				selFlaeche = num;
+				selFlaeche = flaeche;
 				ifS_.messageBox = "MB_SponsorInfo";
 				ifS_.sS_.PlaySound(8, 1f);
 			}
@@ -604,7 +604,7 @@ public class sponsorScript : MonoBehaviour
 		}
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect(270f, 450f, 1024f, 768f));
-		num = 2;
+		flaeche = 2;
 		ifS_.SetColor(Color.white);
 		ifS_.Draw(new Rect(50f, 0f, 79f, 79f), bmpSlot);
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", ifS_.myTeam[ifS_.tSponsor2], 0)))
@@ -632,7 +632,7 @@ public class sponsorScript : MonoBehaviour
 		{
 			if (GUI.Button(new Rect(15f, 120f, 150f, 20f), string.Empty))
 			{
-				selFlaeche = num;
+				selFlaeche = flaeche;
 				ifS_.messageBox = "MB_SponsorAngebot";
 				ifS_.sS_.PlaySound(8, 1f);
 			}
@@ -643,7 +643,7 @@ public class sponsorScript : MonoBehaviour
 		{
 			if (GUI.Button(new Rect(15f, 120f, 150f, 20f), string.Empty))
 			{
-				selFlaeche = num;
+				selFlaeche = flaeche;
 				ifS_.messageBox = "MB_SponsorInfo";
 				ifS_.sS_.PlaySound(8, 1f);
 			}
@@ -652,7 +652,7 @@ public class sponsorScript : MonoBehaviour
 		}
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect(450f, 160f, 1024f, 768f));
-		num = 3;
+		flaeche = 3;
 		ifS_.SetColor(Color.white);
 		ifS_.Draw(new Rect(50f, 0f, 79f, 79f), bmpSlot);
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", ifS_.myTeam[ifS_.tSponsor3], 0)))
@@ -680,7 +680,7 @@ public class sponsorScript : MonoBehaviour
 		{
 			if (GUI.Button(new Rect(15f, 120f, 150f, 20f), string.Empty))
 			{
-				selFlaeche = num;
+				selFlaeche = flaeche;
 				ifS_.messageBox = "MB_SponsorAngebot";
 				ifS_.sS_.PlaySound(8, 1f);
 			}
@@ -691,7 +691,7 @@ public class sponsorScript : MonoBehaviour
 		{
 			if (GUI.Button(new Rect(15f, 120f, 150f, 20f), string.Empty))
 			{
-				selFlaeche = num;
+				selFlaeche = flaeche;
 				ifS_.messageBox = "MB_SponsorInfo";
 				ifS_.sS_.PlaySound(8, 1f);
 			}
@@ -700,7 +700,7 @@ public class sponsorScript : MonoBehaviour
 		}
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect(730f, 200f, 1024f, 768f));
-		num = 4;
+		flaeche = 4;
 		ifS_.SetColor(Color.white);
 		ifS_.Draw(new Rect(50f, 0f, 79f, 79f), bmpSlot);
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", ifS_.myTeam[ifS_.tSponsor4], 0)))
@@ -728,7 +728,7 @@ public class sponsorScript : MonoBehaviour
 		{
 			if (GUI.Button(new Rect(15f, 120f, 150f, 20f), string.Empty))
 			{
-				selFlaeche = num;
+				selFlaeche = flaeche;
 				ifS_.messageBox = "MB_SponsorAngebot";
 				ifS_.sS_.PlaySound(8, 1f);
 			}
@@ -739,7 +739,7 @@ public class sponsorScript : MonoBehaviour
 		{
 			if (GUI.Button(new Rect(15f, 120f, 150f, 20f), string.Empty))
 			{
-				selFlaeche = num;
+				selFlaeche = flaeche;
 				ifS_.messageBox = "MB_SponsorInfo";
 				ifS_.sS_.PlaySound(8, 1f);
 			}
@@ -748,7 +748,7 @@ public class sponsorScript : MonoBehaviour
 		}
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect(750f, 430f, 1024f, 768f));
-		num = 5;
+		flaeche = 5;
 		ifS_.SetColor(Color.white);
 		ifS_.Draw(new Rect(50f, 0f, 79f, 79f), bmpSlot);
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", ifS_.myTeam[ifS_.tSponsor5], 0)))
@@ -776,7 +776,7 @@ public class sponsorScript : MonoBehaviour
 		{
 			if (GUI.Button(new Rect(15f, 120f, 150f, 20f), string.Empty))
 			{
-				selFlaeche = num;
+				selFlaeche = flaeche;
 				ifS_.messageBox = "MB_SponsorAngebot";
 				ifS_.sS_.PlaySound(8, 1f);
 			}
@@ -787,7 +787,7 @@ public class sponsorScript : MonoBehaviour
 		{
 			if (GUI.Button(new Rect(15f, 120f, 150f, 20f), string.Empty))
 			{
-				selFlaeche = num;
+				selFlaeche = flaeche;
 				ifS_.messageBox = "MB_SponsorInfo";
 				ifS_.sS_.PlaySound(8, 1f);
 			}
