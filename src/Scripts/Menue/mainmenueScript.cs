@@ -228,7 +228,6 @@ public partial class mainmenueScript : MonoBehaviour {
 	
 	public void Menue_Optionen(int windowID)
 	{
-		const bool b = true;
 		SF_Optionen();
 		if (resolutions==null) resolutions = Screen.resolutions;
 		const int x1 	= 0;
@@ -318,7 +317,7 @@ public partial class mainmenueScript : MonoBehaviour {
 		if (GUI.Button(new Rect(5+225, 2+1*40, 16, 16),string.Empty)) {
 			ifS_.sS_.PlaySound(8,1.0f);
 			
-			if (ifS_.musicOn==b) {
+			if (ifS_.musicOn) {
 				ifS_.musicOn = false;
 				GameObject gmusic = GameObject.Find("MusicGameObject");
 				if (gmusic) Destroy(gmusic);
@@ -333,7 +332,7 @@ public partial class mainmenueScript : MonoBehaviour {
 		if (GUI.Button(new Rect(5+225, 2+2*40, 16, 16),string.Empty)) {
 			ifS_.sS_.PlaySound(8,1.0f);
 			
-			if (ifS_.shadowsOn==b) {
+			if (ifS_.shadowsOn) {
 				ifS_.shadowsOn = false;
 				QualitySettings.shadowDistance = 0;
 			} else 	{
@@ -349,7 +348,7 @@ public partial class mainmenueScript : MonoBehaviour {
 		if (GUI.Button(new Rect(5+225, 2+3*40, 16, 16),string.Empty)) {
 			ifS_.sS_.PlaySound(8,1.0f);
 			
-			if (ifS_.windowMode==b) {
+			if (ifS_.windowMode) {
 				
 				
 				ifS_.windowMode = false;
@@ -365,12 +364,12 @@ public partial class mainmenueScript : MonoBehaviour {
 		
 		ifS_.SetWrite(1,"UL",ifS_.colorWhite);
 		GUI.Label(new Rect(5,4*40, 200, 20),ifS_.textScript_.textD[498]);
-		if (ifS_.tutorialOn== b)  ifS_.Draw(new Rect(5+225, 2+4*40, 16, 16),ifS_.checkbox_active);
+		if (ifS_.tutorialOn)  ifS_.Draw(new Rect(5+225, 2+4*40, 16, 16),ifS_.checkbox_active);
 		else 				ifS_.Draw(new Rect(5+225, 2+4*40, 16, 16),ifS_.checkbox);
 		if (GUI.Button(new Rect(5+225, 2+4*40, 16, 16),string.Empty)) {
 			ifS_.sS_.PlaySound(8,1.0f);
 			
-			if (ifS_.tutorialOn==b) {
+			if (ifS_.tutorialOn) {
 				ifS_.tutorialOn = false;
 			} else 	{
 				ifS_.tutorialOn = true;
@@ -379,7 +378,7 @@ public partial class mainmenueScript : MonoBehaviour {
 		
 		ifS_.SetWrite(1,"UL",ifS_.colorWhite);
 		GUI.Label(new Rect(325,1*40, 200, 20),ifS_.textScript_.textD[1746]);
-		if (ifS_.antiAliasOn==b)  ifS_.Draw(new Rect(225+325, 2+1*40, 16, 16),ifS_.checkbox_active);
+		if (ifS_.antiAliasOn)  ifS_.Draw(new Rect(225+325, 2+1*40, 16, 16),ifS_.checkbox_active);
 		else 				ifS_.Draw(new Rect(225+325, 2+1*40, 16, 16),ifS_.checkbox);
 		if (GUI.Button(new Rect(225+325, 2+1*40, 16, 16),string.Empty)) {
 			ifS_.sS_.PlaySound(8,1.0f);
@@ -387,7 +386,7 @@ public partial class mainmenueScript : MonoBehaviour {
 			aA = (AntialiasingAsPostEffect)ifS_.cameraRTT_.transform.GetComponent(typeof(AntialiasingAsPostEffect));
 			aA = (AntialiasingAsPostEffect)ifS_.cameraRTTG_.transform.GetComponent(typeof(AntialiasingAsPostEffect));
 		
-			if (ifS_.antiAliasOn==b) {
+			if (ifS_.antiAliasOn) {
 				ifS_.antiAliasOn = false;
 				aA.enabled = false;
 				
@@ -401,12 +400,12 @@ public partial class mainmenueScript : MonoBehaviour {
 		
 		ifS_.SetWrite(1,"UL",ifS_.colorWhite);
 		GUI.Label(new Rect(325,2*40, 200, 20),ifS_.textScript_.textD[1748]);
-		if (ifS_.distanzBlur==b)  ifS_.Draw(new Rect(225+325, 2+2*40, 16, 16),ifS_.checkbox_active);
+		if (ifS_.distanzBlur)  ifS_.Draw(new Rect(225+325, 2+2*40, 16, 16),ifS_.checkbox_active);
 		else 				ifS_.Draw(new Rect(225+325, 2+2*40, 16, 16),ifS_.checkbox);
 		if (GUI.Button(new Rect(225+325, 2+2*40, 16, 16),string.Empty)) {
 			ifS_.sS_.PlaySound(8,1.0f);
 			
-			if (ifS_.distanzBlur==b) {
+			if (ifS_.distanzBlur) {
 				ifS_.distanzBlur = false;
 			} else 	{
 				ifS_.distanzBlur = true;
@@ -415,12 +414,12 @@ public partial class mainmenueScript : MonoBehaviour {
 		
 		ifS_.SetWrite(1,"UL",ifS_.colorWhite);
 		GUI.Label(new Rect(325,3*40, 200, 20),ifS_.textScript_.textD[1615]);
-		if (ifS_.rS_.toggleSzenen==b)  ifS_.Draw(new Rect(225+325, 2+3*40, 16, 16),ifS_.checkbox_active);
+		if (ifS_.rS_.toggleSzenen)  ifS_.Draw(new Rect(225+325, 2+3*40, 16, 16),ifS_.checkbox_active);
 		else 				ifS_.Draw(new Rect(225+325, 2+3*40, 16, 16),ifS_.checkbox);
 		if (GUI.Button(new Rect(225+325, 2+3*40, 16, 16),string.Empty)) {
 			ifS_.sS_.PlaySound(8,1.0f);
 			
-			if (ifS_.rS_.toggleSzenen==b) {
+			if (ifS_.rS_.toggleSzenen) {
 				ifS_.rS_.toggleSzenen = false;
 			} else 	{
 				ifS_.rS_.toggleSzenen = true;
@@ -444,15 +443,15 @@ public partial class mainmenueScript : MonoBehaviour {
 				
 				PlayerPrefs.SetFloat("Gesamtlautstaerke",AudioListener.volume);
 				
-				if (ifS_.musicOn==b) PlayerPrefs.SetInt("musicOn",1); else PlayerPrefs.SetInt("musicOn",0);
-				if (ifS_.shadowsOn==b) PlayerPrefs.SetInt("shadowsOn",1); else PlayerPrefs.SetInt("shadowsOn",0);
+				if (ifS_.musicOn) PlayerPrefs.SetInt("musicOn",1); else PlayerPrefs.SetInt("musicOn",0);
+				if (ifS_.shadowsOn) PlayerPrefs.SetInt("shadowsOn",1); else PlayerPrefs.SetInt("shadowsOn",0);
 
-				if (ifS_.tutorialOn==b) PlayerPrefs.SetInt("tutorialOn",1); else PlayerPrefs.SetInt("tutorialOn",0);
+				if (ifS_.tutorialOn) PlayerPrefs.SetInt("tutorialOn",1); else PlayerPrefs.SetInt("tutorialOn",0);
 				
-				if (ifS_.antiAliasOn==b) PlayerPrefs.SetInt("antiAliasOn",1); else PlayerPrefs.SetInt("antiAliasOn",0);
-				if (ifS_.distanzBlur==b) PlayerPrefs.SetInt("distanzBlur",1); else PlayerPrefs.SetInt("distanzBlur",0);
-				if (ifS_.windowMode==b) PlayerPrefs.SetInt("windowMode",1); else PlayerPrefs.SetInt("windowMode",0);
-				if (ifS_.rS_.toggleSzenen==b) PlayerPrefs.SetInt("raceScenes",1); else PlayerPrefs.SetInt("raceScenes",0);
+				if (ifS_.antiAliasOn) PlayerPrefs.SetInt("antiAliasOn",1); else PlayerPrefs.SetInt("antiAliasOn",0);
+				if (ifS_.distanzBlur) PlayerPrefs.SetInt("distanzBlur",1); else PlayerPrefs.SetInt("distanzBlur",0);
+				if (ifS_.windowMode) PlayerPrefs.SetInt("windowMode",1); else PlayerPrefs.SetInt("windowMode",0);
+				if (ifS_.rS_.toggleSzenen) PlayerPrefs.SetInt("raceScenes",1); else PlayerPrefs.SetInt("raceScenes",0);
 				
 				
 		
@@ -510,14 +509,14 @@ public partial class mainmenueScript : MonoBehaviour {
 	
 	public void SetNewHighscore()
 	{
-		UnityScript.Lang.Array oneday = new UnityScript.Lang.Array();
+		UnityScript.Lang.Array bestenlisteEintrag = new UnityScript.Lang.Array();
 		
 		string spielername = System.Convert.ToString(ifS_.myTeam[ifS_.tSpielername]).Replace("'", "''");
 		string teamname = System.Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'", "''");
-		oneday = dbScript_.GetDatabase("bestenliste", "WHERE ID > 0 AND Spielername == '" + spielername + "' AND Teamname == '" + teamname + "'");
-		if (oneday.length>0) if (ifS_.vINT(oneday[ifS_.bePunkte])<ifS_.GetSpielpunkte()) {
+		bestenlisteEintrag = dbScript_.GetDatabase("bestenliste", "WHERE ID > 0 AND Spielername == '" + spielername + "' AND Teamname == '" + teamname + "'");
+		if (bestenlisteEintrag.length>0) if (ifS_.vINT(bestenlisteEintrag[ifS_.bePunkte])<ifS_.GetSpielpunkte()) {
 			dbScript_.OpenDatabase("bestenliste");
-			dbScript_.DeleteDB("bestenliste", "WHERE ID = " + (oneday[ifS_.beID]).ToString());
+			dbScript_.DeleteDB("bestenliste", "WHERE ID = " + (bestenlisteEintrag[ifS_.beID]).ToString());
 			dbScript_.CloseDatabase();
 		} else return;
 		
