@@ -15,7 +15,7 @@ public partial class mainmenueScript : MonoBehaviour
 		ifS_.SetColor(Color.white);
 		ifS_.Draw(new Rect(0, 0, 1024, 768), bmpHauptmenue);
 
-		GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+		GUI.skin = ifS_.guiSkinButton;
 			r = new Rect (15, 127, 220, 22);
 			ifS_.SetColor(Color.white);
 			if (GUI.Button(r, string.Empty)){
@@ -28,7 +28,7 @@ public partial class mainmenueScript : MonoBehaviour
 			ifS_.SetWrite(1, "MC", Color.black);
 			GUI.Label(r, ifS_.textScript_.textD[445]);
 
-		GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+		GUI.skin = ifS_.guiSkinButton;
 			r = new Rect (15, 167, 220, 22);
 			ifS_.SetColor(Color.white);
 			if (GUI.Button(r, string.Empty)){
@@ -41,7 +41,7 @@ public partial class mainmenueScript : MonoBehaviour
 			ifS_.SetWrite(1, "MC", Color.black);
 			GUI.Label(r, ifS_.textScript_.textD[446]);
 
-		GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+		GUI.skin = ifS_.guiSkinButton;
 			r = new Rect (15, 207, 220, 22);
 			ifS_.SetColor(Color.white);
 			if (GUI.Button(r, string.Empty)){
@@ -53,7 +53,7 @@ public partial class mainmenueScript : MonoBehaviour
 			ifS_.SetWrite(1, "MC", Color.black);
 			GUI.Label(r, ifS_.textScript_.textD[447]);
 
-		GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+		GUI.skin = ifS_.guiSkinButton;
 			r = new Rect (15, 247, 220, 22);
 			ifS_.SetColor(Color.white);
 			if (GUI.Button(r, string.Empty)){
@@ -65,7 +65,7 @@ public partial class mainmenueScript : MonoBehaviour
 			ifS_.SetWrite(1, "MC", Color.black);
 			GUI.Label(r, ifS_.textScript_.textD[448]);
 
-		GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+		GUI.skin = ifS_.guiSkinButton;
 			r = new Rect (15, 287, 220, 22);
 			ifS_.SetColor(Color.white);
 			if (GUI.Button(r, string.Empty)){
@@ -77,7 +77,7 @@ public partial class mainmenueScript : MonoBehaviour
 			ifS_.SetWrite(1, "MC", Color.black);
 			GUI.Label(r, ifS_.textScript_.textD[450]);
 
-		GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+		GUI.skin = ifS_.guiSkinButton;
 			r = new Rect (15, 327, 220, 22);
 			ifS_.SetColor(Color.white);
 			if (GUI.Button(r, string.Empty)){
@@ -89,7 +89,7 @@ public partial class mainmenueScript : MonoBehaviour
 			ifS_.SetWrite(1, "MC", Color.black);
 			GUI.Label(r, ifS_.textScript_.textD[1733]);
 
-		GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+		GUI.skin = ifS_.guiSkinButton;
 			r = new Rect (15, 367, 220, 22);
 			ifS_.SetColor(Color.white);
 			if (GUI.Button(r, string.Empty)){
@@ -106,7 +106,6 @@ public partial class mainmenueScript : MonoBehaviour
 	}
 
 	public virtual void  Menue_ManagerEinstellungen ( int windowID  ){
-		bool b = true;
 
 
 		SF_Mainmenue();
@@ -150,7 +149,7 @@ public partial class mainmenueScript : MonoBehaviour
 
 			alter = (int) GUI.HorizontalSlider(new Rect(100, 25, 200, 20),  alter, 18, 99);
 
-			GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+			GUI.skin = ifS_.guiSkinButton;
 			if (GUI.Button(new Rect(310, 20, 20, 20), string.Empty))
 			{
 				alter--;
@@ -183,7 +182,7 @@ public partial class mainmenueScript : MonoBehaviour
 
 			geburtstag = (int) GUI.HorizontalSlider(new Rect(100, 25, 200, 20),  geburtstag, 1, 365);
 
-			GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+			GUI.skin = ifS_.guiSkinButton;
 
 			if (GUI.Button(new Rect(310, 20, 20, 20), string.Empty))
 			{
@@ -213,7 +212,7 @@ public partial class mainmenueScript : MonoBehaviour
 			ifS_.RenderNation(nation, 100, 3);
 			nation = (int) GUI.HorizontalSlider(new Rect(100, 25, 200, 20),  nation, 0, 39);
 
-			GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+			GUI.skin = ifS_.guiSkinButton;
 			if (GUI.Button(new Rect(310, 20, 20, 20), string.Empty))
 			{
 				nation--;
@@ -244,7 +243,7 @@ public partial class mainmenueScript : MonoBehaviour
 
 			startJahr = (int) GUI.HorizontalSlider(new Rect(100, 25, 200, 20),  startJahr, 2010, 2020);
 
-			GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+			GUI.skin = ifS_.guiSkinButton;
 			if (GUI.Button(new Rect(310, 20, 20, 20), string.Empty))
 			{
 				startJahr--;
@@ -276,20 +275,20 @@ public partial class mainmenueScript : MonoBehaviour
 			ifS_.Draw(new Rect(170, 2, 16 ,16) ,ifS_.checkbox);
 			ifS_.Draw(new Rect(170, 22, 16 ,16) ,ifS_.checkbox);
 			ifS_.Draw(new Rect(375, 2, 16 ,16) ,ifS_.checkbox);
-			if (ifS_.zufaelligeAusfaelle == b) ifS_.Draw(new Rect(170, 2, 16 ,16) ,ifS_.checkbox_active);
-			if (zufaelligeFahrerverteilung == b) ifS_.Draw(new Rect(170, 22, 16 ,16) ,ifS_.checkbox_active);
+			if (ifS_.zufaelligeAusfaelle) ifS_.Draw(new Rect(170, 2, 16 ,16) ,ifS_.checkbox_active);
+			if (zufaelligeFahrerverteilung) ifS_.Draw(new Rect(170, 22, 16 ,16) ,ifS_.checkbox_active);
 			if (ifS_.regelNachtanken == 1) ifS_.Draw(new Rect(375, 2, 16 ,16) ,ifS_.checkbox_active);
 
 			if (GUI.Button(new Rect(170, 2, 16, 16), string.Empty))
 			{
 				ifS_.sS_.PlaySound(8, 1.0F);
-				if (ifS_.zufaelligeAusfaelle == b) ifS_.zufaelligeAusfaelle = false; else ifS_.zufaelligeAusfaelle = true;
+				if (ifS_.zufaelligeAusfaelle) ifS_.zufaelligeAusfaelle = false; else ifS_.zufaelligeAusfaelle = true;
 			}
 
 			if (GUI.Button(new Rect(170, 22, 16, 16), string.Empty))
 			{
 				ifS_.sS_.PlaySound(8, 1.0F);
-				if (zufaelligeFahrerverteilung == b) zufaelligeFahrerverteilung = false; else zufaelligeFahrerverteilung = true;
+				if (zufaelligeFahrerverteilung) zufaelligeFahrerverteilung = false; else zufaelligeFahrerverteilung = true;
 			}
 
 			if (GUI.Button(new Rect(375, 2, 16, 16), string.Empty))
@@ -302,7 +301,7 @@ public partial class mainmenueScript : MonoBehaviour
 		GUI.BeginGroup(new Rect(30, 550, 1024, 768));
 		ifS_.SetColor(Color.white);
 
-			GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+			GUI.skin = ifS_.guiSkinButton;
 			if (GUI.Button(new Rect(0, 0, 100 ,20) ,string.Empty))
 			{
 				ifS_.menue = "Menue_Mainmenue";
@@ -316,7 +315,7 @@ public partial class mainmenueScript : MonoBehaviour
 		GUI.BeginGroup(new Rect(880, 550, 1024, 768));
 		ifS_.SetColor(Color.white);
 
-			GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+			GUI.skin = ifS_.guiSkinButton;
 			if (GUI.Button(new Rect(0, 0, 100 ,20) ,string.Empty))
 			{
 				ifS_.sS_.PlaySound(8, 1.0F);
@@ -352,7 +351,6 @@ public partial class mainmenueScript : MonoBehaviour
 	}
 
 	public virtual void Menue_TeamAktivierung( int windowID  ){
-		bool b = true;
 
 		SF_TeamAktivierung();
 
@@ -390,20 +388,20 @@ public partial class mainmenueScript : MonoBehaviour
 			ifS_.SetWrite(1, "UL", Color.white);
 
 				scrollTeams = GUI.BeginScrollView(new Rect(0 ,0 ,500 ,210) ,scrollTeams ,new Rect(0 ,0 ,480 ,220 + tempTeamDatabase.length / ifS_.tSize * 20));
-					int scroll = 0;
+					int posY = 0;
 					for (int i = 0; i < tempTeamDatabase.length; i += ifS_.tSize)
 					{
 						ifS_.SetColor (ifS_.colorGrey);
-						ifS_.Draw(new Rect(0, scroll, 900, 19), ifS_.liste_balken);
+						ifS_.Draw(new Rect(0, posY, 900, 19), ifS_.liste_balken);
 
 						ifS_.SetColor (ifS_.colorWhite);
-						GUI.Label(new Rect(5 ,scroll ,740 ,200), tempTeamDatabase[i + ifS_.tName].ToString());
+						GUI.Label(new Rect(5 ,posY ,740 ,200), tempTeamDatabase[i + ifS_.tName].ToString());
 						ifS_.SetColor(Color.white);
 
-						ifS_.RenderNation(RuntimeServices.UnboxInt32(tempTeamDatabase[i + ifS_.tNation]), 330, scroll + 2);
-						ifS_.Sterne(200 ,scroll ,RuntimeServices.UnboxSingle(tempTeamDatabase[i + ifS_.tStaerke]));
+						ifS_.RenderNation(RuntimeServices.UnboxInt32(tempTeamDatabase[i + ifS_.tNation]), 330, posY + 2);
+						ifS_.Sterne(200 ,posY ,RuntimeServices.UnboxSingle(tempTeamDatabase[i + ifS_.tStaerke]));
 
-						ifS_.Draw(new Rect(430 ,scroll ,16 ,16) ,ifS_.checkbox);
+						ifS_.Draw(new Rect(430 ,posY ,16 ,16) ,ifS_.checkbox);
 
 						bool tempIstAktiviert = false;
 						for (int j = 0; j < tempTeam.length; j += ifS_.tSize)
@@ -415,21 +413,21 @@ public partial class mainmenueScript : MonoBehaviour
 							}
 						}
 
-						if (tempIstAktiviert == b) ifS_.Draw(new Rect(430, scroll, 16 ,16) ,ifS_.checkbox_active);
+						if (tempIstAktiviert) ifS_.Draw(new Rect(430, posY, 16 ,16) ,ifS_.checkbox_active);
 
-						if (!tempIstAktiviert && GUI.Button(new Rect(430 ,scroll ,16 ,16) ,string.Empty))
+						if (!tempIstAktiviert && GUI.Button(new Rect(430 ,posY ,16 ,16) ,string.Empty))
 						{
 							ifS_.sS_.PlaySound(8, 1.0F);
 							CopyTeam("teams", RuntimeServices.UnboxInt32(tempTeamDatabase[i + ifS_.tID]), tempTeamDatabase, i);
 						}
-						if (tempIstAktiviert == b && GUI.Button(new Rect(430 ,scroll ,16 ,16) ,string.Empty))
+						if (tempIstAktiviert && GUI.Button(new Rect(430 ,posY ,16 ,16) ,string.Empty))
 						{
 							ifS_.sS_.PlaySound(8, 1.0F);
 							dbScript_.OpenDatabase("teams");
 							dbScript_.DeleteDB("teams" ,"WHERE Name = '" + (tempTeamDatabase[i + ifS_.tName] + "").Replace("'", "''") + "'");
 							dbScript_.CloseDatabase();
 						}
-						scroll += 20;
+						posY += 20;
 					}
 				GUI.EndScrollView();
 
@@ -438,7 +436,7 @@ public partial class mainmenueScript : MonoBehaviour
 		GUI.BeginGroup(new Rect(30, 550, 1024, 768));
 		ifS_.SetColor(Color.white);
 
-			GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+			GUI.skin = ifS_.guiSkinButton;
 			if (GUI.Button(new Rect(0, 0, 100 ,20) ,string.Empty))
 			{
 				ifS_.menue = "Menue_ManagerEinstellungen";
@@ -452,7 +450,7 @@ public partial class mainmenueScript : MonoBehaviour
 		GUI.BeginGroup(new Rect(880, 550, 1024, 768));
 		ifS_.SetColor(Color.white);
 
-			GUI.skin = (ifS_.guiSkinButton as GUISkin) as GUISkin;
+			GUI.skin = ifS_.guiSkinButton;
 			if (GUI.Button(new Rect(0, 0, 100 ,20) ,string.Empty))
 			{
 				ifS_.sS_.PlaySound(8, 1.0F);
