@@ -5,9 +5,8 @@ public partial class mainmenueScript : MonoBehaviour
 {
 	public virtual void Save(int slot)
 	{
-		bool flag = true;
 		PlayerPrefs.SetInt(RuntimeServices.op_Addition("regelTestfahrten_", slot.ToString()), ifS_.regelTestfahrten);
-		if(ifS_.zufaelligeAusfaelle == flag)
+		if(ifS_.zufaelligeAusfaelle)
 		{
 			PlayerPrefs.SetInt(RuntimeServices.op_Addition("zufaelligeAusfaelle", slot.ToString()), 1);
 		}
