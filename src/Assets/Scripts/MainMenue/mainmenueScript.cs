@@ -293,11 +293,11 @@ public partial class mainmenueScript : MonoBehaviour {
 			
 		ifS_.cameraRTT_.transform.position = new Vector3(-4.486001f,2.161407f,-2.12236f);
 		
-		Vector3 dings = new Vector3(29.22359f,64.88736f,0);
+		Vector3 euler = new Vector3(29.22359f,64.88736f,0);
 		
-		Quaternion ding = ifS_.cameraRTT_.transform.rotation;
-		ding.eulerAngles = dings;
-		ifS_.cameraRTT_.transform.rotation = ding;
+		Quaternion rotation = ifS_.cameraRTT_.transform.rotation;
+		rotation.eulerAngles = euler;
+		ifS_.cameraRTT_.transform.rotation = rotation;
 			
 		ifS_.SetColor(Color.white);
 		GUI.DrawTexture(new Rect(20, -80, 300, 300), ifS_.renderTexture);
