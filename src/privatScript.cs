@@ -225,7 +225,6 @@ public class privatScript : UnityEngine.MonoBehaviour {
 		ifS_.startFunction = false;
 	}
 	public virtual void Menue_Privat(int windowID) {
-		bool Modify = true;
 		ifS_.cameraRTT_.transform.position = new UnityEngine.Vector3(99999, 99999, 99999);
 		SF_MenuePrivat();
 		ifS_.Tutorial(ifS_.textScript_.textD[1433]);
@@ -248,7 +247,7 @@ public class privatScript : UnityEngine.MonoBehaviour {
 		ifS_.SetColor(new UnityEngine.Color(1, 1, 1, 0.5f));
 		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, 455, 40), string.Empty);
 		ifS_.SetColor(UnityEngine.Color.white);
-		if (ifS_.zufaelligeAusfaelle == Modify) {
+		if (ifS_.zufaelligeAusfaelle) {
 			ifS_.Draw(new UnityEngine.Rect(3, 2, 16, 16), ifS_.checkbox_active);
 		}
 		else {
@@ -260,7 +259,7 @@ public class privatScript : UnityEngine.MonoBehaviour {
 		UnityEngine.GUI.Label(new UnityEngine.Rect(23, 20, 300, 30), ifS_.textScript_.textD[1754] + ":  " + mmS_.startJahr.ToString());
 		if (UnityEngine.GUI.Button(new UnityEngine.Rect(3, 2, 16, 16), string.Empty)) {
 			ifS_.sS_.PlaySound(8, 1.0f);
-			if (ifS_.zufaelligeAusfaelle == Modify) {
+			if (ifS_.zufaelligeAusfaelle) {
 				ifS_.zufaelligeAusfaelle = false;
 			}
 			else {
