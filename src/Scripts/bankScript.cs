@@ -185,11 +185,11 @@ public class bankScript : MonoBehaviour {
 			GUI.Label(new Rect(2,20,395,19),(sliderLaufzeit*6).ToString()+" "+ifS_.textScript_.textD[143]);
 			
 			//Rückzahlung erstellen = Summe + Summezins
-			int lKredithoehe = (int)(sliderKredithoehe*10000*ifS_.kreditZins/100);
-			lKredithoehe+=sliderKredithoehe*10000;
-			GUI.Label(new Rect(2,60,395,19),ifS_.GetMoney(lKredithoehe));
+			int rueckzahlung = (int)(sliderKredithoehe*10000*ifS_.kreditZins/100);
+			rueckzahlung+=sliderKredithoehe*10000;
+			GUI.Label(new Rect(2,60,395,19),ifS_.GetMoney(rueckzahlung));
 			//Monatsrate erstellen
-			int Monatsrate = lKredithoehe/(sliderLaufzeit*6);
+			int Monatsrate = rueckzahlung/(sliderLaufzeit*6);
 			GUI.Label(new Rect(2,40,395,19),ifS_.GetMoney(Monatsrate));
 		
 			ifS_.SetColor(Color.white);ifS_.Draw(new Rect(85,93,32,32),vertragButton);
@@ -198,7 +198,7 @@ public class bankScript : MonoBehaviour {
 			if(ifS_.kreditlimit>SumKredite){
 				ifS_.sS_.PlaySound(7,1);
 				dbScript_.OpenDatabase("kredite");
-				dbScript_.AddKredit(UnityEngine.Random.Range(0, 1000000), lKredithoehe, sliderLaufzeit*6, Monatsrate, ifS_.kreditZins);
+				dbScript_.AddKredit(UnityEngine.Random.Range(0, 1000000), rueckzahlung, sliderLaufzeit*6, Monatsrate, ifS_.kreditZins);
 				dbScript_.CloseDatabase();
 				//Geld
 				ifS_.myTeam[ifS_.tGeld] = vINT(ifS_.myTeam[ifS_.tGeld])+(sliderKredithoehe*10000);
@@ -380,11 +380,11 @@ public class bankScript : MonoBehaviour {
 			GUI.Label(new Rect(2,20,395,19),(sliderLaufzeit*12).ToString()+" "+ifS_.textScript_.textD[143]);
 			
 			//Rückzahlung erstellen = Summe + Summezins
-			float lAnlagehoehe = ifS_.anlageZins+(sliderLaufzeit/10.0f);
-			GUI.Label(new Rect(2,40,395,19),lAnlagehoehe.ToString()+"%");
-			float lAnlageZins = sliderAnlagehoehe*10000*lAnlagehoehe/100*sliderLaufzeit;
-			lAnlageZins+=sliderAnlagehoehe*10000;
-			GUI.Label(new Rect(2,60,395,19),ifS_.GetMoney((int)lAnlageZins));
+			float anlageZinssatz = ifS_.anlageZins+(sliderLaufzeit/10.0f);
+			GUI.Label(new Rect(2,40,395,19),anlageZinssatz.ToString()+"%");
+			float auszahlung = sliderAnlagehoehe*10000*anlageZinssatz/100*sliderLaufzeit;
+			auszahlung+=sliderAnlagehoehe*10000;
+			GUI.Label(new Rect(2,60,395,19),ifS_.GetMoney((int)auszahlung));
 			
 			ifS_.SetColor(Color.white);ifS_.Draw(new Rect(85,93,32,32),vertragButton);
 			GUI.skin = ifS_.guiSkinButton; r = new Rect(120,95,170,25);	
@@ -393,7 +393,7 @@ public class bankScript : MonoBehaviour {
 			if(vINT(ifS_.myTeam[ifS_.tGeld])>= (sliderAnlagehoehe*10000)){
 				ifS_.sS_.PlaySound(7,1);
 				dbScript_.OpenDatabase("anlagen");
-				dbScript_.AddAnlage(UnityEngine.Random.Range(0, 1000000), sliderAnlagehoehe*10000, sliderLaufzeit*12, lAnlagehoehe, (int)lAnlageZins);
+				dbScript_.AddAnlage(UnityEngine.Random.Range(0, 1000000), sliderAnlagehoehe*10000, sliderLaufzeit*12, anlageZinssatz, (int)auszahlung);
 				dbScript_.CloseDatabase();
 				//Geld
 				ifS_.myTeam[ifS_.tGeld] = vINT(ifS_.myTeam[ifS_.tGeld])-(sliderAnlagehoehe*10000);ifS_.myTeam[ifS_.tAusgabenBank] = vINT(ifS_.myTeam[ifS_.tAusgabenBank])+(sliderAnlagehoehe*10000);
