@@ -1355,11 +1355,11 @@ case "Menue_FanartikelJahr":
                 ifS_.SetWrite (1, "UR", ifS_.colorGrey);
                 GUI.Label (new Rect (0, 40, 485, 19), ifS_.fanclubNeed.ToString());
                 ifS_.SetColor (Color.white);
-                float textPanelSize = 200f / (float)ifS_.fanclubNeed;
-                if (textPanelSize > 30)
-                         textPanelSize = 30;
+                float iconAbstand = 200f / (float)ifS_.fanclubNeed;
+                if (iconAbstand > 30)
+                         iconAbstand = 30;
         		for (w=0; w<ifS_.fanclubNeed;w++) {
-        		ifS_.Draw (new Rect (240 + w * textPanelSize, 40, 19, 19), ifS_.iconFanbetreuer);
+        		ifS_.Draw (new Rect (240 + w * iconAbstand, 40, 19, 19), ifS_.iconFanbetreuer);
         	}
 
 
@@ -1367,17 +1367,17 @@ case "Menue_FanartikelJahr":
                 GUI.Label (new Rect (0, 60, 485, 19), ifS_.myTeam[ifS_.tLeistungFanbetreuer].ToString());
                 
                 ifS_.SetColor (Color.white);
-                textPanelSize = 200f / (float)vFLOAT(ifS_.myTeam[ifS_.tLeistungFanbetreuer]);
-                if (textPanelSize > 30)
-                         textPanelSize = 30;
+                iconAbstand = 200f / vFLOAT(ifS_.myTeam[ifS_.tLeistungFanbetreuer]);
+                if (iconAbstand > 30)
+                         iconAbstand = 30;
         		for (w=0; w<vINT(ifS_.myTeam[ifS_.tLeistungFanbetreuer]);w++) {
-        		ifS_.Draw (new Rect (240 + w * textPanelSize, 60, 19, 19), ifS_.iconFanbetreuer);
+        		ifS_.Draw (new Rect (240 + w * iconAbstand, 60, 19, 19), ifS_.iconFanbetreuer);
         	}
 
 
                 ifS_.SetWrite (1, "UR", ifS_.colorGrey);
-                float f1 = (float)ifS_.fanclubs * 0.2f;
-                GUI.Label (new Rect (0, 85, 485, 19), f1+"%");
+                float verkaufsSteigerung = (float)ifS_.fanclubs * 0.2f;
+                GUI.Label (new Rect (0, 85, 485, 19), verkaufsSteigerung+"%");
 
                 GUI.EndGroup ();
    }
