@@ -148,8 +148,8 @@ public class editorScript : MonoBehaviour
     public virtual void MB_TeamZuweisen()
     {
         Rect button;
-        Array a = new Array();
-        a = dbScript_.GetDatabase("teams_database", "WHERE ID > 0");
+        Array teams = new Array();
+        teams = dbScript_.GetDatabase("teams_database", "WHERE ID > 0");
         ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, 1f));
         ifS_.Draw(new Rect(0, 0, Screen.width, Screen.height), ifS_.liste_balken);
         GUI.BeginGroup(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 150, 500, 300));
@@ -184,22 +184,22 @@ public class editorScript : MonoBehaviour
         ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.9f));
         ifS_.Draw(new Rect(0, 0, 400, 150), ifS_.liste_bg);
         ifS_.SetWrite(1, "UL", Color.white);
-        scrollTeams = GUI.BeginScrollView(new Rect(0, 0, 400, 150), scrollTeams, new Rect(0, 0, 380, (float) (160 + a.length / ifS_.tSize * 20)));
+        scrollTeams = GUI.BeginScrollView(new Rect(0, 0, 400, 150), scrollTeams, new Rect(0, 0, 380, (float) (160 + teams.length / ifS_.tSize * 20)));
         int aktListe = 0;
-        for (int i = 0; i < a.length; i += ifS_.tSize)
+        for (int i = 0; i < teams.length; i += ifS_.tSize)
         {
-            if (RuntimeServices.EqualityOperator(selTeam, a[i + ifS_.tID]))
+            if (RuntimeServices.EqualityOperator(selTeam, teams[i + ifS_.tID]))
                 ifS_.SetColor(ifS_.colorGrey);
             else
                 ifS_.SetColor(Color.grey);
             ifS_.Draw(new Rect(0, (float) aktListe, 900, 19), ifS_.liste_balken);
             if (GUI.Button(new Rect(0, (float) aktListe, 900, 19), String.Empty))
             {
-                selTeam = RuntimeServices.UnboxInt32(a[i + ifS_.tID]);
-                aktTeamFahrer = vSTRING(a[i + ifS_.tName]);
+                selTeam = RuntimeServices.UnboxInt32(teams[i + ifS_.tID]);
+                aktTeamFahrer = vSTRING(teams[i + ifS_.tName]);
             }
             ifS_.SetColor(ifS_.colorGrey);
-            GUI.Label(new Rect(5, (float) aktListe, 500, 20), a[i + ifS_.tName].ToString());
+            GUI.Label(new Rect(5, (float) aktListe, 500, 20), teams[i + ifS_.tName].ToString());
             aktListe += 20;
         }
 
@@ -264,43 +264,43 @@ public class editorScript : MonoBehaviour
         if (!ifS_.startFunction)
             return;
         ifS_.startFunction = false;
-        Array a = new Array();
-        a = dbScript_.GetDatabase("driver_database", "WHERE ID = " + selDriver.ToString());
-        if (a.length > 0)
+        Array fahrer = new Array();
+        fahrer = dbScript_.GetDatabase("driver_database", "WHERE ID = " + selDriver.ToString());
+        if (fahrer.length > 0)
         {
-            inputFahrerName = vSTRING(a[ifS_.fName]);
-            inputFahrerVorname = vSTRING(a[ifS_.fVorname]);
-            nationFahrer = RuntimeServices.UnboxInt32(a[ifS_.fNation]);
-            alterFahrer = RuntimeServices.UnboxInt32(a[ifS_.fAge]);
-            geburtstagFahrer = RuntimeServices.UnboxInt32(a[ifS_.fGeburtstag]);
-            gewichtFahrer = RuntimeServices.UnboxInt32(a[ifS_.fGewicht]);
-            klasseFahrer = RuntimeServices.UnboxInt32(a[ifS_.fKlasse]);
-            startsFahrer = RuntimeServices.UnboxInt32(a[ifS_.fStarts]);
-            siegeFahrer = RuntimeServices.UnboxInt32(a[ifS_.fSiege]);
-            polesFahrer = RuntimeServices.UnboxInt32(a[ifS_.fPoles]);
-            schnellsteRundenFahrer = RuntimeServices.UnboxInt32(a[ifS_.fSchnellsteRunden]);
-            weltmeisterschaftenFahrer = RuntimeServices.UnboxInt32(a[ifS_.fWMs]);
-            gesamtpunkteFahrer = RuntimeServices.UnboxInt32(a[ifS_.fGesamtpunkte]);
-            talentFahrer = RuntimeServices.UnboxInt32(a[ifS_.fTalent]);
-            Kurvenfahrt = RuntimeServices.UnboxInt32(a[ifS_.fKurvenfahrt]);
-            Starter = RuntimeServices.UnboxInt32(a[ifS_.fStarter]);
-            Vorsichtig = RuntimeServices.UnboxInt32(a[ifS_.fVorsichtig]);
-            Ueberholexperte = RuntimeServices.UnboxInt32(a[ifS_.fUeberholexperte]);
-            Blocker = RuntimeServices.UnboxInt32(a[ifS_.fBlocker]);
-            Regenfahrer = RuntimeServices.UnboxInt32(a[ifS_.fRegenfahrer]);
-            Teamgeist = RuntimeServices.UnboxInt32(a[ifS_.fTeamgeist]);
-            Reifenschonend = RuntimeServices.UnboxInt32(a[ifS_.fReifenschonend]);
-            Spritsparend = RuntimeServices.UnboxInt32(a[ifS_.fSpritsparend]);
-            Qualifikationsexperte = RuntimeServices.UnboxInt32(a[ifS_.fQualifikationsexperte]);
-            Sponsormagnet = RuntimeServices.UnboxInt32(a[ifS_.fSponsormagnet]);
-            Fanliebling = RuntimeServices.UnboxInt32(a[ifS_.fFanliebling]);
-            Siegeswillen = RuntimeServices.UnboxInt32(a[ifS_.fSiegeswillen]);
-            Egoist = RuntimeServices.UnboxInt32(a[ifS_.fEgoist]);
-            Reifenliebhaber = RuntimeServices.UnboxInt32(a[ifS_.fReifenliebhaber]);
-            Teamduellant = RuntimeServices.UnboxInt32(a[ifS_.fTeamduellant]);
-            fotoFahrer = RuntimeServices.UnboxInt32(a[ifS_.fPic]);
-            aktTeamFahrer = vSTRING(a[ifS_.fAktTeam]);
-            vertragsendeFahrer = RuntimeServices.UnboxInt32(a[ifS_.fVertragsende]);
+            inputFahrerName = vSTRING(fahrer[ifS_.fName]);
+            inputFahrerVorname = vSTRING(fahrer[ifS_.fVorname]);
+            nationFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fNation]);
+            alterFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fAge]);
+            geburtstagFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fGeburtstag]);
+            gewichtFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fGewicht]);
+            klasseFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fKlasse]);
+            startsFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fStarts]);
+            siegeFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fSiege]);
+            polesFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fPoles]);
+            schnellsteRundenFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fSchnellsteRunden]);
+            weltmeisterschaftenFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fWMs]);
+            gesamtpunkteFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fGesamtpunkte]);
+            talentFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fTalent]);
+            Kurvenfahrt = RuntimeServices.UnboxInt32(fahrer[ifS_.fKurvenfahrt]);
+            Starter = RuntimeServices.UnboxInt32(fahrer[ifS_.fStarter]);
+            Vorsichtig = RuntimeServices.UnboxInt32(fahrer[ifS_.fVorsichtig]);
+            Ueberholexperte = RuntimeServices.UnboxInt32(fahrer[ifS_.fUeberholexperte]);
+            Blocker = RuntimeServices.UnboxInt32(fahrer[ifS_.fBlocker]);
+            Regenfahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fRegenfahrer]);
+            Teamgeist = RuntimeServices.UnboxInt32(fahrer[ifS_.fTeamgeist]);
+            Reifenschonend = RuntimeServices.UnboxInt32(fahrer[ifS_.fReifenschonend]);
+            Spritsparend = RuntimeServices.UnboxInt32(fahrer[ifS_.fSpritsparend]);
+            Qualifikationsexperte = RuntimeServices.UnboxInt32(fahrer[ifS_.fQualifikationsexperte]);
+            Sponsormagnet = RuntimeServices.UnboxInt32(fahrer[ifS_.fSponsormagnet]);
+            Fanliebling = RuntimeServices.UnboxInt32(fahrer[ifS_.fFanliebling]);
+            Siegeswillen = RuntimeServices.UnboxInt32(fahrer[ifS_.fSiegeswillen]);
+            Egoist = RuntimeServices.UnboxInt32(fahrer[ifS_.fEgoist]);
+            Reifenliebhaber = RuntimeServices.UnboxInt32(fahrer[ifS_.fReifenliebhaber]);
+            Teamduellant = RuntimeServices.UnboxInt32(fahrer[ifS_.fTeamduellant]);
+            fotoFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fPic]);
+            aktTeamFahrer = vSTRING(fahrer[ifS_.fAktTeam]);
+            vertragsendeFahrer = RuntimeServices.UnboxInt32(fahrer[ifS_.fVertragsende]);
         }
     }
 
@@ -323,16 +323,16 @@ public class editorScript : MonoBehaviour
         GUI.BeginGroup(new Rect(25, 260, 1024, 768));
         ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
         ifS_.Draw(new Rect(0, 0, 200, 270), ifS_.liste_bg);
-        Array a = new Array();
-        a = dbScript_.GetDatabase("driver_database", "WHERE ID > 0");
+        Array fahrerListe = new Array();
+        fahrerListe = dbScript_.GetDatabase("driver_database", "WHERE ID > 0");
         ifS_.SetWrite(0, "UL", Color.white);
-        scrollDriver = GUI.BeginScrollView(new Rect(0, 0, 200, 270), scrollDriver, new Rect(0, 0, 180, (float) (270 + a.length / ifS_.fSize * 20)));
-        for (int i = 0, j = 0; j < a.length; i += 20, j += ifS_.fSize)
+        scrollDriver = GUI.BeginScrollView(new Rect(0, 0, 200, 270), scrollDriver, new Rect(0, 0, 180, (float) (270 + fahrerListe.length / ifS_.fSize * 20)));
+        for (int i = 0, j = 0; j < fahrerListe.length; i += 20, j += ifS_.fSize)
             if (!(i - scrollDriver.y < -20) && !(i - scrollDriver.y > 280))
             {
                 ifS_.SetColor(ifS_.colorGrey);
                 ifS_.Draw(new Rect(0, (float) i, 900, 19), ifS_.liste_balken);
-                if (!RuntimeServices.EqualityOperator(selDriver, a[j + ifS_.fID]))
+                if (!RuntimeServices.EqualityOperator(selDriver, fahrerListe[j + ifS_.fID]))
                     ifS_.SetColor(Color.grey);
                 else
                     ifS_.SetColor(Color.green);
@@ -340,11 +340,11 @@ public class editorScript : MonoBehaviour
                 if (GUI.Button(new Rect(0, (float) i, 900, 19), String.Empty))
                 {
                     ifS_.sS_.PlaySound(8, 1f);
-                    selDriver = RuntimeServices.UnboxInt32(a[j + ifS_.fID]);
+                    selDriver = RuntimeServices.UnboxInt32(fahrerListe[j + ifS_.fID]);
                     ifS_.startFunction = true;
                 }
                 ifS_.SetColor(ifS_.colorWhite);
-                GUI.Label(new Rect(5, (float) i, 740, 200), a[j + ifS_.fVorname] + " " + a[j + ifS_.fName]);
+                GUI.Label(new Rect(5, (float) i, 740, 200), fahrerListe[j + ifS_.fVorname] + " " + fahrerListe[j + ifS_.fName]);
             }
 
         GUI.EndScrollView();
@@ -1056,26 +1056,26 @@ public class editorScript : MonoBehaviour
         ifS_.car1CarTeileScript.SetSponsorSeitenkasten(-1);
         ifS_.car1CarTeileScript.SetSponsorNase(-1);
         ifS_.car1CarTeileScript.SetSponsorFrontfluegel(-1);
-        Array a = new Array();
-        a = dbScript_.GetDatabase("teams_database", "WHERE ID = " + selTeam.ToString());
-        if (a.length > 0)
+        Array team = new Array();
+        team = dbScript_.GetDatabase("teams_database", "WHERE ID = " + selTeam.ToString());
+        if (team.length > 0)
         {
-            inputTeamName = vSTRING(a[ifS_.tName]);
-            inputTeamchef = vSTRING(a[ifS_.tSpielername]);
-            inputTeamStandort = vSTRING(a[ifS_.tStandort]);
-            staerkeTeam = RuntimeServices.UnboxInt32(a[ifS_.tStaerke]);
-            nationTeam = RuntimeServices.UnboxInt32(a[ifS_.tNation]);
-            vermoegenTeam = RuntimeServices.UnboxInt32(a[ifS_.tStartGeld]);
-            fanclubsTeam = RuntimeServices.UnboxInt32(a[ifS_.tStartFanclubs]);
-            startTechTeam = RuntimeServices.UnboxInt32(a[ifS_.tStartTech]);
-            startGebaeudeTeam = RuntimeServices.UnboxInt32(a[ifS_.tStartGebaeude]);
-            logoTeam = RuntimeServices.UnboxInt32(a[ifS_.tLogo]);
-            startsTeam = RuntimeServices.UnboxInt32(a[ifS_.tStarts]);
-            siegeTeam = RuntimeServices.UnboxInt32(a[ifS_.tSiege]);
-            polesTeam = RuntimeServices.UnboxInt32(a[ifS_.tPoles]);
-            schnellsteRundenTeam = RuntimeServices.UnboxInt32(a[ifS_.tSchnellsteRunden]);
-            weltmeisterschaftenTeam = RuntimeServices.UnboxInt32(a[ifS_.tWMs]);
-            gesamtpunkteTeam = RuntimeServices.UnboxInt32(a[ifS_.tGesamtpunkte]);
+            inputTeamName = vSTRING(team[ifS_.tName]);
+            inputTeamchef = vSTRING(team[ifS_.tSpielername]);
+            inputTeamStandort = vSTRING(team[ifS_.tStandort]);
+            staerkeTeam = RuntimeServices.UnboxInt32(team[ifS_.tStaerke]);
+            nationTeam = RuntimeServices.UnboxInt32(team[ifS_.tNation]);
+            vermoegenTeam = RuntimeServices.UnboxInt32(team[ifS_.tStartGeld]);
+            fanclubsTeam = RuntimeServices.UnboxInt32(team[ifS_.tStartFanclubs]);
+            startTechTeam = RuntimeServices.UnboxInt32(team[ifS_.tStartTech]);
+            startGebaeudeTeam = RuntimeServices.UnboxInt32(team[ifS_.tStartGebaeude]);
+            logoTeam = RuntimeServices.UnboxInt32(team[ifS_.tLogo]);
+            startsTeam = RuntimeServices.UnboxInt32(team[ifS_.tStarts]);
+            siegeTeam = RuntimeServices.UnboxInt32(team[ifS_.tSiege]);
+            polesTeam = RuntimeServices.UnboxInt32(team[ifS_.tPoles]);
+            schnellsteRundenTeam = RuntimeServices.UnboxInt32(team[ifS_.tSchnellsteRunden]);
+            weltmeisterschaftenTeam = RuntimeServices.UnboxInt32(team[ifS_.tWMs]);
+            gesamtpunkteTeam = RuntimeServices.UnboxInt32(team[ifS_.tGesamtpunkte]);
         }
     }
 
@@ -1107,16 +1107,16 @@ public class editorScript : MonoBehaviour
         GUI.BeginGroup(new Rect(25, 260, 1024, 768));
         ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
         ifS_.Draw(new Rect(0, 0, 200, 270), ifS_.liste_bg);
-        Array a = new Array();
-        a = dbScript_.GetDatabase("teams_database", "WHERE ID > 0");
+        Array teams = new Array();
+        teams = dbScript_.GetDatabase("teams_database", "WHERE ID > 0");
         ifS_.SetWrite(0, "UL", Color.white);
-        scrollTeams = GUI.BeginScrollView(new Rect(0, 0, 200, 270), scrollTeams, new Rect(0, 0, 180, (float) (270 + a.length / ifS_.tSize * 20)));
+        scrollTeams = GUI.BeginScrollView(new Rect(0, 0, 200, 270), scrollTeams, new Rect(0, 0, 180, (float) (270 + teams.length / ifS_.tSize * 20)));
         aktZeile = 0;
-        for (int i = 0; i < a.length; i += ifS_.tSize)
+        for (int i = 0; i < teams.length; i += ifS_.tSize)
         {
             ifS_.SetColor(ifS_.colorGrey);
             ifS_.Draw(new Rect(0, (float) aktZeile, 900, 19), ifS_.liste_balken);
-            if (!RuntimeServices.EqualityOperator(selTeam, a[i + ifS_.tID]))
+            if (!RuntimeServices.EqualityOperator(selTeam, teams[i + ifS_.tID]))
                 ifS_.SetColor(Color.grey);
             else
                 ifS_.SetColor(Color.green);
@@ -1124,11 +1124,11 @@ public class editorScript : MonoBehaviour
             if (GUI.Button(new Rect(0, (float) aktZeile, 900, 19), String.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
-                selTeam = RuntimeServices.UnboxInt32(a[i + ifS_.tID]);
+                selTeam = RuntimeServices.UnboxInt32(teams[i + ifS_.tID]);
                 ifS_.startFunction = true;
             }
             ifS_.SetColor(ifS_.colorWhite);
-            GUI.Label(new Rect(5, (float) aktZeile, 740, 200), a[i + ifS_.tName].ToString());
+            GUI.Label(new Rect(5, (float) aktZeile, 740, 200), teams[i + ifS_.tName].ToString());
             aktZeile += 20;
         }
 
@@ -1136,7 +1136,7 @@ public class editorScript : MonoBehaviour
         GUI.EndGroup();
         if (RuntimeServices.UnboxSingle(selTeam) > -1)
         {
-            ifS_.car1CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(selTeam), "teams_database");
+            ifS_.car1CarColorScript.SetTeamColor(selTeam, "teams_database");
             GUI.BeginGroup(new Rect(780, 210, 1024, 768));
             ifS_.SetWrite(1, "UC", ifS_.colorWhite);
             GUI.Label(new Rect(0, 0, 95, 50), ifS_.textScript_.textD[679]);
@@ -1446,7 +1446,7 @@ public class editorScript : MonoBehaviour
             ifS_.sS_.PlaySound(8, 1f);
             ifS_.startFunction = true;
             dbScript_.OpenDatabase("teams_database");
-            dbScript_.DeleteDB("teams_database", "WHERE ID = " + RuntimeServices.UnboxInt32(selTeam).ToString());
+            dbScript_.DeleteDB("teams_database", "WHERE ID = " + selTeam.ToString());
             dbScript_.CloseDatabase();
             selTeam = -1;
         }
@@ -1512,21 +1512,21 @@ public class editorScript : MonoBehaviour
         if (!ifS_.startFunction)
             return;
         ifS_.startFunction = false;
-        Array a = new Array();
-        a = dbScript_.GetDatabase("teams_database", "WHERE ID = " + RuntimeServices.UnboxInt32(selTeam).ToString());
-        if (a.length > 0)
+        Array team = new Array();
+        team = dbScript_.GetDatabase("teams_database", "WHERE ID = " + selTeam.ToString());
+        if (team.length > 0)
         {
-            ColorAirbox = RuntimeServices.UnboxInt32(a[ifS_.tColorAirbox]);
-            ColorDeflektor = RuntimeServices.UnboxInt32(a[ifS_.tColorDeflektor]);
-            ColorDiffusor = RuntimeServices.UnboxInt32(a[ifS_.tColorDiffusor]);
-            ColorFlipup = RuntimeServices.UnboxInt32(a[ifS_.tColorFlipup]);
-            ColorFrontfluegel = RuntimeServices.UnboxInt32(a[ifS_.tColorFrontfluegel]);
-            ColorHeckfluegel = RuntimeServices.UnboxInt32(a[ifS_.tColorHeckfluegel]);
-            ColorNase = RuntimeServices.UnboxInt32(a[ifS_.tColorNase]);
-            ColorSeitenkasten = RuntimeServices.UnboxInt32(a[ifS_.tColorSeitenkasten]);
-            ColorSpiegel = RuntimeServices.UnboxInt32(a[ifS_.tColorSpiegel]);
+            ColorAirbox = RuntimeServices.UnboxInt32(team[ifS_.tColorAirbox]);
+            ColorDeflektor = RuntimeServices.UnboxInt32(team[ifS_.tColorDeflektor]);
+            ColorDiffusor = RuntimeServices.UnboxInt32(team[ifS_.tColorDiffusor]);
+            ColorFlipup = RuntimeServices.UnboxInt32(team[ifS_.tColorFlipup]);
+            ColorFrontfluegel = RuntimeServices.UnboxInt32(team[ifS_.tColorFrontfluegel]);
+            ColorHeckfluegel = RuntimeServices.UnboxInt32(team[ifS_.tColorHeckfluegel]);
+            ColorNase = RuntimeServices.UnboxInt32(team[ifS_.tColorNase]);
+            ColorSeitenkasten = RuntimeServices.UnboxInt32(team[ifS_.tColorSeitenkasten]);
+            ColorSpiegel = RuntimeServices.UnboxInt32(team[ifS_.tColorSpiegel]);
         }
-        ifS_.car1CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(selTeam), "teams_database");
+        ifS_.car1CarColorScript.SetTeamColor(selTeam, "teams_database");
     }
 
     public virtual void Menue_EditorFarben(int windowID)
@@ -1782,7 +1782,7 @@ public class editorScript : MonoBehaviour
 
                 ifS_.startFunction = true;
                 dbScript_.OpenDatabase("teams_database");
-                string whereTeam = " WHERE ID = " + RuntimeServices.UnboxInt32(selTeam).ToString();
+                string whereTeam = " WHERE ID = " + selTeam.ToString();
                 dbScript_.UpdateDB("teams_database", "ColorAirbox = " + ColorAirbox.ToString() + whereTeam);
                 dbScript_.UpdateDB("teams_database", "ColorDeflektor = " + ColorDeflektor.ToString() + whereTeam);
                 dbScript_.UpdateDB("teams_database", "ColorDiffusor = " + ColorDiffusor.ToString() + whereTeam);
