@@ -329,12 +329,12 @@ public class sponsorScript : MonoBehaviour
 	{
 		SF_MenueSponsorkontakte();
 		ifS_.Tutorial(ifS_.textScript_.textD[1455]);
-		int objectType = 0;
+		int windowIndex = 0;
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
 		GUI.Label(new Rect(30f, 45f, 1024f, 50f), ifS_.textScript_.textD[1824]);
-		ifS_.Tab1(new Array(ifS_.textScript_.textD[1565], ifS_.textScript_.textD[1566], ifS_.textScript_.textD[1823]), new Array("Menue_Sponsoren", "Menue_Sponsorenpflege", "null"), windows[objectType]);
-		ifS_.Tab2(new Array(ifS_.textScript_.textD[1823]), new Array("null"), windows[objectType]);
+		ifS_.Tab1(new Array(ifS_.textScript_.textD[1565], ifS_.textScript_.textD[1566], ifS_.textScript_.textD[1823]), new Array("Menue_Sponsoren", "Menue_Sponsorenpflege", "null"), windows[windowIndex]);
+		ifS_.Tab2(new Array(ifS_.textScript_.textD[1823]), new Array("null"), windows[windowIndex]);
 		ifS_.Absatz(ifS_.textScript_.textD[1825], 40, 155);
 		ifS_.SetColor(new Color(1f, 1f, 1f, 0.2f));
 		ifS_.Draw(new Rect(240f, 190f, 718f, 718f), bmpTV);
@@ -400,12 +400,12 @@ public class sponsorScript : MonoBehaviour
 	{
 		SF_MenueSponsorenpflege();
 		ifS_.Tutorial(ifS_.textScript_.textD[1444]);
-		int objectType = 0;
+		int windowIndex = 0;
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
 		GUI.Label(new Rect(30f, 45f, 1024f, 50f), ifS_.textScript_.textD[382]);
-		ifS_.Tab1(new Array(ifS_.textScript_.textD[1565], ifS_.textScript_.textD[1566], ifS_.textScript_.textD[1823]), new Array("Menue_Sponsoren", "null", "Menue_Sponsorkontakte"), windows[objectType]);
-		ifS_.Tab2(new Array(ifS_.textScript_.textD[1566]), new Array("null"), windows[objectType]);
+		ifS_.Tab1(new Array(ifS_.textScript_.textD[1565], ifS_.textScript_.textD[1566], ifS_.textScript_.textD[1823]), new Array("Menue_Sponsoren", "null", "Menue_Sponsorkontakte"), windows[windowIndex]);
+		ifS_.Tab2(new Array(ifS_.textScript_.textD[1566]), new Array("null"), windows[windowIndex]);
 		ifS_.Absatz(ifS_.textScript_.textD[386], 40, 155);
 		ifS_.SetColor(new Color(1f, 1f, 1f, 0.2f));
 		ifS_.Draw(new Rect(240f, 190f, 718f, 718f), bmpTV);
@@ -537,14 +537,14 @@ public class sponsorScript : MonoBehaviour
 	{
 		SF_MenueSponsoren();
 		ifS_.Tutorial(ifS_.textScript_.textD[1445]);
-		int objectType = 0;
+		int windowIndex = 0;
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
 		GUI.Label(new Rect(30f, 45f, 1024f, 50f), ifS_.textScript_.textD[382]);
 		ifS_.SetColor(new Color(1f, 1f, 1f, 1f));
 		ifS_.Draw(new Rect(30f, 170f, 160f, 160f), bmpTV);
-		ifS_.Tab1(new Array(ifS_.textScript_.textD[1565], ifS_.textScript_.textD[1566], ifS_.textScript_.textD[1823]), new Array("null", "Menue_Sponsorenpflege", "Menue_Sponsorkontakte"), windows[objectType]);
-		ifS_.Tab2(new Array(ifS_.textScript_.textD[1565]), new Array("null"), windows[objectType]);
+		ifS_.Tab1(new Array(ifS_.textScript_.textD[1565], ifS_.textScript_.textD[1566], ifS_.textScript_.textD[1823]), new Array("null", "Menue_Sponsorenpflege", "Menue_Sponsorkontakte"), windows[windowIndex]);
+		ifS_.Tab2(new Array(ifS_.textScript_.textD[1565]), new Array("null"), windows[windowIndex]);
 		ifS_.Absatz(ifS_.textScript_.textD[381], 40, 155);
 		GUI.BeginGroup(new Rect(90f, 35f, 1024f, 768f));
 		ifS_.cameraRTT_.transform.position = new Vector3(-4.096366f, 3.6357f, -1.867519f);
