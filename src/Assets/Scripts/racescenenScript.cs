@@ -81,16 +81,12 @@ public class racescenenScript : MonoBehaviour
         bcS_ = (boxencrewScript)(((UnityEngine.Component)transform.gameObject.transform).GetComponent(typeof(boxencrewScript)));
         fS_ = (forschungScript)(((UnityEngine.Component)transform.gameObject.transform).GetComponent(typeof(forschungScript)));
         rsS_ = (raceScript)(((UnityEngine.Component)transform.gameObject.transform).GetComponent(typeof(raceScript)));
-        var tmp0_ = windows;
-        int tmp1_ = 0;
-        tmp0_[tmp1_] = new Rect(0, 0, Screen.width, Screen.height);
+        windows[0] = new Rect(0, 0, Screen.width, Screen.height);
     }
 
     public virtual void Update()
     {
-        var tmp0_ = windows;
-        int tmp1_ = 0;
-        tmp0_[tmp1_] = new Rect(0, 0, Screen.width, Screen.height);
+        windows[0] = new Rect(0, 0, Screen.width, Screen.height);
         if (!(ifS_.messageBox is "MB_RaceScene"))
         {
             return;
@@ -132,12 +128,9 @@ public class racescenenScript : MonoBehaviour
                 {
 					ifS_.cameraRTT_.transform.position = car1.transform.position;
 
-					Vector3 tmp2_ = ifS_.cameraRTT_.transform.position;
-					float tmp3_ = 0.1f + @ifS_.cameraRTT_.transform.position.@y;
-					tmp2_.y = tmp3_;
-					Vector3 tmp4_;
-					
-					ifS_.cameraRTT_.transform.position = tmp4_ = tmp2_;
+					Vector3 position = ifS_.cameraRTT_.transform.position;
+					position.y = 0.1f + position.y;
+					ifS_.cameraRTT_.transform.position = position;
 					ifS_.cameraRTT_.transform.rotation = car1.transform.rotation;
 					ifS_.cameraRTT_.transform.Rotate(Vector3.up*180);
                     break;
@@ -145,44 +138,36 @@ public class racescenenScript : MonoBehaviour
             case 2:
                 {
 					ifS_.cameraRTT_.transform.position = car1.transform.position;
-					Vector3 tmp5_ = ifS_.cameraRTT_.transform.position;
-					float tmp6_ = 35f + @ifS_.cameraRTT_.transform.position.@y;
-					tmp5_.y = tmp6_;
-					Vector3 tmp7_;
-					ifS_.cameraRTT_.transform.position = tmp7_ = tmp5_;
+					Vector3 position = ifS_.cameraRTT_.transform.position;
+					position.y = 35f + position.y;
+					ifS_.cameraRTT_.transform.position = position;
 					ifS_.cameraRTT_.transform.LookAt(car1.transform.position);
                     break;
                 }
             case 3:
                 {
 					ifS_.cameraRTT_.transform.position = car1.transform.position;
-					Vector3 tmp8_ = ifS_.cameraRTT_.transform.position;
-					float tmp9_ = 0.5f + @ifS_.cameraRTT_.transform.position.@y;
-					tmp8_.y = tmp9_;
-					Vector3 tmp10_;
-					ifS_.cameraRTT_.transform.position = tmp10_ = tmp8_;
+					Vector3 position = ifS_.cameraRTT_.transform.position;
+					position.y = 0.5f + position.y;
+					ifS_.cameraRTT_.transform.position = position;
 					ifS_.cameraRTT_.transform.rotation = car1.transform.rotation;
                     break;
                 }
             case 4:
                 {
 					ifS_.cameraRTT_.transform.position = car1.transform.position;
-					Vector3 tmp11_ = ifS_.cameraRTT_.transform.position;
-					float tmp12_ = 0.5f + @ifS_.cameraRTT_.transform.position.@y;
-					tmp11_.y = tmp12_;
-					Vector3 tmp13_;
-					ifS_.cameraRTT_.transform.position = tmp13_ = tmp11_;
+					Vector3 position = ifS_.cameraRTT_.transform.position;
+					position.y = 0.5f + position.y;
+					ifS_.cameraRTT_.transform.position = position;
 					ifS_.cameraRTT_.transform.LookAt(car2.transform.position);
                     break;
                 }
             case 5:
                 {
 					ifS_.cameraRTT_.transform.position = car2.transform.position;
-					Vector3 tmp14_ = ifS_.cameraRTT_.transform.position;
-					float tmp15_ = 0.1f + @ifS_.cameraRTT_.transform.position.@y;
-					tmp14_.y = tmp15_;
-					Vector3 tmp16_;
-					ifS_.cameraRTT_.transform.position = tmp16_ = tmp14_;
+					Vector3 position = ifS_.cameraRTT_.transform.position;
+					position.y = 0.1f + position.y;
+					ifS_.cameraRTT_.transform.position = position;
 					ifS_.cameraRTT_.transform.rotation = car2.transform.rotation;
 					ifS_.cameraRTT_.transform.Rotate(Vector3.up*180);
                     break;
@@ -194,11 +179,9 @@ public class racescenenScript : MonoBehaviour
                         @cameraPosition = 0;
                     }
 					ifS_.cameraRTT_.transform.position = car2.transform.position;
-					Vector3 tmp17_ = ifS_.cameraRTT_.transform.position;
-					float tmp18_ = 35f + @ifS_.cameraRTT_.transform.position.@y;
-					tmp17_.y = tmp18_;
-					Vector3 tmp19_;
-					ifS_.cameraRTT_.transform.position = tmp19_ = tmp17_;
+					Vector3 position = ifS_.cameraRTT_.transform.position;
+					position.y = 35f + position.y;
+					ifS_.cameraRTT_.transform.position = position;
 					ifS_.cameraRTT_.transform.LookAt(car2.transform.position);
                     break;
                 }
@@ -209,22 +192,18 @@ public class racescenenScript : MonoBehaviour
                         @cameraPosition = 0;
                     }
 					ifS_.cameraRTT_.transform.position = car2.transform.position;
-					Vector3 tmp20_ = ifS_.cameraRTT_.transform.position;
-					float tmp21_ = 0.5f + @ifS_.cameraRTT_.transform.position.@y;
-					tmp20_.y = tmp21_;
-					Vector3 tmp22_;
-					ifS_.cameraRTT_.transform.position = tmp22_ = tmp20_;
+					Vector3 position = ifS_.cameraRTT_.transform.position;
+					position.y = 0.5f + position.y;
+					ifS_.cameraRTT_.transform.position = position;
 					ifS_.cameraRTT_.transform.rotation = car2.transform.rotation;
                     break;
                 }
             case 8:
                 {
 					ifS_.cameraRTT_.transform.position = car2.transform.position;
-					Vector3 tmp23_ = ifS_.cameraRTT_.transform.position;
-					float tmp24_ = 0.3f + @ifS_.cameraRTT_.transform.position.@y;
-					tmp23_.y = tmp24_;
-					Vector3 tmp25_;
-					ifS_.cameraRTT_.transform.position = tmp25_ = tmp23_;
+					Vector3 position = ifS_.cameraRTT_.transform.position;
+					position.y = 0.3f + position.y;
+					ifS_.cameraRTT_.transform.position = position;
 					ifS_.cameraRTT_.transform.LookAt(car1.transform.position);
                     break;
                 }
@@ -314,13 +293,10 @@ public class racescenenScript : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        var tmp0_ = ifS_.messageBox;
-        if (tmp0_ is "MB_RaceScene")
+        if (ifS_.messageBox is "MB_RaceScene")
         {
 			UnityEngine.GUI.skin = ifS_.guiSkinNull;
-			var tmp1_ = windows;
-			int tmp2_ = 0;
-			tmp1_[tmp2_] = UnityEngine.GUI.Window(200, tmp1_[tmp2_], id => MB_RaceScene(), "");
+			windows[0] = UnityEngine.GUI.Window(200, windows[0], id => MB_RaceScene(), "");
 			UnityEngine.GUI.BringWindowToFront(200);
         }
     }
@@ -333,20 +309,19 @@ public class racescenenScript : MonoBehaviour
 		rsS_.RenderCheckboxes();
         UnityEngine.GUI.EndGroup();
         UnityEngine.GUI.skin = ifS_.guiSkinButton;
-        var tmp2_ = new Rect(UnityEngine.Screen.width / 2 - 75, UnityEngine.Screen.height / 2 + 160, 150, 25);
+        var buttonRect = new Rect(UnityEngine.Screen.width / 2 - 75, UnityEngine.Screen.height / 2 + 160, 150, 25);
         ifS_.SetColor(UnityEngine.Color.red);
-        if (UnityEngine.GUI.Button(tmp2_, ""))
+        if (UnityEngine.GUI.Button(buttonRect, ""))
         {
 				ifS_.sS_.PlaySound(8, 1f);
 				sceneTime = 999999;
         }
 		ifS_.SetWrite(1, "MC", UnityEngine.Color.black);
-		UnityEngine.GUI.Label(tmp2_, ifS_.textScript_.textD[46]);
+		UnityEngine.GUI.Label(buttonRect, ifS_.textScript_.textD[46]);
     }
 
     public virtual void InitPositions()
     {
-        bool tmp0_ = true;
         int zufall = UnityEngine.Random.Range(0, 8);
         if (!ifS_.raceSceneUeberholt)
         {
@@ -506,7 +481,7 @@ public class racescenenScript : MonoBehaviour
                     }
             }
         }
-        if (ifS_.raceSceneUeberholt == tmp0_)
+        if (ifS_.raceSceneUeberholt)
         {
             switch (zufall)
             {
@@ -676,11 +651,10 @@ public class racescenenScript : MonoBehaviour
 
     public virtual void Init3DScene()
     {
-        bool tmp3_ = true;
-        GameObject tmp2_ = UnityEngine.GameObject.Find("cameraRenderToTexture");
-        if ((bool) tmp2_ && ifS_.distanzBlur == tmp3_)
+        GameObject kamera = UnityEngine.GameObject.Find("cameraRenderToTexture");
+        if ((bool) kamera && ifS_.distanzBlur)
         {
-            TiltShift ts = (TiltShift)(((UnityEngine.Component)tmp2_.transform).GetComponent(typeof(TiltShift)));
+            TiltShift ts = (TiltShift)(((UnityEngine.Component)kamera.transform).GetComponent(typeof(TiltShift)));
 			((UnityEngine.Behaviour)ts).enabled = true;
         }
         directionalLight.light.intensity = 0.4f;
@@ -694,11 +668,9 @@ public class racescenenScript : MonoBehaviour
         if (rsS_.wetterLuftfeuchtigkeit >= 70)
         {
             createdRain = (GameObject)UnityEngine.GameObject.Instantiate(rain, ifS_.cameraRTT_.transform.position, Quaternion.Euler(270, 0, 0));
-            Vector3 tmp4_ = createdRain.transform.position;
-            float tmp5_ = 10f + createdRain.transform.position.y;
-            tmp4_.y = tmp5_;
-            Vector3 tmp6_;
-            createdRain.transform.position = tmp6_ = tmp4_;
+            Vector3 position = createdRain.transform.position;
+            position.y = 10f + position.y;
+            createdRain.transform.position = position;
         }
         switch (@ifS_.streckenkalender[@ifS_.nextRace])
         {
@@ -815,7 +787,6 @@ public class racescenenScript : MonoBehaviour
 
     public virtual void Clear3DScene()
     {
-        bool tmp2_ = true;
         directionalLight.light.intensity = 0.41349f;
         directionalLight.transform.rotation = Quaternion.Euler(43.58861f, -44.87988f, -4.624084f);
 		ifS_.cameraRTT_.camera.backgroundColor = new Color(1, 1, 1, 0);
@@ -838,18 +809,18 @@ public class racescenenScript : MonoBehaviour
 			car2.transform.rotation = Quaternion.Euler(0, 0, 0);
         }
 		rsS_.raceSpeed = rsS_.raceSpeedSave;
-        GameObject tmp0_ = UnityEngine.GameObject.Find("cameraRenderToTexture");
-        if ((bool) tmp0_ && ifS_.distanzBlur == tmp2_)
+        GameObject kamera = UnityEngine.GameObject.Find("cameraRenderToTexture");
+        if ((bool) kamera && ifS_.distanzBlur)
         {
-            TiltShift ts = (TiltShift)(((UnityEngine.Component)tmp0_.transform).GetComponent(typeof(TiltShift)));
+            TiltShift ts = (TiltShift)(((UnityEngine.Component)kamera.transform).GetComponent(typeof(TiltShift)));
 			((UnityEngine.Behaviour)ts).enabled = false;
         }
     }
 
     public virtual void InitCar1(string teamname)
     {
-        UnityScript.Lang.Array tmp3_ = dbScript_.GetDatabase("teams", "WHERE Name = '" + (teamname ?? "").Replace("'", "''") + "'");
-		ifS_.car1CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(tmp3_[ifS_.tID]), "teams");
+        UnityScript.Lang.Array teamZeile = dbScript_.GetDatabase("teams", "WHERE Name = '" + (teamname ?? "").Replace("'", "''") + "'");
+		ifS_.car1CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(teamZeile[ifS_.tID]), "teams");
 		ifS_.car1CarTeileScript.ShowChassis(false);
 		ifS_.car1CarTeileScript.ShowMotor(false);
 		ifS_.car1CarTeileScript.ShowFelgen(true);
@@ -870,11 +841,11 @@ public class racescenenScript : MonoBehaviour
 		ifS_.car1CarTeileScript.ShowSeitenkasten(true);
 		ifS_.car1CarTeileScript.ShowFrontfluegel(true);
 		ifS_.car1CarTeileScript.ShowHeckfluegel(true);
-		ifS_.car1CarTeileScript.SetSponsorHeckfluegel(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tmp3_[ifS_.tSponsor1], 1)));
-		ifS_.car1CarTeileScript.SetSponsorAirbox(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tmp3_[ifS_.tSponsor2], 1)));
-		ifS_.car1CarTeileScript.SetSponsorSeitenkasten(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tmp3_[ifS_.tSponsor3], 1)));
-		ifS_.car1CarTeileScript.SetSponsorNase(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tmp3_[ifS_.tSponsor4], 1)));
-		ifS_.car1CarTeileScript.SetSponsorFrontfluegel(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tmp3_[ifS_.tSponsor5], 1)));
+		ifS_.car1CarTeileScript.SetSponsorHeckfluegel(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", teamZeile[ifS_.tSponsor1], 1)));
+		ifS_.car1CarTeileScript.SetSponsorAirbox(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", teamZeile[ifS_.tSponsor2], 1)));
+		ifS_.car1CarTeileScript.SetSponsorSeitenkasten(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", teamZeile[ifS_.tSponsor3], 1)));
+		ifS_.car1CarTeileScript.SetSponsorNase(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", teamZeile[ifS_.tSponsor4], 1)));
+		ifS_.car1CarTeileScript.SetSponsorFrontfluegel(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", teamZeile[ifS_.tSponsor5], 1)));
     }
 
     public virtual void InitCar2(string teamname)
@@ -884,8 +855,8 @@ public class racescenenScript : MonoBehaviour
 			return;
 		}
 
-        UnityScript.Lang.Array tmp3_ = dbScript_.GetDatabase("teams", "WHERE Name = '" + teamname.Replace("'", "''") + "'");
-        ifS_.car2CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(tmp3_[ifS_.tID]), "teams");
+        UnityScript.Lang.Array teamZeile = dbScript_.GetDatabase("teams", "WHERE Name = '" + teamname.Replace("'", "''") + "'");
+        ifS_.car2CarColorScript.SetTeamColor(RuntimeServices.UnboxInt32(teamZeile[ifS_.tID]), "teams");
         ifS_.car2CarTeileScript.ShowChassis(false);
         ifS_.car2CarTeileScript.ShowMotor(false);
         ifS_.car2CarTeileScript.ShowFelgen(true);
@@ -906,25 +877,10 @@ public class racescenenScript : MonoBehaviour
         ifS_.car2CarTeileScript.ShowSeitenkasten(true);
         ifS_.car2CarTeileScript.ShowFrontfluegel(true);
         ifS_.car2CarTeileScript.ShowHeckfluegel(true);
-        var tmp4_ = ifS_.car2CarTeileScript;
-        object tmp5_ = tmp3_[ifS_.tSponsor1];
-        int tmp6_ = 1;
-        tmp4_.SetSponsorHeckfluegel(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tmp5_, tmp6_)));
-        var tmp7_ = ifS_.car2CarTeileScript;
-        object tmp8_ = tmp3_[ifS_.tSponsor2];
-        int tmp9_ = 1;
-        tmp7_.SetSponsorAirbox(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tmp8_, tmp9_)));
-        var tmp10_ = ifS_.car2CarTeileScript;
-        object tmp11_ = tmp3_[ifS_.tSponsor3];
-        int tmp12_ = 1;
-        tmp10_.SetSponsorSeitenkasten(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tmp11_, tmp12_)));
-        var tmp13_ = ifS_.car2CarTeileScript;
-        object tmp14_ = tmp3_[ifS_.tSponsor4];
-        int tmp15_ = 1;
-        tmp13_.SetSponsorNase(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tmp14_, tmp15_)));
-        var tmp16_ = ifS_.car2CarTeileScript;
-        object tmp17_ = tmp3_[ifS_.tSponsor5];
-        int tmp18_ = 1;
-        tmp16_.SetSponsorFrontfluegel(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", tmp17_, tmp18_)));
+        ifS_.car2CarTeileScript.SetSponsorHeckfluegel(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", teamZeile[ifS_.tSponsor1], 1)));
+        ifS_.car2CarTeileScript.SetSponsorAirbox(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", teamZeile[ifS_.tSponsor2], 1)));
+        ifS_.car2CarTeileScript.SetSponsorSeitenkasten(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", teamZeile[ifS_.tSponsor3], 1)));
+        ifS_.car2CarTeileScript.SetSponsorNase(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", teamZeile[ifS_.tSponsor4], 1)));
+        ifS_.car2CarTeileScript.SetSponsorFrontfluegel(RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", teamZeile[ifS_.tSponsor5], 1)));
     }
 }
