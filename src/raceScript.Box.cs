@@ -3,21 +3,17 @@ public partial class raceScript : MonoBehaviour
 {
     public virtual void MB_Box(int windowID)
     {
-        bool ai = true;
-        var aa = dbScript_;
-        string ab = "driver";
-        object ac = "WHERE Fahrerposition = " + selectedDriver + " AND AktTeam = '" + System.Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'", "''") + "'";
-        if (!(ac is string)) ac = (System.Convert.ToString(ac));
-        UnityScript.Lang.Array h = aa.GetDatabase(ab, (string) ac);
-        GameObject i = GameObject.Find((h [ifS_.fID]).ToString());
-        carIconScript j = default(carIconScript);
-        if (i)
+        string condition = "WHERE Fahrerposition = " + selectedDriver + " AND AktTeam = '" + System.Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'", "''") + "'";
+        UnityScript.Lang.Array fahrerZeile = dbScript_.GetDatabase("driver", condition);
+        GameObject carObject = GameObject.Find((fahrerZeile [ifS_.fID]).ToString());
+        carIconScript carIcon = default(carIconScript);
+        if (carObject)
         {
-            j = (carIconScript) i.transform.GetComponent(typeof(carIconScript));
+            carIcon = (carIconScript) carObject.transform.GetComponent(typeof(carIconScript));
         }
         if (mindestBenzin <= -1)
         {
-            mindestBenzin = (int) (j.benzin);
+            mindestBenzin = (int) (carIcon.benzin);
         }
         ifS_.car1CarColorScript.SetTeamColor(System.Convert.ToInt32(ifS_.myTeam[ifS_.tID]), "teams");
         ifS_.car1CarTeileScript.ShowChassis(false);
@@ -51,12 +47,12 @@ public partial class raceScript : MonoBehaviour
         iconStart_.SetActiveRecursively(false);
         iconErster_.SetActiveRecursively(false);
         iconSelect_.SetActiveRecursively(false);
-        float k;
-        float l;
+        float boxzeitMin;
+        float boxzeitMax;
         int m;
-        float n;
-        int o;
-        int p;
+        float benzinSkala;
+        int frontfluegel;
+        int heckfluegel;
         int q = 0;
         int s;
         GameObject[] r = cars;
@@ -88,9 +84,9 @@ public partial class raceScript : MonoBehaviour
         GUI.BeginGroup(new Rect(95, 160, 1024, 768));
         ifS_.SetColor(Color.white);
         ifS_.Draw(new Rect(0, 0, 128, 256), ifS_.foto);
-        ifS_.Draw(new Rect(15, 19, 128, 128), ifS_.driverPics[System.Convert.ToInt32(h [ifS_.fPic])]);
-        ifS_.Sterne(23, 120, System.Convert.ToSingle(h [ifS_.fTalent]));
-        ifS_.RenderNation(System.Convert.ToInt32(h [ifS_.fNation]), 15, 15);
+        ifS_.Draw(new Rect(15, 19, 128, 128), ifS_.driverPics[System.Convert.ToInt32(fahrerZeile [ifS_.fPic])]);
+        ifS_.Sterne(23, 120, System.Convert.ToSingle(fahrerZeile [ifS_.fTalent]));
+        ifS_.RenderNation(System.Convert.ToInt32(fahrerZeile [ifS_.fNation]), 15, 15);
         GUI.EndGroup();
         GUI.BeginGroup(new Rect(780, 160, 1024, 768));
         ifS_.SetWrite(5, "UC", ifS_.colorGrey);
@@ -99,12 +95,12 @@ public partial class raceScript : MonoBehaviour
         ifS_.Draw(new Rect(0, 10, 40, 40), ifS_.iconKomponenten[12]);
         ifS_.Draw(new Rect(0, 60, 40, 40), ifS_.iconKomponenten[3]);
         ifS_.Draw(new Rect(0, 110, 40, 40), ifS_.iconRadsturz);
-        ShowTemperatur((int) (j.temperaturMotor), 40, 30);
-        ShowTemperatur((int) (j.temperaturBremsen), 40, 80);
-        ShowTemperatur((int) (j.temperaturReifen), 40, 130);
+        ShowTemperatur((int) (carIcon.temperaturMotor), 40, 30);
+        ShowTemperatur((int) (carIcon.temperaturBremsen), 40, 80);
+        ShowTemperatur((int) (carIcon.temperaturReifen), 40, 130);
         GUI.EndGroup();
         ifS_.SetWrite(1, "UC", ifS_.colorGrey);
-        GUI.Label(new Rect(400, 171, 200, 24), h [ifS_.fVorname] + " " + h [ifS_.fName]);
+        GUI.Label(new Rect(400, 171, 200, 24), fahrerZeile [ifS_.fVorname] + " " + fahrerZeile [ifS_.fName]);
         ifS_.SetWrite(4, "UL", ifS_.colorGrey);
         ifS_.SetColor(ifS_.colorGrey);
         GUI.Label(new Rect(40, 45, 1024, 50), ifS_.textScript_.textD[1652]);
@@ -117,12 +113,12 @@ public partial class raceScript : MonoBehaviour
         GUI.BeginGroup(new Rect(20, - (50), 1024, 768));
         GUI.skin = ifS_.guiSkinCloseButton;
         ifS_.SetColor(Color.white);
-        if (GUI.Button(new Rect(925, 100, 48, 48), string.Empty) || toggleBox == ai)
+        if (GUI.Button(new Rect(925, 100, 48, 48), string.Empty) || toggleBox)
         {
             ifS_.messageBox = string.Empty;
             ifS_.sS_.PlaySound(8, 1.0f);
             mindestBenzin = -1;
-            if (j.raceStart == ai)
+            if (carIcon.raceStart)
             {
                 if (! toggleBox)
                 {
@@ -132,16 +128,16 @@ public partial class raceScript : MonoBehaviour
                 {
                     raceSpeed = raceSpeedOld;
                 }
-                j.LeaveBox();
+                carIcon.LeaveBox();
                 bcS_.GetBoxenzeit();
-                k = (bcS_.boxtimeComplete - 1.0f) * 1500.0f;
-                l = (bcS_.boxtimeComplete + 1.0f) * 1500.0f;
-                if (! (k >= 1800))
+                boxzeitMin = (bcS_.boxtimeComplete - 1.0f) * 1500.0f;
+                boxzeitMax = (bcS_.boxtimeComplete + 1.0f) * 1500.0f;
+                if (! (boxzeitMin >= 1800))
                 {
-                    k = 1800;
+                    boxzeitMin = 1800;
                 }
-                j.timeInBox = Random.Range(k, l);
-                j.lastBoxTime = j.timeInBox;
+                carIcon.timeInBox = Random.Range(boxzeitMin, boxzeitMax);
+                carIcon.lastBoxTime = carIcon.timeInBox;
             }
             ifS_.car1_.transform.position = new Vector3(9999999, 9999999, 9999999);
             trackModel_.SetActiveRecursively(true);
@@ -163,35 +159,35 @@ public partial class raceScript : MonoBehaviour
         ifS_.SetColor(Color.grey);
         ifS_.Draw(new Rect(0, 148, 162, 24), ifS_.liste_balken);
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect(45, 30, 69, 90), bmpReifen[j.aktReifen]);
-        j.aktReifen = (int) (GUI.HorizontalSlider(new Rect(5, 155, 100, 20), j.aktReifen, 0, 11));
+        ifS_.Draw(new Rect(45, 30, 69, 90), bmpReifen[carIcon.aktReifen]);
+        carIcon.aktReifen = (int) (GUI.HorizontalSlider(new Rect(5, 155, 100, 20), carIcon.aktReifen, 0, 11));
         ifS_.SetWrite(1, "MC", Color.black);
-        GUI.Label(new Rect(0, 128, 162, 19), ifS_.textScript_.textD[(int) ((1633 + (j.aktReifen)))]);
+        GUI.Label(new Rect(0, 128, 162, 19), ifS_.textScript_.textD[(int) ((1633 + (carIcon.aktReifen)))]);
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
         if (GUI.Button(new Rect(115, 150, 20, 20), string.Empty))
         {
-            j.aktReifen = j.aktReifen - 1;
+            carIcon.aktReifen = carIcon.aktReifen - 1;
             ifS_.sS_.PlaySound(8, 1.0f);
         }
         ifS_.Draw(new Rect(115, 152, 16, 16), mmS_.bmpMinus);
         if (GUI.Button(new Rect(138, 150, 20, 20), string.Empty))
         {
-            j.aktReifen = j.aktReifen + 1;
+            carIcon.aktReifen = carIcon.aktReifen + 1;
             ifS_.sS_.PlaySound(8, 1.0f);
         }
         ifS_.Draw(new Rect(138, 152, 16, 16), mmS_.bmpPlus);
-        if (j.aktReifen < 0)
+        if (carIcon.aktReifen < 0)
         {
-            j.aktReifen = 0;
+            carIcon.aktReifen = 0;
         }
-        if (j.aktReifen > 11)
+        if (carIcon.aktReifen > 11)
         {
-            j.aktReifen = 11;
+            carIcon.aktReifen = 11;
         }
         m = selectedDriver;
-        if (m == 1) ShowTemperatur((int) (ifS_.reifenZustand_1[j.aktReifen]), 45, 120);
-        else if (m == 2) ShowTemperatur((int) (ifS_.reifenZustand_2[j.aktReifen]), 45, 120);
+        if (m == 1) ShowTemperatur((int) (ifS_.reifenZustand_1[carIcon.aktReifen]), 45, 120);
+        else if (m == 2) ShowTemperatur((int) (ifS_.reifenZustand_2[carIcon.aktReifen]), 45, 120);
         GUI.EndGroup();
         GUI.BeginGroup(new Rect(640, 540, 1024, 768));
         ifS_.SetColor(Color.blue);
@@ -199,44 +195,44 @@ public partial class raceScript : MonoBehaviour
         ifS_.SetColor(Color.grey);
         ifS_.Draw(new Rect(0, 148, 162, 24), ifS_.liste_balken);
         ifS_.SetColor(Color.white);
-        if (ifS_.regelNachtanken == 1) j.benzin = GUI.HorizontalSlider(new Rect(5, 155, 100, 20), j.benzin, mindestBenzin, 350);
+        if (ifS_.regelNachtanken == 1) carIcon.benzin = GUI.HorizontalSlider(new Rect(5, 155, 100, 20), carIcon.benzin, mindestBenzin, 350);
         ifS_.SetWrite(1, "MC", Color.black);
-        GUI.Label(new Rect(0, 128, 162, 19), ((GetBenzin (j.benzin)) + (" l")));
+        GUI.Label(new Rect(0, 128, 162, 19), ((GetBenzin (carIcon.benzin)) + (" l")));
         ifS_.SetColor(Color.white);
         GUI.skin = ifS_.guiSkinButton;
         if (ifS_.regelNachtanken == 1)
         {
             if (GUI.Button(new Rect(115, 150, 20, 20), string.Empty))
             {
-                j.benzin = j.benzin - 1;
+                carIcon.benzin = carIcon.benzin - 1;
                 ifS_.sS_.PlaySound(8, 1.0f);
             }
             ifS_.Draw(new Rect(115, 152, 16, 16), mmS_.bmpMinus);
             if (GUI.Button(new Rect(138, 150, 20, 20), string.Empty))
             {
-                j.benzin = j.benzin + 1;
+                carIcon.benzin = carIcon.benzin + 1;
                 ifS_.sS_.PlaySound(8, 1.0f);
             }
             ifS_.Draw(new Rect(138, 152, 16, 16), mmS_.bmpPlus);
         }
-        if (! (j.benzin >= mindestBenzin))
+        if (! (carIcon.benzin >= mindestBenzin))
         {
-            j.benzin = mindestBenzin;
+            carIcon.benzin = mindestBenzin;
         }
-        if (! (j.benzin <= 350))
+        if (! (carIcon.benzin <= 350))
         {
-            j.benzin = 350;
+            carIcon.benzin = 350;
         }
-        n = 0.34f;
+        benzinSkala = 0.34f;
         ifS_.SetColor(Color.black);
         ifS_.Draw(new Rect(61, 0, 35, 119), bmpBenzinBalken);
-        GUI.BeginGroup(new Rect(61, 0 + (119 - (n * j.benzin)), 1024, 119));
+        GUI.BeginGroup(new Rect(61, 0 + (119 - (benzinSkala * carIcon.benzin)), 1024, 119));
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect(0, 0 - (119 - (n * j.benzin)), 35, 119), bmpBenzinBalken);
+        ifS_.Draw(new Rect(0, 0 - (119 - (benzinSkala * carIcon.benzin)), 35, 119), bmpBenzinBalken);
         GUI.EndGroup();
         GUI.BeginGroup(new Rect(59, 60, 1024, 768));
         ifS_.SetWrite(5, "UC", Color.black);
-        GUI.Label(new Rect(0, 13, 35, 40), ((("[" + (GetBenzin (j.benzinVerbrauch))) + ("]"))));
+        GUI.Label(new Rect(0, 13, 35, 40), ((("[" + (GetBenzin (carIcon.benzinVerbrauch))) + ("]"))));
         GUI.EndGroup();
         GUI.EndGroup();
         GUI.BeginGroup(new Rect(170, 440, 1024, 768));
@@ -249,29 +245,29 @@ public partial class raceScript : MonoBehaviour
         ifS_.SetColor(Color.white);
         ifS_.Draw(new Rect(0, 8, 48, 48), fsS_.bmpSlot);
         ifS_.Draw(new Rect(0, 8, 48, 48), ifS_.iconKomponenten[7]);
-        o = (int) (ifS_.setupFrontfluegel[selectedDriver - 1]);
-        if (o == 0)
+        frontfluegel = ifS_.setupFrontfluegel[selectedDriver - 1];
+        if (frontfluegel == 0)
         {
             ifS_.Draw(new Rect(112, 46, 16, 16), fsS_.pfeilLinks);
             ifS_.Draw(new Rect(93, 46, 16, 16), fsS_.pfeilLinks);
             ifS_.Draw(new Rect(74, 46, 16, 16), fsS_.pfeilLinks);
         }
-        else if (o == 1)
+        else if (frontfluegel == 1)
         {
             ifS_.Draw(new Rect(112, 46, 16, 16), fsS_.pfeilLinks);
             ifS_.Draw(new Rect(93, 46, 16, 16), fsS_.pfeilLinks);
         }
-        else if (o == 2)
+        else if (frontfluegel == 2)
         {
             ifS_.Draw(new Rect(112, 46, 16, 16), fsS_.pfeilLinks);
             ifS_.Draw(new Rect(212, 47, 16, 16), fsS_.pfeilRechts);
         }
-        else if (o == 3)
+        else if (frontfluegel == 3)
         {
             ifS_.Draw(new Rect(212, 47, 16, 16), fsS_.pfeilRechts);
             ifS_.Draw(new Rect(231, 47, 16, 16), fsS_.pfeilRechts);
         }
-        else if (o == 4)
+        else if (frontfluegel == 4)
         {
             ifS_.Draw(new Rect(212, 47, 16, 16), fsS_.pfeilRechts);
             ifS_.Draw(new Rect(231, 47, 16, 16), fsS_.pfeilRechts);
@@ -295,29 +291,29 @@ public partial class raceScript : MonoBehaviour
         ifS_.SetColor(Color.white);
         ifS_.Draw(new Rect(0, 8, 48, 48), fsS_.bmpSlot);
         ifS_.Draw(new Rect(0, 8, 48, 48), ifS_.iconKomponenten[9]);
-        p = (int) (ifS_.setupHeckfluegel[selectedDriver - 1]);
-        if (p == 0)
+        heckfluegel = ifS_.setupHeckfluegel[selectedDriver - 1];
+        if (heckfluegel == 0)
         {
             ifS_.Draw(new Rect(112, 46, 16, 16), fsS_.pfeilLinks);
             ifS_.Draw(new Rect(93, 46, 16, 16), fsS_.pfeilLinks);
             ifS_.Draw(new Rect(74, 46, 16, 16), fsS_.pfeilLinks);
         }
-        else if (p == 1)
+        else if (heckfluegel == 1)
         {
             ifS_.Draw(new Rect(112, 46, 16, 16), fsS_.pfeilLinks);
             ifS_.Draw(new Rect(93, 46, 16, 16), fsS_.pfeilLinks);
         }
-        else if (p == 2)
+        else if (heckfluegel == 2)
         {
             ifS_.Draw(new Rect(112, 46, 16, 16), fsS_.pfeilLinks);
             ifS_.Draw(new Rect(212, 47, 16, 16), fsS_.pfeilRechts);
         }
-        else if (p == 3)
+        else if (heckfluegel == 3)
         {
             ifS_.Draw(new Rect(212, 47, 16, 16), fsS_.pfeilRechts);
             ifS_.Draw(new Rect(231, 47, 16, 16), fsS_.pfeilRechts);
         }
-        else if (p == 4)
+        else if (heckfluegel == 4)
         {
             ifS_.Draw(new Rect(212, 47, 16, 16), fsS_.pfeilRechts);
             ifS_.Draw(new Rect(231, 47, 16, 16), fsS_.pfeilRechts);
