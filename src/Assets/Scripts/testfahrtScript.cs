@@ -109,7 +109,6 @@ public class testfahrtScript : MonoBehaviour
 
     public virtual void Menue_Testfahrt(int windowID)
     {
-        bool flag = true;
         SF_Testfahrt();
         ifS_.Tutorial(ifS_.textScript_.textD[1448]);
         int fs_ = 0;
@@ -180,7 +179,7 @@ public class testfahrtScript : MonoBehaviour
         {
             ifS_.sS_.PlaySound(8, 1f);
             bool flag2 = true;
-            if (ifS_.IsTodayARaceOnlyCheck() == flag)
+            if (ifS_.IsTodayARaceOnlyCheck())
             {
                 flag2 = false;
                 ifS_.messageBox = "MB_SchonEinEvent";
@@ -205,7 +204,7 @@ public class testfahrtScript : MonoBehaviour
                 }
             }
 
-            if (flag2 == flag)
+            if (flag2)
             {
                 Array array = new Array();
                 array = dbScript_.GetDatabase("driver", "WHERE Fahrerposition > 0 AND AktTeam = '" + Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'", "''") + "'");
@@ -258,220 +257,220 @@ public class testfahrtScript : MonoBehaviour
         GUI.Label(new Rect(5f, 120f, 300f, 30f), ifS_.textScript_.textD[225]);
         GUI.Label(new Rect(5f, 140f, 300f, 30f), ifS_.textScript_.textD[226]);
         GUI.Label(new Rect(5f, 160f, 300f, 30f), ifS_.textScript_.textD[227]);
-        int num = 0;
-        int num2 = 0;
-        int num3 = 0;
-        int num4 = 0;
-        int num5 = 0;
-        int num6 = 0;
-        int num7 = 0;
-        int num8 = 0;
+        int streckenlaenge = 0;
+        int runden = 0;
+        int linkskurven = 0;
+        int rechtskurven = 0;
+        int vollgasanteil = 0;
+        int verbrauchReifen = 0;
+        int verbrauchBremsen = 0;
+        int verbrauchBenzin = 0;
         switch (selTrack)
         {
             case 0:
-                num = 4412;
-                num2 = 57;
-                num3 = 3;
-                num4 = 6;
-                num5 = 62;
-                num6 = 2;
-                num7 = 2;
-                num8 = 1;
+                streckenlaenge = 4412;
+                runden = 57;
+                linkskurven = 3;
+                rechtskurven = 6;
+                vollgasanteil = 62;
+                verbrauchReifen = 2;
+                verbrauchBremsen = 2;
+                verbrauchBenzin = 1;
                 break;
             case 1:
-                num = 5303;
-                num2 = 58;
-                num3 = 7;
-                num4 = 6;
-                num5 = 67;
-                num6 = 1;
-                num7 = 1;
-                num8 = 1;
+                streckenlaenge = 5303;
+                runden = 58;
+                linkskurven = 7;
+                rechtskurven = 6;
+                vollgasanteil = 67;
+                verbrauchReifen = 1;
+                verbrauchBremsen = 1;
+                verbrauchBenzin = 1;
                 break;
             case 2:
-                num = 5543;
-                num2 = 56;
-                num3 = 6;
-                num4 = 7;
-                num5 = 65;
-                num6 = 1;
-                num7 = 1;
-                num8 = 1;
+                streckenlaenge = 5543;
+                runden = 56;
+                linkskurven = 6;
+                rechtskurven = 7;
+                vollgasanteil = 65;
+                verbrauchReifen = 1;
+                verbrauchBremsen = 1;
+                verbrauchBenzin = 1;
                 break;
             case 3:
-                num = 5451;
-                num2 = 56;
-                num3 = 5;
-                num4 = 7;
-                num5 = 63;
-                num6 = 1;
-                num7 = 1;
-                num8 = 1;
+                streckenlaenge = 5451;
+                runden = 56;
+                linkskurven = 5;
+                rechtskurven = 7;
+                vollgasanteil = 63;
+                verbrauchReifen = 1;
+                verbrauchBremsen = 1;
+                verbrauchBenzin = 1;
                 break;
             case 4:
-                num = 4655;
-                num2 = 66;
-                num3 = 3;
-                num4 = 7;
-                num5 = 56;
-                num6 = 2;
-                num7 = 2;
-                num8 = 1;
+                streckenlaenge = 4655;
+                runden = 66;
+                linkskurven = 3;
+                rechtskurven = 7;
+                vollgasanteil = 56;
+                verbrauchReifen = 2;
+                verbrauchBremsen = 2;
+                verbrauchBenzin = 1;
                 break;
             case 5:
-                num = 3340;
-                num2 = 78;
-                num3 = 5;
-                num4 = 9;
-                num5 = 39;
-                num6 = 3;
-                num7 = 3;
-                num8 = 2;
+                streckenlaenge = 3340;
+                runden = 78;
+                linkskurven = 5;
+                rechtskurven = 9;
+                vollgasanteil = 39;
+                verbrauchReifen = 3;
+                verbrauchBremsen = 3;
+                verbrauchBenzin = 2;
                 break;
             case 6:
-                num = 5338;
-                num2 = 58;
-                num3 = 6;
-                num4 = 7;
-                num5 = 65;
-                num6 = 1;
-                num7 = 1;
-                num8 = 0;
+                streckenlaenge = 5338;
+                runden = 58;
+                linkskurven = 6;
+                rechtskurven = 7;
+                vollgasanteil = 65;
+                verbrauchReifen = 1;
+                verbrauchBremsen = 1;
+                verbrauchBenzin = 0;
                 break;
             case 7:
-                num = 4361;
-                num2 = 70;
-                num3 = 3;
-                num4 = 7;
-                num5 = 62;
-                num6 = 2;
-                num7 = 3;
-                num8 = 1;
+                streckenlaenge = 4361;
+                runden = 70;
+                linkskurven = 3;
+                rechtskurven = 7;
+                vollgasanteil = 62;
+                verbrauchReifen = 2;
+                verbrauchBremsen = 3;
+                verbrauchBenzin = 1;
                 break;
             case 8:
-                num = 5419;
-                num2 = 57;
-                num3 = 7;
-                num4 = 9;
-                num5 = 59;
-                num6 = 1;
-                num7 = 2;
-                num8 = 1;
+                streckenlaenge = 5419;
+                runden = 57;
+                linkskurven = 7;
+                rechtskurven = 9;
+                vollgasanteil = 59;
+                verbrauchReifen = 1;
+                verbrauchBremsen = 2;
+                verbrauchBenzin = 1;
                 break;
             case 9:
-                num = 5141;
-                num2 = 60;
-                num3 = 4;
-                num4 = 8;
-                num5 = 64;
-                num6 = 1;
-                num7 = 0;
-                num8 = 1;
+                streckenlaenge = 5141;
+                runden = 60;
+                linkskurven = 4;
+                rechtskurven = 8;
+                vollgasanteil = 64;
+                verbrauchReifen = 1;
+                verbrauchBremsen = 0;
+                verbrauchBenzin = 1;
                 break;
             case 10:
-                num = 4574;
-                num2 = 67;
-                num3 = 9;
-                num4 = 7;
-                num5 = 75;
-                num6 = 2;
-                num7 = 2;
-                num8 = 2;
+                streckenlaenge = 4574;
+                runden = 67;
+                linkskurven = 9;
+                rechtskurven = 7;
+                vollgasanteil = 75;
+                verbrauchReifen = 2;
+                verbrauchBremsen = 2;
+                verbrauchBenzin = 2;
                 break;
             case 11:
-                num = 4381;
-                num2 = 70;
-                num3 = 4;
-                num4 = 7;
-                num5 = 57;
-                num6 = 3;
-                num7 = 2;
-                num8 = 2;
+                streckenlaenge = 4381;
+                runden = 70;
+                linkskurven = 4;
+                rechtskurven = 7;
+                vollgasanteil = 57;
+                verbrauchReifen = 3;
+                verbrauchBremsen = 2;
+                verbrauchBenzin = 2;
                 break;
             case 12:
-                num = 7004;
-                num2 = 44;
-                num3 = 7;
-                num4 = 8;
-                num5 = 70;
-                num6 = 1;
-                num7 = 1;
-                num8 = 2;
+                streckenlaenge = 7004;
+                runden = 44;
+                linkskurven = 7;
+                rechtskurven = 8;
+                vollgasanteil = 70;
+                verbrauchReifen = 1;
+                verbrauchBremsen = 1;
+                verbrauchBenzin = 2;
                 break;
             case 13:
-                num = 5793;
-                num2 = 53;
-                num3 = 3;
-                num4 = 6;
-                num5 = 70;
-                num6 = 1;
-                num7 = 2;
-                num8 = 2;
+                streckenlaenge = 5793;
+                runden = 53;
+                linkskurven = 3;
+                rechtskurven = 6;
+                vollgasanteil = 70;
+                verbrauchReifen = 1;
+                verbrauchBremsen = 2;
+                verbrauchBenzin = 2;
                 break;
             case 14:
-                num = 5067;
-                num2 = 61;
-                num3 = 7;
-                num4 = 9;
-                num5 = 52;
-                num6 = 3;
-                num7 = 3;
-                num8 = 2;
+                streckenlaenge = 5067;
+                runden = 61;
+                linkskurven = 7;
+                rechtskurven = 9;
+                vollgasanteil = 52;
+                verbrauchReifen = 3;
+                verbrauchBremsen = 3;
+                verbrauchBenzin = 2;
                 break;
             case 15:
-                num = 5807;
-                num2 = 53;
-                num3 = 6;
-                num4 = 8;
-                num5 = 59;
-                num6 = 2;
-                num7 = 0;
-                num8 = 1;
+                streckenlaenge = 5807;
+                runden = 53;
+                linkskurven = 6;
+                rechtskurven = 8;
+                vollgasanteil = 59;
+                verbrauchReifen = 2;
+                verbrauchBremsen = 0;
+                verbrauchBenzin = 1;
                 break;
             case 16:
-                num = 5450;
-                num2 = 56;
-                num3 = 5;
-                num4 = 6;
-                num5 = 59;
-                num6 = 2;
-                num7 = 2;
-                num8 = 1;
+                streckenlaenge = 5450;
+                runden = 56;
+                linkskurven = 5;
+                rechtskurven = 6;
+                vollgasanteil = 59;
+                verbrauchReifen = 2;
+                verbrauchBremsen = 2;
+                verbrauchBenzin = 1;
                 break;
             case 17:
-                num = 4309;
-                num2 = 71;
-                num3 = 2;
-                num4 = 7;
-                num5 = 65;
-                num6 = 1;
-                num7 = 1;
-                num8 = 1;
+                streckenlaenge = 4309;
+                runden = 71;
+                linkskurven = 2;
+                rechtskurven = 7;
+                vollgasanteil = 65;
+                verbrauchReifen = 1;
+                verbrauchBremsen = 1;
+                verbrauchBenzin = 1;
                 break;
             case 18:
-                num = 5554;
-                num2 = 55;
-                num3 = 4;
-                num4 = 7;
-                num5 = 62;
-                num6 = 2;
-                num7 = 2;
-                num8 = 1;
+                streckenlaenge = 5554;
+                runden = 55;
+                linkskurven = 4;
+                rechtskurven = 7;
+                vollgasanteil = 62;
+                verbrauchReifen = 2;
+                verbrauchBremsen = 2;
+                verbrauchBenzin = 1;
                 break;
         }
 
         ifS_.SetWrite(1, "UR", ifS_.colorGrey);
-        GUI.Label(new Rect(0f, 20f, 294f, 30f), num + "m");
-        GUI.Label(new Rect(0f, 40f, 294f, 30f), num2.ToString());
-        GUI.Label(new Rect(0f, 60f, 294f, 30f), num3.ToString());
-        GUI.Label(new Rect(0f, 80f, 294f, 30f), num4.ToString());
-        GUI.Label(new Rect(0f, 100f, 294f, 30f), (RuntimeServices.op_Addition(num5.ToString(), "%")));
+        GUI.Label(new Rect(0f, 20f, 294f, 30f), streckenlaenge + "m");
+        GUI.Label(new Rect(0f, 40f, 294f, 30f), runden.ToString());
+        GUI.Label(new Rect(0f, 60f, 294f, 30f), linkskurven.ToString());
+        GUI.Label(new Rect(0f, 80f, 294f, 30f), rechtskurven.ToString());
+        GUI.Label(new Rect(0f, 100f, 294f, 30f), (RuntimeServices.op_Addition(vollgasanteil.ToString(), "%")));
         ifS_.SetColor(Color.white);
-        for (fs_ = 0; fs_ <= num6; fs_++)
+        for (fs_ = 0; fs_ <= verbrauchReifen; fs_++)
             ifS_.Draw(new Rect(280 - (float)fs_ * 18f, 122f, 16f, 16f), ifS_.verbrauchReifen);
-        for (fs_ = 0; fs_ <= num7; fs_++)
+        for (fs_ = 0; fs_ <= verbrauchBremsen; fs_++)
             ifS_.Draw(new Rect(280 - (float)fs_ * 18f, 142f, 16f, 16f), ifS_.verbrauchBremsen);
-        for (fs_ = 0; fs_ <= num8; fs_++)
+        for (fs_ = 0; fs_ <= verbrauchBenzin; fs_++)
             ifS_.Draw(new Rect(280 - (float)fs_ * 18f, 162f, 16f, 16f), ifS_.verbrauchBenzin);
         GUI.EndGroup();
     }
