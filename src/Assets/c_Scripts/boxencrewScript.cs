@@ -68,16 +68,12 @@ public class boxencrewScript : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		string menue = ifS_.menue;
-		string text = menue;
-		if (text == "Menue_Boxencrew")
+		if (ifS_.menue == "Menue_Boxencrew")
 		{
 			GUI.skin = ifS_.guiSkinNull;
 			windows[0] = GUI.Window(200, windows[0], Menue_Boxencrew, string.Empty);
 		}
-		string messageBox = ifS_.messageBox;
-		string text2 = messageBox;
-		if (text2 == "MB_SetBoxencrew")
+		if (ifS_.messageBox == "MB_SetBoxencrew")
 		{
 			GUI.skin = ifS_.guiSkinNull;
 			windows[1] = GUI.Window(201, windows[1], id => MB_SetBoxencrew(), string.Empty);
@@ -144,7 +140,7 @@ public class boxencrewScript : MonoBehaviour
 		val.eulerAngles = new Vector3(90, 90, 0);
 		ifS_.cameraRTT_.transform.rotation = val;
 		ifS_.SetColor(Color.white);
-		GUI.DrawTexture(new Rect(0, 0, 700, 700), (Texture)(object)ifS_.renderTexture, ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(0, 0, 700, 700), ifS_.renderTexture, ScaleMode.StretchToFill, true, 0);
 		GUI.EndGroup();
 		gesamtLeistung = 0;
 		GUI.BeginGroup(new Rect(220, 208, 1024, 768));
