@@ -49,7 +49,7 @@ public partial class raceScript : MonoBehaviour
         iconSelect_.SetActiveRecursively(false);
         float boxzeitMin;
         float boxzeitMax;
-        int m;
+        int fahrerposition;
         float benzinSkala;
         int frontfluegel;
         int heckfluegel;
@@ -185,9 +185,9 @@ public partial class raceScript : MonoBehaviour
         {
             carIcon.aktReifen = 11;
         }
-        m = selectedDriver;
-        if (m == 1) ShowTemperatur((int) (ifS_.reifenZustand_1[carIcon.aktReifen]), 45, 120);
-        else if (m == 2) ShowTemperatur((int) (ifS_.reifenZustand_2[carIcon.aktReifen]), 45, 120);
+        fahrerposition = selectedDriver;
+        if (fahrerposition == 1) ShowTemperatur((int) (ifS_.reifenZustand_1[carIcon.aktReifen]), 45, 120);
+        else if (fahrerposition == 2) ShowTemperatur((int) (ifS_.reifenZustand_2[carIcon.aktReifen]), 45, 120);
         GUI.EndGroup();
         GUI.BeginGroup(new Rect(640, 540, 1024, 768));
         ifS_.SetColor(Color.blue);
