@@ -8,13 +8,13 @@ public partial class fahrermenueScript : MonoBehaviour {
     public virtual void MB_VertragVerlaengern() {
         var h_sql = string.Empty;
         Rect rect = new Rect(0, 0, 1, 1);
-        var d = new UnityScript.Lang.Array();
-        d = dbScript_.GetDatabase("driver", RuntimeServices.op_Addition("WHERE ID = ", selDriver.ToString()));
-        if (d.length <= 0) {
+        var fahrer = new UnityScript.Lang.Array();
+        fahrer = dbScript_.GetDatabase("driver", RuntimeServices.op_Addition("WHERE ID = ", selDriver.ToString()));
+        if (fahrer.length <= 0) {
             ifS_.messageBox = string.Empty;
             return;
         }
-        var f_er = GetFahrerErfolgsaussicht(GetFahrerMindestgehalt(RuntimeServices.UnboxInt32(d[ifS_.fGehalt])), (sliderGehalt * 10000), (sliderWMPraemie * 50000), (sliderSiegpraemie * 10000));
+        var erfolgsaussicht = GetFahrerErfolgsaussicht(GetFahrerMindestgehalt(RuntimeServices.UnboxInt32(fahrer[ifS_.fGehalt])), (sliderGehalt * 10000), (sliderWMPraemie * 50000), (sliderSiegpraemie * 10000));
         ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, 1));
         ifS_.Draw(new Rect(0, 0, Screen.width, Screen.height), ifS_.liste_balken);
         GUI.BeginGroup(new Rect((Screen.width / 2 - 350), (Screen.height / 2 - 300), 700, 600));
@@ -35,7 +35,7 @@ public partial class fahrermenueScript : MonoBehaviour {
         ifS_.SetColor(Color.white);
         if (GUI.Button(rect, string.Empty)) {
             ifS_.sS_.PlaySound(8, 1f);
-            buf_erfolgsaussicht = f_er;
+            buf_erfolgsaussicht = erfolgsaussicht;
             buf_erfolgsaussicht2 = UnityEngine.Random.Range(0, 100);
             ifS_.messageBox = "MB_AngebotErgebnis";
             dbScript_.OpenDatabase("driver");
@@ -45,7 +45,7 @@ public partial class fahrermenueScript : MonoBehaviour {
             if (!(buf_erfolgsaussicht <= buf_erfolgsaussicht2)) {
                 dbScript_.OpenDatabase("driver");
                 h_sql = RuntimeServices.op_Addition(" WHERE ID = ", selDriver.ToString());
-                dbScript_.UpdateDB("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vertragsende = ", ((vINT(d[ifS_.fVertragsende]) + sliderVertragsende + 1)).ToString()), h_sql));
+                dbScript_.UpdateDB("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vertragsende = ", ((vINT(fahrer[ifS_.fVertragsende]) + sliderVertragsende + 1)).ToString()), h_sql));
                 dbScript_.UpdateDB("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Gehalt = ", (sliderGehalt * 10000).ToString()), h_sql));
                 dbScript_.UpdateDB("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("WMPraemie = ", (sliderWMPraemie * 50000).ToString()), h_sql));
                 dbScript_.UpdateDB("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Siegpraemie = ", (sliderSiegpraemie * 10000).ToString()), h_sql));
@@ -69,7 +69,7 @@ public partial class fahrermenueScript : MonoBehaviour {
         ifS_.Absatz(ifS_.textScript_.textD[58], 50, 265);
         ifS_.Absatz(ifS_.textScript_.textD[82], 50, 420);
         ifS_.SetWrite(4, "UC", ifS_.colorGrey);
-        switch (f_er) {
+        switch (erfolgsaussicht) {
             case 0:
                 GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[83]);
                 break;
@@ -96,16 +96,16 @@ public partial class fahrermenueScript : MonoBehaviour {
         ifS_.SetColor(Color.white);
         ifS_.Draw(new Rect(0, 0, 128, 256), ifS_.foto);
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect(15, 17, 128, 128), ifS_.driverPics[RuntimeServices.UnboxInt32(d[ifS_.fPic])]);
-        ifS_.Sterne(23, 120, RuntimeServices.UnboxSingle(d[ifS_.fTalent]));
+        ifS_.Draw(new Rect(15, 17, 128, 128), ifS_.driverPics[RuntimeServices.UnboxInt32(fahrer[ifS_.fPic])]);
+        ifS_.Sterne(23, 120, RuntimeServices.UnboxSingle(fahrer[ifS_.fTalent]));
         GUI.EndGroup();
         GUI.BeginGroup(new Rect(268, 73, 1024, 768));
         ifS_.SetColor(Color.white);
-        ifS_.RenderNation(RuntimeServices.UnboxInt32(d[ifS_.fNation]), 0, 35);
+        ifS_.RenderNation(RuntimeServices.UnboxInt32(fahrer[ifS_.fNation]), 0, 35);
         ifS_.SetWrite(4, "UL", ifS_.colorGrey);
-        GUI.Label(new Rect(0, 0, 740, 200), RuntimeServices.op_Addition(RuntimeServices.op_Addition(d[ifS_.fVorname], " "), d[ifS_.fName]));
+        GUI.Label(new Rect(0, 0, 740, 200), RuntimeServices.op_Addition(RuntimeServices.op_Addition(fahrer[ifS_.fVorname], " "), fahrer[ifS_.fName]));
         ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-        GUI.Label(new Rect(26, 32, 740, 200), RuntimeServices.op_Addition(RuntimeServices.op_Addition(d[ifS_.fAge], " "), ifS_.textScript_.textD[19]));
+        GUI.Label(new Rect(26, 32, 740, 200), RuntimeServices.op_Addition(RuntimeServices.op_Addition(fahrer[ifS_.fAge], " "), ifS_.textScript_.textD[19]));
         ifS_.SetWrite(0, "UL", ifS_.colorGrey);
         ifS_.Draw(new Rect(0, 55, 305, 19), ifS_.liste_balken);
         GUI.Label(new Rect(2, 55, 300, 19), ifS_.textScript_.textD[20]);
@@ -118,16 +118,16 @@ public partial class fahrermenueScript : MonoBehaviour {
         ifS_.Draw(new Rect(0, 135, 305, 19), ifS_.liste_balken);
         GUI.Label(new Rect(2, 135, 300, 19), ifS_.textScript_.textD[14]);
         ifS_.SetWrite(1, "UR", ifS_.colorGrey);
-        GUI.Label(new Rect(0, 55, 300, 19), RuntimeServices.op_Addition(RuntimeServices.op_Addition(d[ifS_.fGewicht], " "), ifS_.textScript_.textD[22]));
-        GUI.Label(new Rect(0, 75, 300, 19), ifS_.GetDatum(RuntimeServices.UnboxInt32(d[ifS_.fGeburtstag]), false));
-        if (UnityScript.Lang.Extensions.get_length(vSTRING(d[ifS_.fAktTeam])) > 0) {
-            GUI.Label(new Rect(2, 95, 300, 19), (d[ifS_.fAktTeam]).ToString());
+        GUI.Label(new Rect(0, 55, 300, 19), RuntimeServices.op_Addition(RuntimeServices.op_Addition(fahrer[ifS_.fGewicht], " "), ifS_.textScript_.textD[22]));
+        GUI.Label(new Rect(0, 75, 300, 19), ifS_.GetDatum(RuntimeServices.UnboxInt32(fahrer[ifS_.fGeburtstag]), false));
+        if (UnityScript.Lang.Extensions.get_length(vSTRING(fahrer[ifS_.fAktTeam])) > 0) {
+            GUI.Label(new Rect(2, 95, 300, 19), (fahrer[ifS_.fAktTeam]).ToString());
         } else {
             GUI.Label(new Rect(2, 95, 300, 19), ifS_.textScript_.textD[17]);
         }
-        GUI.Label(new Rect(0, 115, 300, 19), ifS_.GetKlasse(RuntimeServices.UnboxInt32(d[ifS_.fKlasse])));
-        if (vINT(d[ifS_.fVertragsende]) > 0) {
-            GUI.Label(new Rect(0, 135, 300, 19), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), (d[ifS_.fVertragsende]).ToString()));
+        GUI.Label(new Rect(0, 115, 300, 19), ifS_.GetKlasse(RuntimeServices.UnboxInt32(fahrer[ifS_.fKlasse])));
+        if (vINT(fahrer[ifS_.fVertragsende]) > 0) {
+            GUI.Label(new Rect(0, 135, 300, 19), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), (fahrer[ifS_.fVertragsende]).ToString()));
         }
         GUI.EndGroup();
         GUI.BeginGroup(new Rect(50, 290, 1024, 768));
@@ -143,11 +143,11 @@ public partial class fahrermenueScript : MonoBehaviour {
         ifS_.Draw(new Rect(0, 80, 425, 19), ifS_.liste_balken);
         GUI.Label(new Rect(2, 80, 420, 19), ifS_.textScript_.textD[26]);
         ifS_.SetWrite(1, "UR", ifS_.colorGrey);
-        GUI.Label(new Rect(2, 0, 420, 19), ifS_.GetMoney(GetFahrerMindestgehalt(RuntimeServices.UnboxInt32(d[ifS_.fGehalt]))));
+        GUI.Label(new Rect(2, 0, 420, 19), ifS_.GetMoney(GetFahrerMindestgehalt(RuntimeServices.UnboxInt32(fahrer[ifS_.fGehalt]))));
         GUI.Label(new Rect(2, 20, 420, 19), ifS_.GetMoney((sliderGehalt * 10000)));
         GUI.Label(new Rect(2, 40, 420, 19), ifS_.GetMoney((sliderWMPraemie * 50000)));
         GUI.Label(new Rect(2, 60, 420, 19), ifS_.GetMoney((sliderSiegpraemie * 10000)));
-        GUI.Label(new Rect(2, 80, 420, 19), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), ((vINT(d[ifS_.fVertragsende]) + sliderVertragsende + 1)).ToString()));
+        GUI.Label(new Rect(2, 80, 420, 19), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), ((vINT(fahrer[ifS_.fVertragsende]) + sliderVertragsende + 1)).ToString()));
         ifS_.SetColor(Color.white);
         sliderGehalt = (int)GUI.HorizontalSlider(new Rect(430, 23, 180, 20), sliderGehalt, 0, 100);
         sliderWMPraemie = (int)GUI.HorizontalSlider(new Rect(430, 43, 180, 20), sliderWMPraemie, 0, 100);
