@@ -44,11 +44,11 @@ public void Menue_ErsterFahrer(int windowID){
 										
 								
 									
-						Array aDRIVER = new Array();
-						aDRIVER = dbScript_.GetDatabase("driver","WHERE ID = "+selDriver.ToString());
+						Array fahrer = new Array();
+						fahrer = dbScript_.GetDatabase("driver","WHERE ID = "+selDriver.ToString());
 						
 						
-						if(aDRIVER.length > 0){
+						if(fahrer.length > 0){
 
 							GUI.skin = ifS_.guiSkinButton;
 							rWindow.Set(240,470,160,25);
@@ -72,9 +72,9 @@ public void Menue_ErsterFahrer(int windowID){
 								
 								ifS_.messageBox = "MB_VertragVerlaengern";
 								
-								if(vINT(aDRIVER[ifS_.fVertragsendeNext]) > 0) ifS_.messageBox = "MB_BereitsNextTeam";
-								if(vINT(aDRIVER[ifS_.fVertragsende]) - ifS_.aktJahr >= 5) ifS_.messageBox = "MB_Bereits5Jahre";
-								if(vINT(aDRIVER[ifS_.fVertragsangebot]) > 0) ifS_.messageBox = "MB_BereitsVertragsangebot";
+								if(vINT(fahrer[ifS_.fVertragsendeNext]) > 0) ifS_.messageBox = "MB_BereitsNextTeam";
+								if(vINT(fahrer[ifS_.fVertragsende]) - ifS_.aktJahr >= 5) ifS_.messageBox = "MB_Bereits5Jahre";
+								if(vINT(fahrer[ifS_.fVertragsangebot]) > 0) ifS_.messageBox = "MB_BereitsVertragsangebot";
 								
 							}
 							
@@ -114,21 +114,21 @@ public void Menue_ErsterFahrer(int windowID){
 												ifS_.Draw(new Rect(0,0,128,256),ifS_.foto);
 												
 												ifS_.SetColor(Color.white);
-												ifS_.Draw(new Rect(15,19,128,128),ifS_.driverPics[Convert.ToInt32(aDRIVER[ifS_.fPic])]);
+												ifS_.Draw(new Rect(15,19,128,128),ifS_.driverPics[Convert.ToInt32(fahrer[ifS_.fPic])]);
 												 
-												ifS_.Sterne(23,120,Convert.ToSingle(aDRIVER[ifS_.fTalent]));
+												ifS_.Sterne(23,120,Convert.ToSingle(fahrer[ifS_.fTalent]));
 												  
 											GUI.EndGroup();
 											 
 											GUI.BeginGroup(new Rect(165,350,1024,768));  
 												ifS_.SetColor(Color.white); 
-												ifS_.RenderNation(Convert.ToInt32(aDRIVER[ifS_.fNation]),0,35);
+												ifS_.RenderNation(Convert.ToInt32(fahrer[ifS_.fNation]),0,35);
 
 												ifS_.SetWrite(4,"UL",ifS_.colorGrey);
-												GUI.Label(new Rect(0,0,740,200),aDRIVER[ifS_.fVorname]+" "+aDRIVER[ifS_.fName]);
+												GUI.Label(new Rect(0,0,740,200),fahrer[ifS_.fVorname]+" "+fahrer[ifS_.fName]);
 
 												ifS_.SetWrite(1,"UL",ifS_.colorGrey);
-												GUI.Label(new Rect(26,32,740,200),aDRIVER[ifS_.fAge] +" "+ ifS_.textScript_.textD[19]);
+												GUI.Label(new Rect(26,32,740,200),fahrer[ifS_.fAge] +" "+ ifS_.textScript_.textD[19]);
  
 												ifS_.SetWrite(0,"UL",ifS_.colorGrey);
 												ifS_.Draw(new Rect(0,55,305,19),ifS_.liste_balken);
@@ -141,9 +141,9 @@ public void Menue_ErsterFahrer(int windowID){
 												GUI.Label(new Rect(2,95,300,19),ifS_.textScript_.textD[38]);
 
 												ifS_.SetWrite(1,"UR",ifS_.colorGrey);
-												GUI.Label(new Rect(0,55,300,19),aDRIVER[ifS_.fGewicht]+" "+ifS_.textScript_.textD[22]);
-												GUI.Label(new Rect(0,75,300,19),ifS_.GetDatum(Convert.ToInt32(aDRIVER[ifS_.fGeburtstag]),false));
-												GUI.Label(new Rect(0,95,300,19),aDRIVER[ifS_.fRenningenieur].ToString());
+												GUI.Label(new Rect(0,55,300,19),fahrer[ifS_.fGewicht]+" "+ifS_.textScript_.textD[22]);
+												GUI.Label(new Rect(0,75,300,19),ifS_.GetDatum(Convert.ToInt32(fahrer[ifS_.fGeburtstag]),false));
+												GUI.Label(new Rect(0,95,300,19),fahrer[ifS_.fRenningenieur].ToString());
 
 											GUI.EndGroup();
 
@@ -166,10 +166,10 @@ public void Menue_ErsterFahrer(int windowID){
 
 												ifS_.SetWrite(1,"UR",ifS_.colorGrey);
 
-												GUI.Label(new Rect(2,0,420,19),ifS_.GetDatum(365,true)+" "+aDRIVER[ifS_.fVertragsende].ToString());
-												GUI.Label(new Rect(2,20,420,19),ifS_.GetMoney(Convert.ToInt32(aDRIVER[ifS_.fGehalt]))); 
-												GUI.Label(new Rect(2,40,420,19),ifS_.GetMoney(Convert.ToInt32(aDRIVER[ifS_.fWMPraemie]))); 
-												GUI.Label(new Rect(2,60,420,19),ifS_.GetMoney(Convert.ToInt32(aDRIVER[ifS_.fSiegpraemie]))); 
+												GUI.Label(new Rect(2,0,420,19),ifS_.GetDatum(365,true)+" "+fahrer[ifS_.fVertragsende].ToString());
+												GUI.Label(new Rect(2,20,420,19),ifS_.GetMoney(Convert.ToInt32(fahrer[ifS_.fGehalt]))); 
+												GUI.Label(new Rect(2,40,420,19),ifS_.GetMoney(Convert.ToInt32(fahrer[ifS_.fWMPraemie]))); 
+												GUI.Label(new Rect(2,60,420,19),ifS_.GetMoney(Convert.ToInt32(fahrer[ifS_.fSiegpraemie]))); 
 
 											GUI.EndGroup(); 
 
@@ -209,15 +209,15 @@ public void Menue_ErsterFahrer(int windowID){
 
 												ifS_.SetWrite(1,"UR",ifS_.colorGrey);
 
-												GUI.Label(new Rect(2,0,420,19),ifS_.GetFahrerWMPos(Convert.ToInt32(aDRIVER[ifS_.fID]) ).ToString()); 
-												GUI.Label(new Rect(2,20,420,19),aDRIVER[ifS_.fAktPunkte].ToString());
-												GUI.Label(new Rect(2,40,420,19),aDRIVER[ifS_.fAktSiege].ToString());
-												GUI.Label(new Rect(2,60,420,19),aDRIVER[ifS_.fStarts].ToString());
-												GUI.Label(new Rect(2,80,420,19),aDRIVER[ifS_.fSiege].ToString());
-												GUI.Label(new Rect(2,100,420,19),aDRIVER[ifS_.fPoles].ToString());
-												GUI.Label(new Rect(2,120,420,19),aDRIVER[ifS_.fSchnellsteRunden].ToString());
-												GUI.Label(new Rect(2,140,420,19),aDRIVER[ifS_.fWMs].ToString());
-												GUI.Label(new Rect(2,160,420,19),aDRIVER[ifS_.fGesamtpunkte].ToString());
+												GUI.Label(new Rect(2,0,420,19),ifS_.GetFahrerWMPos(Convert.ToInt32(fahrer[ifS_.fID]) ).ToString()); 
+												GUI.Label(new Rect(2,20,420,19),fahrer[ifS_.fAktPunkte].ToString());
+												GUI.Label(new Rect(2,40,420,19),fahrer[ifS_.fAktSiege].ToString());
+												GUI.Label(new Rect(2,60,420,19),fahrer[ifS_.fStarts].ToString());
+												GUI.Label(new Rect(2,80,420,19),fahrer[ifS_.fSiege].ToString());
+												GUI.Label(new Rect(2,100,420,19),fahrer[ifS_.fPoles].ToString());
+												GUI.Label(new Rect(2,120,420,19),fahrer[ifS_.fSchnellsteRunden].ToString());
+												GUI.Label(new Rect(2,140,420,19),fahrer[ifS_.fWMs].ToString());
+												GUI.Label(new Rect(2,160,420,19),fahrer[ifS_.fGesamtpunkte].ToString());
  
 
 
@@ -249,22 +249,22 @@ public void Menue_ErsterFahrer(int windowID){
 										
 
 												ifS_.SetColor(Color.white); 
-												if(Convert.ToInt32(aDRIVER[ifS_.fKurvenfahrt]) == 0) ifS_.Draw(new Rect(0,0,48,48),ifS_.bmpIconDriver[4]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fStarter]) == 0) ifS_.Draw(new Rect(50,0,48,48),ifS_.bmpIconDriver[13]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fVorsichtig]) == 0) ifS_.Draw(new Rect(100,0,48,48),ifS_.bmpIconDriver[16]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fUeberholexperte]) == 0) ifS_.Draw(new Rect(150,0,48,48),ifS_.bmpIconDriver[15]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fBlocker]) == 0) ifS_.Draw(new Rect(200,0,48,48),ifS_.bmpIconDriver[1]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fRegenfahrer]) == 0) ifS_.Draw(new Rect(250,0,48,48),ifS_.bmpIconDriver[7]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fTeamgeist]) == 0) ifS_.Draw(new Rect(300,0,48,48),ifS_.bmpIconDriver[14]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fReifenschonend]) == 0) ifS_.Draw(new Rect(350,0,48,48),ifS_.bmpIconDriver[9]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fSpritsparend]) == 0) ifS_.Draw(new Rect(400,0,48,48),ifS_.bmpIconDriver[12]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fQualifikationsexperte]) == 0) ifS_.Draw(new Rect(450,0,48,48),ifS_.bmpIconDriver[6]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fSponsormagnet]) == 0) ifS_.Draw(new Rect(500,0,48,48),ifS_.bmpIconDriver[11]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fFanliebling]) == 0) ifS_.Draw(new Rect(550,0,48,48),ifS_.bmpIconDriver[3]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fSiegeswillen]) == 0) ifS_.Draw(new Rect(600,0,48,48),ifS_.bmpIconDriver[10]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fEgoist]) == 0) ifS_.Draw(new Rect(650,0,48,48),ifS_.bmpIconDriver[2]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fReifenliebhaber]) == 0) ifS_.Draw(new Rect(700,0,48,48),ifS_.bmpIconDriver[8]);
-												if(Convert.ToInt32(aDRIVER[ifS_.fTeamduellant]) == 0) ifS_.Draw(new Rect(750,0,48,48),ifS_.bmpIconDriver[1]);
+												if(Convert.ToInt32(fahrer[ifS_.fKurvenfahrt]) == 0) ifS_.Draw(new Rect(0,0,48,48),ifS_.bmpIconDriver[4]);
+												if(Convert.ToInt32(fahrer[ifS_.fStarter]) == 0) ifS_.Draw(new Rect(50,0,48,48),ifS_.bmpIconDriver[13]);
+												if(Convert.ToInt32(fahrer[ifS_.fVorsichtig]) == 0) ifS_.Draw(new Rect(100,0,48,48),ifS_.bmpIconDriver[16]);
+												if(Convert.ToInt32(fahrer[ifS_.fUeberholexperte]) == 0) ifS_.Draw(new Rect(150,0,48,48),ifS_.bmpIconDriver[15]);
+												if(Convert.ToInt32(fahrer[ifS_.fBlocker]) == 0) ifS_.Draw(new Rect(200,0,48,48),ifS_.bmpIconDriver[1]);
+												if(Convert.ToInt32(fahrer[ifS_.fRegenfahrer]) == 0) ifS_.Draw(new Rect(250,0,48,48),ifS_.bmpIconDriver[7]);
+												if(Convert.ToInt32(fahrer[ifS_.fTeamgeist]) == 0) ifS_.Draw(new Rect(300,0,48,48),ifS_.bmpIconDriver[14]);
+												if(Convert.ToInt32(fahrer[ifS_.fReifenschonend]) == 0) ifS_.Draw(new Rect(350,0,48,48),ifS_.bmpIconDriver[9]);
+												if(Convert.ToInt32(fahrer[ifS_.fSpritsparend]) == 0) ifS_.Draw(new Rect(400,0,48,48),ifS_.bmpIconDriver[12]);
+												if(Convert.ToInt32(fahrer[ifS_.fQualifikationsexperte]) == 0) ifS_.Draw(new Rect(450,0,48,48),ifS_.bmpIconDriver[6]);
+												if(Convert.ToInt32(fahrer[ifS_.fSponsormagnet]) == 0) ifS_.Draw(new Rect(500,0,48,48),ifS_.bmpIconDriver[11]);
+												if(Convert.ToInt32(fahrer[ifS_.fFanliebling]) == 0) ifS_.Draw(new Rect(550,0,48,48),ifS_.bmpIconDriver[3]);
+												if(Convert.ToInt32(fahrer[ifS_.fSiegeswillen]) == 0) ifS_.Draw(new Rect(600,0,48,48),ifS_.bmpIconDriver[10]);
+												if(Convert.ToInt32(fahrer[ifS_.fEgoist]) == 0) ifS_.Draw(new Rect(650,0,48,48),ifS_.bmpIconDriver[2]);
+												if(Convert.ToInt32(fahrer[ifS_.fReifenliebhaber]) == 0) ifS_.Draw(new Rect(700,0,48,48),ifS_.bmpIconDriver[8]);
+												if(Convert.ToInt32(fahrer[ifS_.fTeamduellant]) == 0) ifS_.Draw(new Rect(750,0,48,48),ifS_.bmpIconDriver[1]);
 												
 												
 												if(ifS_.CheckHint((int)(30+ windows[n].x+0), (int)(535+windows[n].y), 48, 48)) ifS_.SetHint(ifS_.textScript_.textD[1100],(int)(ifS_.Mouse.x - windows[n].x +30),(int)(ifS_.Mouse.y - windows[n].y-40));
@@ -314,43 +314,43 @@ public void Menue_ErsterFahrer(int windowID){
 							ifS_.Draw(new Rect(0,0,440,110),ifS_.liste_bg);								
 
 
-							aDRIVER = dbScript_.GetDatabase("driver","WHERE Nachwuchs = 0 AND AktTeam = '"+Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'","''")+"'");
+							fahrer = dbScript_.GetDatabase("driver","WHERE Nachwuchs = 0 AND AktTeam = '"+Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'","''")+"'");
 
 							ifS_.SetWrite(1,"UL",Color.white);
 
-							scrollDriver = GUI.BeginScrollView(new Rect(0, 0, 440, 110),scrollDriver,new Rect(0,0,420, 100 + ((aDRIVER.length / ifS_.fSize) * 20) ));
+							scrollDriver = GUI.BeginScrollView(new Rect(0, 0, 440, 110),scrollDriver,new Rect(0,0,420, 100 + ((fahrer.length / ifS_.fSize) * 20) ));
 		
-							int a = 0;
+							int zeile = 0;
 							int i = 0;
 
-							while(i < aDRIVER.length){ 
+							while(i < fahrer.length){ 
 
-											if(selDriver == Convert.ToInt32(aDRIVER[i + ifS_.fID])) ifS_.SetColor(ifS_.colorGrey);
+											if(selDriver == Convert.ToInt32(fahrer[i + ifS_.fID])) ifS_.SetColor(ifS_.colorGrey);
 											else ifS_.SetColor(Color.grey);
 
-											ifS_.Draw(new Rect(0,a,900,19),ifS_.liste_balken);
+											ifS_.Draw(new Rect(0,zeile,900,19),ifS_.liste_balken);
 
-											if(GUI.Button(new Rect(0,a,900,19),"")){
-												selDriver = Convert.ToInt32(aDRIVER[i + ifS_.fID]);
+											if(GUI.Button(new Rect(0,zeile,900,19),"")){
+												selDriver = Convert.ToInt32(fahrer[i + ifS_.fID]);
 												ifS_.sS_.PlaySound(8,1.0f);
 											} 
 
 											ifS_.SetColor(ifS_.colorGrey);
 
-											GUI.Label(new Rect(5,a,740,200),aDRIVER[i + ifS_.fVorname]+" "+aDRIVER[i + ifS_.fName]);
+											GUI.Label(new Rect(5,zeile,740,200),fahrer[i + ifS_.fVorname]+" "+fahrer[i + ifS_.fName]);
 
 
-											if(Convert.ToInt32(aDRIVER[i + ifS_.fFahrerposition]) == 0) GUI.Label(new Rect(200,a,740,200),ifS_.textScript_.textD[3]);
-											else if(Convert.ToInt32(aDRIVER[i + ifS_.fFahrerposition]) == 1) GUI.Label(new Rect(200,a,740,200),ifS_.textScript_.textD[1]);
-											else if(Convert.ToInt32(aDRIVER[i + ifS_.fFahrerposition]) == 2) GUI.Label(new Rect(200,a,740,200),ifS_.textScript_.textD[2]);
+											if(Convert.ToInt32(fahrer[i + ifS_.fFahrerposition]) == 0) GUI.Label(new Rect(200,zeile,740,200),ifS_.textScript_.textD[3]);
+											else if(Convert.ToInt32(fahrer[i + ifS_.fFahrerposition]) == 1) GUI.Label(new Rect(200,zeile,740,200),ifS_.textScript_.textD[1]);
+											else if(Convert.ToInt32(fahrer[i + ifS_.fFahrerposition]) == 2) GUI.Label(new Rect(200,zeile,740,200),ifS_.textScript_.textD[2]);
 											
 
 
 											ifS_.SetColor(Color.white);
-											ifS_.Sterne(330,a,Convert.ToSingle(aDRIVER[i + ifS_.fTalent]));
+											ifS_.Sterne(330,zeile,Convert.ToSingle(fahrer[i + ifS_.fTalent]));
 
 
-										a += 20;
+										zeile += 20;
 										i = i + ifS_.fSize;
 						}
 
