@@ -296,7 +296,7 @@ return;
 }
 public virtual  void MB_NachwuchsAngebot()
 {
-var na = string.Empty;
+var bedingung = string.Empty;
 var bRect = new Rect(0.0f,0.0f,1f,1f);
 var driverTemp = new UnityScript.Lang.Array();
 driverTemp = dbScript_.GetDatabase("driver","WHERE ID = "+selDriver);
@@ -321,14 +321,14 @@ if (GUI.Button(bRect,string.Empty))
 ifS_.sS_.PlaySound(8,1);
 ifS_.messageBox = string.Empty;
 dbScript_.OpenDatabase("driver");
-na = " WHERE ID = "+selDriver;
-dbScript_.UpdateDB("driver","AktTeam = '"+(""+ifS_.myTeam[ifS_.tName]).Replace("'","''")+"'"+na);
-dbScript_.UpdateDB("driver","Vertragsende = "+(ifS_.aktJahr+1)+na);
-dbScript_.UpdateDB("driver","Gehalt = 10000"+na);
-dbScript_.UpdateDB("driver","WMPraemie = 0"+na);
-dbScript_.UpdateDB("driver","Siegpraemie = 0"+na);
-dbScript_.UpdateDB("driver","Klasse = 1"+na);
-dbScript_.UpdateDB("driver","Nachwuchs = 0"+na);
+bedingung = " WHERE ID = "+selDriver;
+dbScript_.UpdateDB("driver","AktTeam = '"+(""+ifS_.myTeam[ifS_.tName]).Replace("'","''")+"'"+bedingung);
+dbScript_.UpdateDB("driver","Vertragsende = "+(ifS_.aktJahr+1)+bedingung);
+dbScript_.UpdateDB("driver","Gehalt = 10000"+bedingung);
+dbScript_.UpdateDB("driver","WMPraemie = 0"+bedingung);
+dbScript_.UpdateDB("driver","Siegpraemie = 0"+bedingung);
+dbScript_.UpdateDB("driver","Klasse = 1"+bedingung);
+dbScript_.UpdateDB("driver","Nachwuchs = 0"+bedingung);
 dbScript_.CloseDatabase();
 }
 ifS_.SetWrite(1,"MC",Color.black);
