@@ -7,7 +7,6 @@ public partial class fahrermenueScript : MonoBehaviour
 	/* angebot */
 	public virtual void MB_Angebot ()
 	{
-		bool av = true;
 		string strBuf = "";
 		Rect myRect = new Rect(0,0,1,1);
 		UnityScript.Lang.Array drv = new UnityScript.Lang.Array();
@@ -53,7 +52,7 @@ public partial class fahrermenueScript : MonoBehaviour
 			{
 				dbScript_.OpenDatabase("driver");
 				strBuf = " WHERE ID = "+selDriver;
-				if(toggleSofortEinstellen == av){ /* SOFORT EINSTELLEN */
+				if(toggleSofortEinstellen){ /* SOFORT EINSTELLEN */
 					dbScript_.UpdateDB("driver", "AktTeam = '"+("" + ifS_.myTeam[ifS_.tName]).Replace("'", "''")+"'"+strBuf);
 					dbScript_.UpdateDB("driver", "Vertragsende = "+(ifS_.aktJahr+sliderVertragsende+1)+strBuf);
 					dbScript_.UpdateDB("driver", "Gehalt = "+(sliderGehalt*10000)+strBuf);
@@ -181,7 +180,7 @@ public partial class fahrermenueScript : MonoBehaviour
 		GUI.Label(new Rect(2,40,420,19), ifS_.GetMoney(sliderWMPraemie*50000));
 		GUI.Label(new Rect(2,60,420,19), ifS_.GetMoney(sliderSiegpraemie*10000));
 		GUI.Label(new Rect(2,80,420,19), (ifS_.GetDatum(365, true) + " "+(ifS_.aktJahr+sliderVertragsende+1)));
-		if(toggleSofortEinstellen == av && (int)drv[ifS_.fVertragsende] == 0)
+		if(toggleSofortEinstellen && (int)drv[ifS_.fVertragsende] == 0)
 			GUI.Label(new Rect(2,100,420,19), ifS_.textScript_.textD[61]);
 		if(!toggleSofortEinstellen && (int)drv[ifS_.fVertragsende] == 0)
 			GUI.Label(new Rect(2,100,420,19), ifS_.textScript_.textD[62]);
