@@ -39,7 +39,7 @@ public partial class fahrermenueScript : MonoBehaviour
 
     public virtual void MB_Renningenieur()
     {
-        string str = string.Empty;
+        string bedingung = string.Empty;
         Array personals = new Array();
         personals = this.dbScript_.GetDatabase("mitarbeiter", "WHERE Job = 5 AND AktTeam = '" + EscapeSql(this.ifS_.myTeam[this.ifS_.tName]) + "'");
         this.ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f));
@@ -57,12 +57,12 @@ public partial class fahrermenueScript : MonoBehaviour
         {
             this.ifS_.sS_.PlaySound(8, 1f);
             this.dbScript_.OpenDatabase("driver");
-            str = " WHERE Renningenieur = '" + EscapeSql(this.renningenieurBuffer) + "'";
-            this.dbScript_.UpdateDB("driver", "Renningenieur = ''" + str);
+            bedingung = " WHERE Renningenieur = '" + EscapeSql(this.renningenieurBuffer) + "'";
+            this.dbScript_.UpdateDB("driver", "Renningenieur = ''" + bedingung);
             this.dbScript_.CloseDatabase();
             this.dbScript_.OpenDatabase("driver");
-            str = " WHERE ID = " + this.selDriver.ToString();
-            this.dbScript_.UpdateDB("driver", "Renningenieur = '" + EscapeSql(this.renningenieurBuffer) + "'" + str);
+            bedingung = " WHERE ID = " + this.selDriver.ToString();
+            this.dbScript_.UpdateDB("driver", "Renningenieur = '" + EscapeSql(this.renningenieurBuffer) + "'" + bedingung);
             this.dbScript_.CloseDatabase();
             this.ifS_.messageBox = string.Empty;
             this.ifS_.startFunction = true;
@@ -106,9 +106,9 @@ public partial class fahrermenueScript : MonoBehaviour
             this.ifS_.SetColor(this.ifS_.colorGrey);
             GUI.Label(new Rect(5f, (float) y, 500f, 20f), personals[index + this.ifS_.pName].ToString());
             this.ifS_.SetColor(Color.white);
-            for (int num4 = 0; num4 < vINT(personals[index + this.ifS_.pTalent]); num4++)
+            for (int k = 0; k < vINT(personals[index + this.ifS_.pTalent]); k++)
             {
-                this.ifS_.Draw(new Rect((float) (200 + (num4 * 0x16)), (float) y, 20f, 20f), this.ifS_.iconRenningenieur);
+                this.ifS_.Draw(new Rect((float) (200 + (k * 0x16)), (float) y, 20f, 20f), this.ifS_.iconRenningenieur);
             }
             y += 20;
             index += this.ifS_.pSize;
@@ -120,12 +120,12 @@ public partial class fahrermenueScript : MonoBehaviour
 
     public virtual void MB_WirklichEntlassen()
     {
-        string str = string.Empty;
+        string bedingung = string.Empty;
         Array driver = new Array();
         driver = this.dbScript_.GetDatabase("driver", "WHERE ID = " + this.selDriver.ToString());
-        int num3 = vINT(driver[this.ifS_.fGehalt]) / 30;
-        num3 *= 0x16d - this.ifS_.aktTag;
-        num3 /= 2;
+        int abfindung = vINT(driver[this.ifS_.fGehalt]) / 30;
+        abfindung *= 0x16d - this.ifS_.aktTag;
+        abfindung /= 2;
         this.ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f));
         this.ifS_.Draw(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), this.ifS_.liste_balken);
         GUI.BeginGroup(new Rect((float) ((Screen.width / 2) - 250), (float) ((Screen.height / 2) - 150), 500f, 300f));
@@ -136,7 +136,7 @@ public partial class fahrermenueScript : MonoBehaviour
         GUI.Label(new Rect(0f, 50f, 500f, 300f), this.ifS_.textScript_.textD[0x2f]);
         this.ifS_.SetWrite(2, "UC", this.ifS_.colorGrey);
         GUI.Label(new Rect(0f, 80f, 500f, 300f), driver[this.ifS_.fVorname] + " " + driver[this.ifS_.fName]);
-        GUI.Label(new Rect(0f, 100f, 500f, 300f), this.ifS_.textScript_.textD[0x11e] + ": " + this.ifS_.GetMoney(num3));
+        GUI.Label(new Rect(0f, 100f, 500f, 300f), this.ifS_.textScript_.textD[0x11e] + ": " + this.ifS_.GetMoney(abfindung));
         GUI.skin = this.ifS_.guiSkinButton;
         Rect position = new Rect(80f, 200f, 150f, 25f);
         this.ifS_.SetColor(Color.white);
@@ -144,14 +144,14 @@ public partial class fahrermenueScript : MonoBehaviour
         {
             this.ifS_.sS_.PlaySound(8, 1f);
             this.dbScript_.OpenDatabase("driver");
-            str = "WHERE ID = " + this.selDriver.ToString();
-            this.dbScript_.UpdateDB("driver", "AktTeam = '' " + str);
-            this.dbScript_.UpdateDB("driver", "Fahrerposition = 0 " + str);
-            this.dbScript_.UpdateDB("driver", "Vertragsende = 0 " + str);
-            this.dbScript_.UpdateDB("driver", "Klasse = '' " + str);
+            bedingung = "WHERE ID = " + this.selDriver.ToString();
+            this.dbScript_.UpdateDB("driver", "AktTeam = '' " + bedingung);
+            this.dbScript_.UpdateDB("driver", "Fahrerposition = 0 " + bedingung);
+            this.dbScript_.UpdateDB("driver", "Vertragsende = 0 " + bedingung);
+            this.dbScript_.UpdateDB("driver", "Klasse = '' " + bedingung);
             this.dbScript_.CloseDatabase();
-            this.ifS_.myTeam[this.ifS_.tGeld] = vINT(this.ifS_.myTeam[this.ifS_.tGeld]) - num3;
-            this.ifS_.myTeam[this.ifS_.tAusgabenFahrer] = vINT(this.ifS_.myTeam[this.ifS_.tAusgabenFahrer]) + num3;
+            this.ifS_.myTeam[this.ifS_.tGeld] = vINT(this.ifS_.myTeam[this.ifS_.tGeld]) - abfindung;
+            this.ifS_.myTeam[this.ifS_.tAusgabenFahrer] = vINT(this.ifS_.myTeam[this.ifS_.tAusgabenFahrer]) + abfindung;
             this.ifS_.messageBox = string.Empty;
             this.ifS_.startFunction = true;
         }
