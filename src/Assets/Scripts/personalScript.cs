@@ -85,7 +85,7 @@ public class personalScript : MonoBehaviour
 
 	public virtual void MB_PersonalAusbilden()
 	{
-		string empty = string.Empty;
+		string bedingung = string.Empty;
 		Rect screenRect = new Rect(0, 0, 1, 1);
 		if (selPersonal <= -1)
 		{
@@ -94,9 +94,9 @@ public class personalScript : MonoBehaviour
 			return;
 		}
 		Array array = dbScript_.GetDatabase("mitarbeiter", RuntimeServices.op_Addition("WHERE ID = ", selPersonal.ToString()));
-		int num = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Multiply", array[ifS_.pTalent], 20000));
-		int num2 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", array[ifS_.pTalent], 1));
-		if (num2 > 5)
+		int ausbildungskosten = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Multiply", array[ifS_.pTalent], 20000));
+		int neuesTalent = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", array[ifS_.pTalent], 1));
+		if (neuesTalent > 5)
 		{
 			ifS_.messageBox = string.Empty;
 			ifS_.startFunction = true;
@@ -116,36 +116,36 @@ public class personalScript : MonoBehaviour
 			new Rect(0, 103, 500, 300),
 			array[ifS_.pName]
 		}, typeof(MonoBehaviour));
-		object obj = array[ifS_.pJob];
-		if (RuntimeServices.EqualityOperator(obj, 1))
+		object job = array[ifS_.pJob];
+		if (RuntimeServices.EqualityOperator(job, 1))
 		{
 			GUI.Label(new Rect(0, 120, 500, 300), ifS_.textScript_.textD[273]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 2))
+		else if (RuntimeServices.EqualityOperator(job, 2))
 		{
 			GUI.Label(new Rect(0, 120, 500, 300), ifS_.textScript_.textD[274]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 3))
+		else if (RuntimeServices.EqualityOperator(job, 3))
 		{
 			GUI.Label(new Rect(0, 120, 500, 300), ifS_.textScript_.textD[275]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 4))
+		else if (RuntimeServices.EqualityOperator(job, 4))
 		{
 			GUI.Label(new Rect(0, 120, 500, 300), ifS_.textScript_.textD[276]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 5))
+		else if (RuntimeServices.EqualityOperator(job, 5))
 		{
 			GUI.Label(new Rect(0, 120, 500, 300), ifS_.textScript_.textD[277]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 6))
+		else if (RuntimeServices.EqualityOperator(job, 6))
 		{
 			GUI.Label(new Rect(0, 120, 500, 300), ifS_.textScript_.textD[278]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 7))
+		else if (RuntimeServices.EqualityOperator(job, 7))
 		{
 			GUI.Label(new Rect(0, 120, 500, 300), ifS_.textScript_.textD[279]);
 		}
-		GUI.Label(new Rect(0, 150, 500, 300), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.textScript_.textD[1770], ": "), ifS_.GetMoney(num)));
+		GUI.Label(new Rect(0, 150, 500, 300), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.textScript_.textD[1770], ": "), ifS_.GetMoney(ausbildungskosten)));
 		GUI.skin = ifS_.guiSkinButton;
 		screenRect = new Rect(80, 200, 150, 25);
 		ifS_.SetColor(Color.white);
@@ -153,11 +153,11 @@ public class personalScript : MonoBehaviour
 		{
 			ifS_.sS_.PlaySound(8, 1f);
 			dbScript_.OpenDatabase("mitarbeiter");
-			empty = RuntimeServices.op_Addition("WHERE ID = ", selPersonal.ToString());
-			dbScript_.UpdateDB("mitarbeiter", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Talent = ", num2.ToString()), " "), empty));
+			bedingung = RuntimeServices.op_Addition("WHERE ID = ", selPersonal.ToString());
+			dbScript_.UpdateDB("mitarbeiter", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Talent = ", neuesTalent.ToString()), " "), bedingung));
 			dbScript_.CloseDatabase();
-			ifS_.myTeam[ifS_.tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tGeld], num);
-			ifS_.myTeam[ifS_.tAusgabenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", ifS_.myTeam[ifS_.tAusgabenSonstiges], num);
+			ifS_.myTeam[ifS_.tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tGeld], ausbildungskosten);
+			ifS_.myTeam[ifS_.tAusgabenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", ifS_.myTeam[ifS_.tAusgabenSonstiges], ausbildungskosten);
 			ifS_.messageBox = string.Empty;
 			ifS_.CalcPersonalLeistung();
 			ifS_.startFunction = true;
@@ -410,8 +410,8 @@ public class personalScript : MonoBehaviour
 		ifS_.SetWrite(1, "UL", Color.white);
 		scrollPersonal = GUI.BeginScrollView(new Rect(0, 0, 740, 310), scrollPersonal, new Rect(0, 0, 720, 320 + array.length / ifS_.pSize * 20));
 		int num2 = 0;
-		int num3 = 0;
-		int num4 = 0;
+		int gehaltSumme = 0;
+		int anzahl = 0;
 		int i = 0;
 		while (i < array.length)
 		{
@@ -430,32 +430,32 @@ public class personalScript : MonoBehaviour
 				selPersonal = RuntimeServices.UnboxInt32(array[i + ifS_.pID]);
 			}
 			ifS_.SetColor(ifS_.colorGrey);
-			object obj = array[i + ifS_.pJob];
-			if (RuntimeServices.EqualityOperator(obj, 1))
+			object job = array[i + ifS_.pJob];
+			if (RuntimeServices.EqualityOperator(job, 1))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[273]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 2))
+			else if (RuntimeServices.EqualityOperator(job, 2))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[274]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 3))
+			else if (RuntimeServices.EqualityOperator(job, 3))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[275]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 4))
+			else if (RuntimeServices.EqualityOperator(job, 4))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[276]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 5))
+			else if (RuntimeServices.EqualityOperator(job, 5))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[277]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 6))
+			else if (RuntimeServices.EqualityOperator(job, 6))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[278]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 7))
+			else if (RuntimeServices.EqualityOperator(job, 7))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[279]);
 			}
@@ -466,37 +466,36 @@ public class personalScript : MonoBehaviour
 			}, typeof(MonoBehaviour));
 			GUI.Label(new Rect(500, num2, 500, 20), array[i + ifS_.pAge].ToString());
 			GUI.Label(new Rect(600, num2, 500, 20), ifS_.GetMoney(RuntimeServices.UnboxInt32(array[i + ifS_.pGehalt])));
-			num3 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num3, array[i + ifS_.pGehalt]));
-			num4++;
+			gehaltSumme = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", gehaltSumme, array[i + ifS_.pGehalt]));
+			anzahl++;
 			ifS_.SetColor(Color.white);
 			for (int j = 0; RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, array[i + ifS_.pTalent])); j++)
 			{
-				object obj2 = array[i + ifS_.pJob];
-				if (RuntimeServices.EqualityOperator(obj2, 1))
+				if (RuntimeServices.EqualityOperator(job, 1))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconDesigner);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 2))
+				else if (RuntimeServices.EqualityOperator(job, 2))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconMechaniker);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 3))
+				else if (RuntimeServices.EqualityOperator(job, 3))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconMarketing);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 4))
+				else if (RuntimeServices.EqualityOperator(job, 4))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconTrainer);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 5))
+				else if (RuntimeServices.EqualityOperator(job, 5))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconRenningenieur);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 6))
+				else if (RuntimeServices.EqualityOperator(job, 6))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconFanbetreuer);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 7))
+				else if (RuntimeServices.EqualityOperator(job, 7))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconBoxencrew);
 				}
@@ -518,8 +517,8 @@ public class personalScript : MonoBehaviour
 		GUI.Label(new Rect(40, 0, 300, 30), ifS_.textScript_.textD[283]);
 		GUI.Label(new Rect(295, 0, 300, 30), ifS_.textScript_.textD[284]);
 		ifS_.SetWrite(2, "UR", ifS_.colorGrey);
-		GUI.Label(new Rect(20, 0, 220, 30), num4.ToString());
-		GUI.Label(new Rect(275, 0, 220, 30), ifS_.GetMoney(num3));
+		GUI.Label(new Rect(20, 0, 220, 30), anzahl.ToString());
+		GUI.Label(new Rect(275, 0, 220, 30), ifS_.GetMoney(gehaltSumme));
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect(800, 380, 1024, 768));
 		ifS_.SetColor(ifS_.colorGrey);
@@ -563,10 +562,10 @@ public class personalScript : MonoBehaviour
 
 	public virtual void MB_PersonalWirklichEntlassen()
 	{
-		string empty = string.Empty;
+		string bedingung = string.Empty;
 		Rect screenRect = new Rect(0, 0, 1, 1);
 		Array array = dbScript_.GetDatabase("mitarbeiter", RuntimeServices.op_Addition("WHERE ID = ", selPersonal.ToString()));
-		int num = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Multiply", array[ifS_.pGehalt], 2));
+		int abfindung = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Multiply", array[ifS_.pGehalt], 2));
 		ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, 1f));
 		ifS_.Draw(new Rect(0, 0, Screen.width, Screen.height), ifS_.liste_balken);
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 150, 500, 300));
@@ -581,36 +580,36 @@ public class personalScript : MonoBehaviour
 			new Rect(0, 83, 500, 300),
 			array[ifS_.pName]
 		}, typeof(MonoBehaviour));
-		object obj = array[ifS_.pJob];
-		if (RuntimeServices.EqualityOperator(obj, 1))
+		object job = array[ifS_.pJob];
+		if (RuntimeServices.EqualityOperator(job, 1))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[273]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 2))
+		else if (RuntimeServices.EqualityOperator(job, 2))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[274]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 3))
+		else if (RuntimeServices.EqualityOperator(job, 3))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[275]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 4))
+		else if (RuntimeServices.EqualityOperator(job, 4))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[276]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 5))
+		else if (RuntimeServices.EqualityOperator(job, 5))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[277]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 6))
+		else if (RuntimeServices.EqualityOperator(job, 6))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[278]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 7))
+		else if (RuntimeServices.EqualityOperator(job, 7))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[279]);
 		}
-		GUI.Label(new Rect(0, 130, 500, 300), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.textScript_.textD[286], ": "), ifS_.GetMoney(num)));
+		GUI.Label(new Rect(0, 130, 500, 300), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.textScript_.textD[286], ": "), ifS_.GetMoney(abfindung)));
 		GUI.skin = ifS_.guiSkinButton;
 		screenRect = new Rect(80, 200, 150, 25);
 		ifS_.SetColor(Color.white);
@@ -618,11 +617,11 @@ public class personalScript : MonoBehaviour
 		{
 			ifS_.sS_.PlaySound(8, 1f);
 			dbScript_.OpenDatabase("mitarbeiter");
-			empty = RuntimeServices.op_Addition("WHERE ID = ", selPersonal.ToString());
-			dbScript_.UpdateDB("mitarbeiter", RuntimeServices.op_Addition("AktTeam = '' ", empty));
+			bedingung = RuntimeServices.op_Addition("WHERE ID = ", selPersonal.ToString());
+			dbScript_.UpdateDB("mitarbeiter", RuntimeServices.op_Addition("AktTeam = '' ", bedingung));
 			dbScript_.CloseDatabase();
-			ifS_.myTeam[ifS_.tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tGeld], num);
-			ifS_.myTeam[ifS_.tAusgabenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", ifS_.myTeam[ifS_.tAusgabenSonstiges], num);
+			ifS_.myTeam[ifS_.tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tGeld], abfindung);
+			ifS_.myTeam[ifS_.tAusgabenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", ifS_.myTeam[ifS_.tAusgabenSonstiges], abfindung);
 			ifS_.messageBox = string.Empty;
 			ifS_.CalcPersonalLeistung();
 			ifS_.startFunction = true;
@@ -858,8 +857,8 @@ public class personalScript : MonoBehaviour
 		ifS_.SetWrite(1, "UL", Color.white);
 		scrollPersonal = GUI.BeginScrollView(new Rect(0, 0, 740, 310), scrollPersonal, new Rect(0, 0, 720, 320 + array.length / ifS_.pSize * 20));
 		int num2 = 0;
-		int num3 = 0;
-		int num4 = 0;
+		int gehaltSumme = 0;
+		int anzahl = 0;
 		int i = 0;
 		while (i < array.length)
 		{
@@ -878,32 +877,32 @@ public class personalScript : MonoBehaviour
 				selPersonal = RuntimeServices.UnboxInt32(array[i + ifS_.pID]);
 			}
 			ifS_.SetColor(ifS_.colorGrey);
-			object obj = array[i + ifS_.pJob];
-			if (RuntimeServices.EqualityOperator(obj, 1))
+			object job = array[i + ifS_.pJob];
+			if (RuntimeServices.EqualityOperator(job, 1))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[273]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 2))
+			else if (RuntimeServices.EqualityOperator(job, 2))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[274]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 3))
+			else if (RuntimeServices.EqualityOperator(job, 3))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[275]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 4))
+			else if (RuntimeServices.EqualityOperator(job, 4))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[276]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 5))
+			else if (RuntimeServices.EqualityOperator(job, 5))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[277]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 6))
+			else if (RuntimeServices.EqualityOperator(job, 6))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[278]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 7))
+			else if (RuntimeServices.EqualityOperator(job, 7))
 			{
 				GUI.Label(new Rect(5, num2, 500, 20), ifS_.textScript_.textD[279]);
 			}
@@ -914,37 +913,36 @@ public class personalScript : MonoBehaviour
 			}, typeof(MonoBehaviour));
 			GUI.Label(new Rect(500, num2, 500, 20), array[i + ifS_.pAge].ToString());
 			GUI.Label(new Rect(600, num2, 500, 20), ifS_.GetMoney(RuntimeServices.UnboxInt32(array[i + ifS_.pGehalt])));
-			num3 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num3, array[i + ifS_.pGehalt]));
-			num4++;
+			gehaltSumme = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", gehaltSumme, array[i + ifS_.pGehalt]));
+			anzahl++;
 			ifS_.SetColor(Color.white);
 			for (int j = 0; RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, array[i + ifS_.pTalent])); j++)
 			{
-				object obj2 = array[i + ifS_.pJob];
-				if (RuntimeServices.EqualityOperator(obj2, 1))
+				if (RuntimeServices.EqualityOperator(job, 1))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconDesigner);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 2))
+				else if (RuntimeServices.EqualityOperator(job, 2))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconMechaniker);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 3))
+				else if (RuntimeServices.EqualityOperator(job, 3))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconMarketing);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 4))
+				else if (RuntimeServices.EqualityOperator(job, 4))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconTrainer);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 5))
+				else if (RuntimeServices.EqualityOperator(job, 5))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconRenningenieur);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 6))
+				else if (RuntimeServices.EqualityOperator(job, 6))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconFanbetreuer);
 				}
-				else if (RuntimeServices.EqualityOperator(obj2, 7))
+				else if (RuntimeServices.EqualityOperator(job, 7))
 				{
 					ifS_.Draw(new Rect(350 + j * 22, num2, 20, 20), ifS_.iconBoxencrew);
 				}
@@ -958,7 +956,7 @@ public class personalScript : MonoBehaviour
 
 	public virtual void MB_PersonalWirklichEinstellen()
 	{
-		string empty = string.Empty;
+		string bedingung = string.Empty;
 		Rect screenRect = new Rect(0, 0, 1, 1);
 		Array array = dbScript_.GetDatabase("mitarbeiter", RuntimeServices.op_Addition("WHERE ID = ", selPersonal.ToString()));
 		ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, 1f));
@@ -975,32 +973,32 @@ public class personalScript : MonoBehaviour
 			new Rect(0, 83, 500, 300),
 			array[ifS_.pName]
 		}, typeof(MonoBehaviour));
-		object obj = array[ifS_.pJob];
-		if (RuntimeServices.EqualityOperator(obj, 1))
+		object job = array[ifS_.pJob];
+		if (RuntimeServices.EqualityOperator(job, 1))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[273]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 2))
+		else if (RuntimeServices.EqualityOperator(job, 2))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[274]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 3))
+		else if (RuntimeServices.EqualityOperator(job, 3))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[275]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 4))
+		else if (RuntimeServices.EqualityOperator(job, 4))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[276]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 5))
+		else if (RuntimeServices.EqualityOperator(job, 5))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[277]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 6))
+		else if (RuntimeServices.EqualityOperator(job, 6))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[278]);
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 7))
+		else if (RuntimeServices.EqualityOperator(job, 7))
 		{
 			GUI.Label(new Rect(0, 100, 500, 300), ifS_.textScript_.textD[279]);
 		}
@@ -1012,15 +1010,8 @@ public class personalScript : MonoBehaviour
 		{
 			ifS_.sS_.PlaySound(8, 1f);
 			dbScript_.OpenDatabase("mitarbeiter");
-			empty = RuntimeServices.op_Addition("WHERE ID = ", selPersonal.ToString());
-			dbScript dbScript = dbScript_;
-			string table = "mitarbeiter";
-			object where = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("AktTeam = '", SqlText(ifS_.myTeam[ifS_.tName])), "' "), empty);
-			if (!(where is string))
-			{
-				where = RuntimeServices.Coerce(where, typeof(string));
-			}
-			dbScript.UpdateDB(table, (string)where);
+			bedingung = RuntimeServices.op_Addition("WHERE ID = ", selPersonal.ToString());
+			dbScript_.UpdateDB("mitarbeiter", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("AktTeam = '", SqlText(ifS_.myTeam[ifS_.tName])), "' "), bedingung));
 			dbScript_.CloseDatabase();
 			ifS_.CalcPersonalLeistung();
 			ifS_.messageBox = string.Empty;
