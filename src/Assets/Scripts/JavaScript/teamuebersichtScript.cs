@@ -26,9 +26,9 @@ public class teamuebersichtScript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		ifS_ = (interfaceScript)(((Component)gameObject.transform).GetComponent(typeof(interfaceScript)));
-		dbScript_ = (dbScript)(((Component)gameObject.transform).GetComponent(typeof(dbScript)));
-		fmS_ = (fahrermenueScript)(((Component)gameObject.transform).GetComponent(typeof(fahrermenueScript)));
+		ifS_ = (interfaceScript)(gameObject.transform.GetComponent(typeof(interfaceScript)));
+		dbScript_ = (dbScript)(gameObject.transform.GetComponent(typeof(dbScript)));
+		fmS_ = (fahrermenueScript)(gameObject.transform.GetComponent(typeof(fahrermenueScript)));
 		windows[0] = ifS_.StandardRect();
 		windows[1] = new Rect(0f, 0f, Screen.width, Screen.height);
 		windows[2] = new Rect(0f, 0f, Screen.width, Screen.height);
@@ -43,20 +43,20 @@ public class teamuebersichtScript : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		string text = ifS_.menue;
-		if (text == "Menue_TeamUebersicht")
+		string menue = ifS_.menue;
+		if (menue == "Menue_TeamUebersicht")
 		{
 			GUI.skin = ifS_.guiSkinNull;
 			windows[0] = GUI.Window(200, windows[0], Menue_TeamUebersicht, string.Empty);
 		}
-		string text2 = ifS_.messageBox;
-		if (text2 == "MB_TeamUmbenennen")
+		string messageBox = ifS_.messageBox;
+		if (messageBox == "MB_TeamUmbenennen")
 		{
 			GUI.skin = ifS_.guiSkinNull;
 			windows[1] = GUI.Window(201, windows[1], windowID => MB_TeamUmbenennen(), string.Empty);
 			GUI.BringWindowToFront(201);
 		}
-		else if (text2 == "MB_TeamlogoAendern")
+		else if (messageBox == "MB_TeamlogoAendern")
 		{
 			GUI.skin = ifS_.guiSkinNull;
 			windows[1] = GUI.Window(202, windows[2], windowID => MB_TeamlogoAendern(), string.Empty);
@@ -66,7 +66,7 @@ public class teamuebersichtScript : MonoBehaviour
 
 	public virtual void MB_TeamlogoAendern()
 	{
-		string text = string.Empty;
+		string bedingung = string.Empty;
 		Rect rect = new Rect(0f, 0f, 1f, 1f);
 		ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f));
 		ifS_.Draw(new Rect(0f, 0f, Screen.width, Screen.height), ifS_.liste_balken);
@@ -89,8 +89,8 @@ public class teamuebersichtScript : MonoBehaviour
 			ifS_.messageBox = string.Empty;
 			ifS_.sS_.PlaySound(8, 1f);
 			dbScript_.OpenDatabase("teams");
-			text = RuntimeServices.op_Addition("WHERE ID = ", ((object)ifS_.myTeam[ifS_.tID]).ToString());
-			dbScript_.UpdateDB("teams", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Logo = ", teamLogo.ToString()), " "), text));
+			bedingung = RuntimeServices.op_Addition("WHERE ID = ", ifS_.myTeam[ifS_.tID].ToString());
+			dbScript_.UpdateDB("teams", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Logo = ", teamLogo.ToString()), " "), bedingung));
 			dbScript_.CloseDatabase();
 			ifS_.MyTeam();
 		}
@@ -134,7 +134,7 @@ public class teamuebersichtScript : MonoBehaviour
 			ifS_.messageBox = string.Empty;
 			ifS_.sS_.PlaySound(8, 1f);
 			dbScript_.OpenDatabase("teams");
-			text = RuntimeServices.op_Addition("WHERE ID = ", ((object)ifS_.myTeam[ifS_.tID]).ToString());
+			text = RuntimeServices.op_Addition("WHERE ID = ", ifS_.myTeam[ifS_.tID].ToString());
 			dbScript_.UpdateDB("teams", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Name = '", inputTeamname.Replace("'", "''")), "'"), text));
 			dbScript_.CloseDatabase();
 			text = "AktTeam = '" + inputTeamname.Replace("'", "''") + "' WHERE AktTeam = '" + vSTRING(ifS_.myTeam[ifS_.tName]).Replace("'", "''") + "'";
@@ -226,16 +226,16 @@ public class teamuebersichtScript : MonoBehaviour
 		array = dbScript_.GetDatabase("teams", "WHERE ID > 0");
 		ifS_.SetWrite(1, "UL", Color.white);
 		scrollTeams = GUI.BeginScrollView(new Rect(0f, 0f, 440f, 210f), scrollTeams, new Rect(0f, 0f, 420f, 220 + array.length / ifS_.tSize * 20));
-		int num2 = 0;
-		int num3 = 0;
-		while (num3 < array.length)
+		int zeile = 0;
+		int i = 0;
+		while (i < array.length)
 		{
-			if (RuntimeServices.EqualityOperator(array[num3 + ifS_.tID], ifS_.myTeam[ifS_.tID]))
+			if (RuntimeServices.EqualityOperator(array[i + ifS_.tID], ifS_.myTeam[ifS_.tID]))
 			{
 				ifS_.SetColor(Color.magenta);
-				ifS_.Draw(new Rect(0f, num2, 900f, 19f), ifS_.liste_balken);
+				ifS_.Draw(new Rect(0f, zeile, 900f, 19f), ifS_.liste_balken);
 			}
-			if (!RuntimeServices.EqualityOperator(selTeam, array[num3 + ifS_.tID]))
+			if (!RuntimeServices.EqualityOperator(selTeam, array[i + ifS_.tID]))
 			{
 				ifS_.SetColor(Color.grey);
 			}
@@ -243,19 +243,19 @@ public class teamuebersichtScript : MonoBehaviour
 			{
 				ifS_.SetColor(ifS_.colorGrey);
 			}
-			ifS_.Draw(new Rect(0f, num2, 900f, 19f), ifS_.liste_balken);
-			if (GUI.Button(new Rect(0f, num2, 900f, 19f), string.Empty))
+			ifS_.Draw(new Rect(0f, zeile, 900f, 19f), ifS_.liste_balken);
+			if (GUI.Button(new Rect(0f, zeile, 900f, 19f), string.Empty))
 			{
 				ifS_.sS_.PlaySound(8, 1f);
-				selTeam = RuntimeServices.UnboxInt32(array[num3 + ifS_.tID]);
+				selTeam = RuntimeServices.UnboxInt32(array[i + ifS_.tID]);
 			}
 			ifS_.SetColor(ifS_.colorGrey);
-			GUI.Label(new Rect(5f, num2, 740f, 200f), ((object)array[num3 + ifS_.tName]).ToString());
+			GUI.Label(new Rect(5f, zeile, 740f, 200f), array[i + ifS_.tName].ToString());
 			ifS_.SetColor(Color.white);
-			ifS_.RenderNation(RuntimeServices.UnboxInt32(array[num3 + ifS_.tNation]), 330, num2 + 2);
-			ifS_.Sterne(200, num2, RuntimeServices.UnboxSingle(array[num3 + ifS_.tStaerke]));
-			num2 += 20;
-			num3 += ifS_.tSize;
+			ifS_.RenderNation(RuntimeServices.UnboxInt32(array[i + ifS_.tNation]), 330, zeile + 2);
+			ifS_.Sterne(200, zeile, RuntimeServices.UnboxSingle(array[i + ifS_.tStaerke]));
+			zeile += 20;
+			i += ifS_.tSize;
 		}
 		GUI.EndScrollView();
 		GUI.EndGroup();
@@ -276,7 +276,7 @@ public class teamuebersichtScript : MonoBehaviour
 			ifS_.RenderNation(RuntimeServices.UnboxInt32(array[num4 + ifS_.tNation]), 0, 35);
 			ifS_.Sterne(30, 33, RuntimeServices.UnboxSingle(array[num4 + ifS_.tStaerke]));
 			ifS_.SetWrite(4, "UL", ifS_.colorGrey);
-			GUI.Label(new Rect(0f, 0f, 740f, 200f), ((object)array[num4 + ifS_.tName]).ToString());
+			GUI.Label(new Rect(0f, 0f, 740f, 200f), array[num4 + ifS_.tName].ToString());
 			ifS_.SetWrite(0, "UL", ifS_.colorGrey);
 			ifS_.Draw(new Rect(0f, 55f, 305f, 19f), ifS_.liste_balken);
 			GUI.Label(new Rect(2f, 55f, 300f, 19f), ifS_.textScript_.textD[54]);
@@ -285,15 +285,15 @@ public class teamuebersichtScript : MonoBehaviour
 			ifS_.Draw(new Rect(0f, 95f, 305f, 19f), ifS_.liste_balken);
 			GUI.Label(new Rect(2f, 95f, 300f, 19f), ifS_.textScript_.textD[53]);
 			ifS_.SetWrite(1, "UR", ifS_.colorGrey);
-			GUI.Label(new Rect(2f, 55f, 300f, 19f), ((object)array[num4 + ifS_.tSpielername]).ToString());
+			GUI.Label(new Rect(2f, 55f, 300f, 19f), array[num4 + ifS_.tSpielername].ToString());
 			if (vINT(array[num4 + ifS_.tMotorlieferant]) > 0)
 			{
 				GUI.Label(new Rect(2f, 75f, 300f, 19f), ifS_.textScript_.textD[vINT(array[num4 + ifS_.tMotorlieferant]) + 937]);
 			}
-			GUI.Label(new Rect(2f, 95f, 300f, 19f), ((object)array[num4 + ifS_.tStandort]).ToString());
+			GUI.Label(new Rect(2f, 95f, 300f, 19f), array[num4 + ifS_.tStandort].ToString());
 			ifS_.SetColor(Color.white);
-			int num5 = RuntimeServices.UnboxInt32(array[num4 + ifS_.tSpieler]);
-			if (num5 > 0)
+			int spieler = RuntimeServices.UnboxInt32(array[num4 + ifS_.tSpieler]);
+			if (spieler > 0)
 			{
 				ifS_.Draw(new Rect(315f, 55f, 64f, 64f), ifS_.bmpNeuPlayer);
 			}
@@ -324,14 +324,14 @@ public class teamuebersichtScript : MonoBehaviour
 			GUI.Label(new Rect(2f, 160f, 420f, 19f), ifS_.textScript_.textD[37]);
 			ifS_.SetWrite(1, "UR", ifS_.colorGrey);
 			GUI.Label(new Rect(2f, 0f, 420f, 19f), ifS_.GetTeamWMPos(RuntimeServices.UnboxInt32(array[num4 + ifS_.tID])).ToString());
-			GUI.Label(new Rect(2f, 20f, 420f, 19f), ((object)array[num4 + ifS_.tAktPunkte]).ToString());
-			GUI.Label(new Rect(2f, 40f, 420f, 19f), ((object)array[num4 + ifS_.tAktSiege]).ToString());
-			GUI.Label(new Rect(2f, 60f, 420f, 19f), ((object)array[num4 + ifS_.tStarts]).ToString());
-			GUI.Label(new Rect(2f, 80f, 420f, 19f), ((object)array[num4 + ifS_.tSiege]).ToString());
-			GUI.Label(new Rect(2f, 100f, 420f, 19f), ((object)array[num4 + ifS_.tPoles]).ToString());
-			GUI.Label(new Rect(2f, 120f, 420f, 19f), ((object)array[num4 + ifS_.tSchnellsteRunden]).ToString());
-			GUI.Label(new Rect(2f, 140f, 420f, 19f), ((object)array[num4 + ifS_.tWMs]).ToString());
-			GUI.Label(new Rect(2f, 160f, 420f, 19f), ((object)array[num4 + ifS_.tGesamtpunkte]).ToString());
+			GUI.Label(new Rect(2f, 20f, 420f, 19f), array[num4 + ifS_.tAktPunkte].ToString());
+			GUI.Label(new Rect(2f, 40f, 420f, 19f), array[num4 + ifS_.tAktSiege].ToString());
+			GUI.Label(new Rect(2f, 60f, 420f, 19f), array[num4 + ifS_.tStarts].ToString());
+			GUI.Label(new Rect(2f, 80f, 420f, 19f), array[num4 + ifS_.tSiege].ToString());
+			GUI.Label(new Rect(2f, 100f, 420f, 19f), array[num4 + ifS_.tPoles].ToString());
+			GUI.Label(new Rect(2f, 120f, 420f, 19f), array[num4 + ifS_.tSchnellsteRunden].ToString());
+			GUI.Label(new Rect(2f, 140f, 420f, 19f), array[num4 + ifS_.tWMs].ToString());
+			GUI.Label(new Rect(2f, 160f, 420f, 19f), array[num4 + ifS_.tGesamtpunkte].ToString());
 			GUI.EndGroup();
 			if (RuntimeServices.EqualityOperator(array[num4 + ifS_.tID], ifS_.myTeam[ifS_.tID]))
 			{
