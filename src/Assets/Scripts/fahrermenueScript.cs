@@ -5,12 +5,12 @@ public partial class fahrermenueScript : MonoBehaviour {
 
 	public virtual void MB_FahrerDetails()
 	{
-		UnityScript.Lang.Array	q;
+		UnityScript.Lang.Array	fahrer;
 		
 		
-		q = dbScript_.GetDatabase("driver", "WHERE ID = " + selDriver.ToString() );
+		fahrer = dbScript_.GetDatabase("driver", "WHERE ID = " + selDriver.ToString() );
 		
-		if ( q.length < 1 )
+		if ( fahrer.length < 1 )
 		{
 			ifS_.messageBox = string.Empty;
 		}
@@ -37,22 +37,22 @@ public partial class fahrermenueScript : MonoBehaviour {
 			ifS_.Draw( new Rect( 0, 0, 128, 256 ), ifS_.foto );
 			
 			ifS_.SetColor ( Color.white );
-			ifS_.Draw( new Rect( 15, 18, 128, 128 ), ifS_.driverPics[System.Convert.ToInt32 ( q[ifS_.fPic] )] );
+			ifS_.Draw( new Rect( 15, 18, 128, 128 ), ifS_.driverPics[System.Convert.ToInt32 ( fahrer[ifS_.fPic] )] );
 			
 			
-			ifS_.Sterne( 23, 120, System.Convert.ToSingle( q[ifS_.fTalent] ) );
+			ifS_.Sterne( 23, 120, System.Convert.ToSingle( fahrer[ifS_.fTalent] ) );
 			GUI.EndGroup ();
 			
 			GUI.BeginGroup ( new Rect ( 268, 78, 1024, 768 ) );
 			ifS_.SetColor ( Color.white );
-			ifS_.RenderNation( System.Convert.ToInt32( q[ifS_.fNation] ), 0, 35 );
+			ifS_.RenderNation( System.Convert.ToInt32( fahrer[ifS_.fNation] ), 0, 35 );
 			
 								
 			ifS_.SetWrite ( 4, "UL", ifS_.colorGrey );
-			GUI.Label ( new Rect ( 0, 0, 740, 200), (q[ifS_.fVorname] + " " + q[ifS_.fName]) );	
+			GUI.Label ( new Rect ( 0, 0, 740, 200), (fahrer[ifS_.fVorname] + " " + fahrer[ifS_.fName]) );	
 			
 			ifS_.SetWrite ( 1, "UL", ifS_.colorGrey );
-			GUI.Label ( new Rect ( 26, 32, 740, 200), (q[ifS_.fAge] + " " + ifS_.textScript_.textD[19]) );	
+			GUI.Label ( new Rect ( 26, 32, 740, 200), (fahrer[ifS_.fAge] + " " + ifS_.textScript_.textD[19]) );	
 			
 			
 			ifS_.SetWrite ( 0, "UL", ifS_.colorGrey );
@@ -73,25 +73,25 @@ public partial class fahrermenueScript : MonoBehaviour {
 			
 			
 			ifS_.SetWrite ( 1, "UR", ifS_.colorGrey );
-			GUI.Label ( new Rect ( 0, 55, 300, 19), (q[ifS_.fGewicht] + " " + ifS_.textScript_.textD[22]) );
+			GUI.Label ( new Rect ( 0, 55, 300, 19), (fahrer[ifS_.fGewicht] + " " + ifS_.textScript_.textD[22]) );
 			
-			GUI.Label ( new Rect ( 0, 75, 300, 19), (ifS_.GetDatum ( Convert.ToInt32( q[ifS_.fGeburtstag] ), false )) );	
+			GUI.Label ( new Rect ( 0, 75, 300, 19), (ifS_.GetDatum ( Convert.ToInt32( fahrer[ifS_.fGeburtstag] ), false )) );	
 			
-			if ( vSTRING( q[ifS_.fAktTeam] ).Length > 0 )
+			if ( vSTRING( fahrer[ifS_.fAktTeam] ).Length > 0 )
 			{
-				GUI.Label ( new Rect ( 2, 95, 300, 19), q[ifS_.fAktTeam].ToString() );	
+				GUI.Label ( new Rect ( 2, 95, 300, 19), fahrer[ifS_.fAktTeam].ToString() );	
 			}
 			else
 			{
 				GUI.Label ( new Rect ( 2, 95, 300, 19), ifS_.textScript_.textD[17] );
 			}
 			
-			GUI.Label ( new Rect ( 0, 115, 300, 19), (ifS_.GetKlasse( Convert.ToInt32( q[ifS_.fKlasse] ) )) );	
+			GUI.Label ( new Rect ( 0, 115, 300, 19), (ifS_.GetKlasse( Convert.ToInt32( fahrer[ifS_.fKlasse] ) )) );	
 			
 			
-			if ( vINT( q[ifS_.fVertragsende] ) > 0 )
+			if ( vINT( fahrer[ifS_.fVertragsende] ) > 0 )
 			{
-				GUI.Label ( new Rect ( 0, 135, 300, 19), (ifS_.GetDatum ( 365, true ) + " " + q[ifS_.fVertragsende].ToString()) );	
+				GUI.Label ( new Rect ( 0, 135, 300, 19), (ifS_.GetDatum ( 365, true ) + " " + fahrer[ifS_.fVertragsende].ToString()) );	
 			}
 				
 			GUI.EndGroup ();
@@ -124,15 +124,15 @@ public partial class fahrermenueScript : MonoBehaviour {
 			
 			
 			ifS_.SetWrite ( 1, "UR", ifS_.colorGrey );
-			GUI.Label ( new Rect ( 2, 0, 420, 19), ifS_.GetFahrerWMPos(Convert.ToInt32(q[ifS_.fID])).ToString() );
-			GUI.Label ( new Rect ( 2, 20, 420, 19), q[ifS_.fAktPunkte].ToString() );
-			GUI.Label ( new Rect ( 2, 40, 420, 19), q[ifS_.fAktSiege].ToString() );
-			GUI.Label ( new Rect ( 2, 60, 420, 19), q[ifS_.fStarts].ToString() );
-			GUI.Label ( new Rect ( 2, 80, 420, 19), q[ifS_.fSiege].ToString() );
-			GUI.Label ( new Rect ( 2, 100, 420, 19), q[ifS_.fPoles].ToString() );
-			GUI.Label ( new Rect ( 2, 120, 420, 19), q[ifS_.fSchnellsteRunden].ToString() );
-			GUI.Label ( new Rect ( 2, 140, 420, 19), q[ifS_.fWMs].ToString() );
-			GUI.Label ( new Rect ( 2, 160, 420, 19), q[ifS_.fGesamtpunkte].ToString() );
+			GUI.Label ( new Rect ( 2, 0, 420, 19), ifS_.GetFahrerWMPos(Convert.ToInt32(fahrer[ifS_.fID])).ToString() );
+			GUI.Label ( new Rect ( 2, 20, 420, 19), fahrer[ifS_.fAktPunkte].ToString() );
+			GUI.Label ( new Rect ( 2, 40, 420, 19), fahrer[ifS_.fAktSiege].ToString() );
+			GUI.Label ( new Rect ( 2, 60, 420, 19), fahrer[ifS_.fStarts].ToString() );
+			GUI.Label ( new Rect ( 2, 80, 420, 19), fahrer[ifS_.fSiege].ToString() );
+			GUI.Label ( new Rect ( 2, 100, 420, 19), fahrer[ifS_.fPoles].ToString() );
+			GUI.Label ( new Rect ( 2, 120, 420, 19), fahrer[ifS_.fSchnellsteRunden].ToString() );
+			GUI.Label ( new Rect ( 2, 140, 420, 19), fahrer[ifS_.fWMs].ToString() );
+			GUI.Label ( new Rect ( 2, 160, 420, 19), fahrer[ifS_.fGesamtpunkte].ToString() );
 					
 				
 			GUI.EndGroup ();
@@ -188,38 +188,38 @@ public partial class fahrermenueScript : MonoBehaviour {
 			
 			ifS_.SetColor ( Color.white );
 			
-			if ( Convert.ToInt32( q[ifS_.fKurvenfahrt] ) == 0 )
+			if ( Convert.ToInt32( fahrer[ifS_.fKurvenfahrt] ) == 0 )
 				{ifS_.Draw (new Rect(0, 0, 42, 42), ifS_.bmpIconDriver[4]);}
-			if ( Convert.ToInt32( q[ifS_.fStarter] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fStarter] ) == 0 ) 
 				{ifS_.Draw (new Rect(42+2, 0, 42, 42), ifS_.bmpIconDriver[13]);}
-			if ( Convert.ToInt32( q[ifS_.fVorsichtig] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fVorsichtig] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*2+4, 0, 42, 42), ifS_.bmpIconDriver[16]);}
-			if ( Convert.ToInt32( q[ifS_.fUeberholexperte] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fUeberholexperte] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*3+6, 0, 42, 42), ifS_.bmpIconDriver[15]);}
-			if ( Convert.ToInt32( q[ifS_.fBlocker] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fBlocker] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*4+8, 0, 42, 42), ifS_.bmpIconDriver[1]);}
-			if ( Convert.ToInt32( q[ifS_.fRegenfahrer] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fRegenfahrer] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*5+10, 0, 42, 42), ifS_.bmpIconDriver[7]);}
-			if ( Convert.ToInt32( q[ifS_.fTeamgeist] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fTeamgeist] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*6+12, 0, 42, 42), ifS_.bmpIconDriver[14]);}
-			if ( Convert.ToInt32( q[ifS_.fReifenschonend] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fReifenschonend] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*7+14, 0, 42, 42), ifS_.bmpIconDriver[9]);}
 
-			if ( Convert.ToInt32( q[ifS_.fSpritsparend] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fSpritsparend] ) == 0 ) 
 				{ifS_.Draw (new Rect(0, 42+2, 42, 42), ifS_.bmpIconDriver[12]);}
-			if ( Convert.ToInt32( q[ifS_.fQualifikationsexperte] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fQualifikationsexperte] ) == 0 ) 
 				{ifS_.Draw (new Rect(42+2, 42+2, 42, 42), ifS_.bmpIconDriver[6]);}
-			if ( Convert.ToInt32( q[ifS_.fSponsormagnet] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fSponsormagnet] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*2+4, 42+2, 42, 42), ifS_.bmpIconDriver[11]);}
-			if ( Convert.ToInt32( q[ifS_.fFanliebling] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fFanliebling] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*3+6, 42+2, 42, 42), ifS_.bmpIconDriver[3]);}
-			if ( Convert.ToInt32( q[ifS_.fSiegeswillen] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fSiegeswillen] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*4+8, 42+2, 42, 42), ifS_.bmpIconDriver[10]);}
-			if ( Convert.ToInt32( q[ifS_.fEgoist] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fEgoist] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*5+10, 42+2, 42, 42), ifS_.bmpIconDriver[2]);}
-			if ( Convert.ToInt32( q[ifS_.fReifenliebhaber] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fReifenliebhaber] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*6+12, 42+2, 42, 42), ifS_.bmpIconDriver[8]);}
-			if ( Convert.ToInt32( q[ifS_.fTeamduellant] ) == 0 ) 
+			if ( Convert.ToInt32( fahrer[ifS_.fTeamduellant] ) == 0 ) 
 				{ifS_.Draw (new Rect(42*7+14, 42+2, 42, 42), ifS_.bmpIconDriver[1]);}
 			
 			GUI.EndGroup ();
