@@ -118,7 +118,7 @@ public void Menue_Spionage (int windowID)
 	scrollSpionage = GUI.BeginScrollView(new Rect(0, 0, 910, 350), scrollSpionage, new Rect(0, 0, 890, 200 + (dbInhalt.length/ifS_.tSize) * 40));
 	
 	//BALKEN
-	int yy = 0;
+	int teamIndex = 0;
 	
 	for (int dbItem = 0; dbItem < dbInhalt.length; dbItem += ifS_.tSize)
 	{
@@ -142,23 +142,23 @@ public void Menue_Spionage (int windowID)
 	
 	//Fortschritt
 	ifS_.SetColor(Color.white);
-	ftS_.RenderBar(510, 11+y, ifS_.spionageFortschritt[yy]);
+	ftS_.RenderBar(510, 11+y, ifS_.spionageFortschritt[teamIndex]);
 	
 	ifS_.SetWrite(1, "UL", Color.blue);
-	int percent = (int)ifS_.spionageFortschritt[yy];
+	int percent = (int)ifS_.spionageFortschritt[teamIndex];
 	GUI.Label(new Rect(620, 6+y, 740, 20), ("~" + percent.ToString()+"%"));
 	
 	ifS_.SetColor(Color.white);
 
-	ifS_.spionageBudget[yy] = (int)GUI.HorizontalSlider(new Rect (720, 3+y, 120, 20), ifS_.spionageBudget[yy], 0, 20000);
+	ifS_.spionageBudget[teamIndex] = (int)GUI.HorizontalSlider(new Rect (720, 3+y, 120, 20), ifS_.spionageBudget[teamIndex], 0, 20000);
 	ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-	GUI.Label(new Rect(720, 13+y, 740, 20), ifS_.GetMoney(ifS_.spionageBudget[yy]));
+	GUI.Label(new Rect(720, 13+y, 740, 20), ifS_.GetMoney(ifS_.spionageBudget[teamIndex]));
 
 	y += 40;
 	}
 	
 	//Y HOCHZÄHLEN
-	yy += 1;
+	teamIndex += 1;
 	}
 	
 	//SCROLLVIEW	
