@@ -34,10 +34,10 @@ public virtual void Menue_Amateurteams(int windowID)
  ifS_.Draw(new Rect(536, 520, 425, 19), ifS_.liste_balken);
  GUI.Label(new Rect(568, 520, 420, 19),ifS_.textScript_.textD[112]);
  ifS_.SetWrite(1, "UR", ifS_.colorGrey);
- int sal = 0;
- if (vINT(ifS_.myTeam[ifS_.tKartTeam]) > 0) sal += vINT(ifS_.myTeam[ifS_.tKartFoerderung]);
- if (vINT(ifS_.myTeam[ifS_.tFormel3000Team]) > 0) sal += vINT(ifS_.myTeam[ifS_.tFormel3000Foerderung]);
- GUI.Label(new Rect(538, 520, 420, 19),ifS_.GetMoney(sal));
+ int foerderung = 0;
+ if (vINT(ifS_.myTeam[ifS_.tKartTeam]) > 0) foerderung += vINT(ifS_.myTeam[ifS_.tKartFoerderung]);
+ if (vINT(ifS_.myTeam[ifS_.tFormel3000Team]) > 0) foerderung += vINT(ifS_.myTeam[ifS_.tFormel3000Foerderung]);
+ GUI.Label(new Rect(538, 520, 420, 19),ifS_.GetMoney(foerderung));
 
  GUI.skin = ifS_.guiSkinButton;
  p = new Rect(100, 520, 150, 25);
