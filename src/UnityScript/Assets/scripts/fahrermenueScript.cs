@@ -59,16 +59,16 @@ public partial class fahrermenueScript : MonoBehaviour
 			ifS_.SetColor(ifS_.colorGrey);
 			GUI.Label(new Rect(29, (float)num2, 500, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(array[num3 + ifS_.fName], " "), array[num3 + ifS_.fVorname]));
 			GUI.Label(new Rect(300, (float)num2, 500, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(ifS_.GetDatum(365, true), " "), array[num3 + ifS_.fVertragsende].ToString()));
-			object obj = array[num3 + ifS_.fFahrerposition];
-			if (RuntimeServices.EqualityOperator(obj, 0))
+			object fahrerposition = array[num3 + ifS_.fFahrerposition];
+			if (RuntimeServices.EqualityOperator(fahrerposition, 0))
 			{
 				GUI.Label(new Rect(750, (float)num2, 740, 200), ifS_.textScript_.textD[3]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 1))
+			else if (RuntimeServices.EqualityOperator(fahrerposition, 1))
 			{
 				GUI.Label(new Rect(750, (float)num2, 740, 200), ifS_.textScript_.textD[1]);
 			}
-			else if (RuntimeServices.EqualityOperator(obj, 2))
+			else if (RuntimeServices.EqualityOperator(fahrerposition, 2))
 			{
 				GUI.Label(new Rect(750, (float)num2, 740, 200), ifS_.textScript_.textD[2]);
 			}
@@ -91,16 +91,15 @@ public partial class fahrermenueScript : MonoBehaviour
 				SetFahrerRolle(RuntimeServices.UnboxInt32(array[num3 + ifS_.fID]), (string)RuntimeServices.Coerce(ifS_.myTeam[ifS_.tName], typeof(string)), 0);
 				ifS_.sS_.PlaySound(8, 1f);
 			}
-			object obj2 = array[num3 + ifS_.fFahrerposition];
-			if (RuntimeServices.EqualityOperator(obj2, 0))
+			if (RuntimeServices.EqualityOperator(fahrerposition, 0))
 			{
 				ifS_.Draw(new Rect(650, (float)num2, 16, 16), ifS_.checkbox_active);
 			}
-			else if (RuntimeServices.EqualityOperator(obj2, 1))
+			else if (RuntimeServices.EqualityOperator(fahrerposition, 1))
 			{
 				ifS_.Draw(new Rect(450, (float)num2, 16, 16), ifS_.checkbox_active);
 			}
-			else if (RuntimeServices.EqualityOperator(obj2, 2))
+			else if (RuntimeServices.EqualityOperator(fahrerposition, 2))
 			{
 				ifS_.Draw(new Rect(550, (float)num2, 16, 16), ifS_.checkbox_active);
 			}
