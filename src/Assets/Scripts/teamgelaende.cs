@@ -125,13 +125,13 @@ public class teamgelaendeScript : MonoBehaviour
 		ifS_.cameraRTT_.transform.position = new Vector3(99999, 99999, 99999);
 		SF_MenueTeamgelaende();
 		ifS_.Tutorial(ifS_.textScript_.textD[1446]);
-		var windowsOffX = 0;
+		var winID = 0;
 		var r = new Rect(0, 0, 1, 1);
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
 		GUI.Label(new Rect(30, 45, 1024, 50), ifS_.textScript_.textD[419]);
-		ifS_.Tab1(new UnityScript.Lang.Array(ifS_.textScript_.textD[1550]), new UnityScript.Lang.Array("null"), windows[windowsOffX]);
-		ifS_.Tab2(new UnityScript.Lang.Array(ifS_.textScript_.textD[1550]), new UnityScript.Lang.Array("null"), windows[windowsOffX]);
+		ifS_.Tab1(new UnityScript.Lang.Array(ifS_.textScript_.textD[1550]), new UnityScript.Lang.Array("null"), windows[winID]);
+		ifS_.Tab2(new UnityScript.Lang.Array(ifS_.textScript_.textD[1550]), new UnityScript.Lang.Array("null"), windows[winID]);
 		ifS_.Absatz(ifS_.textScript_.textD[420], 46, 155);
 		GUI.BeginGroup(new Rect(46, 160, 1024, 768));
 		if (ifS_.gebaeudeFortschritt[0] != GetGebaeudeBauzeit(0) + 1)
