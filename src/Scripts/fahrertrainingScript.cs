@@ -166,13 +166,13 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
             ifS_.SetWrite(5, "UL", ifS_.colorGrey);
             UnityEngine.GUI.Label(new UnityEngine.Rect(180, (float)py, 740, 200), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("(", myDriversSkillges.ToString()), ")"));
             ifS_.SetColor(UnityEngine.Color.white);
-            float c = (float)(100f / myDriversSkillges);
-            if (!(c <= (float)30))
-                c = 30;
+            float step = 100f / myDriversSkillges;
+            if (!(step <= (float)30))
+                step = 30;
             int d = 0;
             while (d < myDriversSkillges)
             {
-                ifS_.Draw(new UnityEngine.Rect((float)((float)200 + d * c), (float)py, 20, 20), ifS_.iconTrainer);
+                ifS_.Draw(new UnityEngine.Rect((float)((float)200 + d * step), (float)py, 20, 20), ifS_.iconTrainer);
                 d++;
             }
 
@@ -732,16 +732,16 @@ public class fahrertrainingScript : UnityEngine.MonoBehaviour
 
     public virtual string vSTRING(object o)
     {
-        object obj2;
+        object text;
         if (o is string)
         {
-            obj2 = o;
+            text = o;
         }
         else
         {
-            obj2 = Boo.Lang.Runtime.RuntimeServices.Coerce(o, typeof(string));
+            text = Boo.Lang.Runtime.RuntimeServices.Coerce(o, typeof(string));
         }
 
-        return (string)obj2;
+        return (string)text;
     }
 }
