@@ -16,7 +16,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 	///////////////////////////////////////////////
 	public void MB_AerodynamikEinbauen (int windowID)
 		{
-			int abc = 0;
+			int i = 0;
 			string tempText = "";
 			Rect tempRect = new Rect(0,0,1,1);
 			ifS_.SetColor(new Color (0.1f,0.1f,0.1f,1f));
@@ -45,85 +45,85 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 					ifS_.sS_.PlaySound(8,1);
 					ifS_.messageBox="";
 
-					var Chars = dbScript_.GetDatabase("produktion","WHERE ID != "+ifS_.mausItem_id+" AND Need <= 0 "+" ORDER BY Haltbarkeit");
-					for (abc = 0; abc < Chars.length; abc=abc+ifS_.prSize ) 
+					var teile = dbScript_.GetDatabase("produktion","WHERE ID != "+ifS_.mausItem_id+" AND Need <= 0 "+" ORDER BY Haltbarkeit");
+					for (i = 0; i < teile.length; i=i+ifS_.prSize ) 
 							{
-							if ( (WertGleich(Chars[abc+ifS_.prEingebaut], "")||WertGleich(Chars[abc+ifS_.prEingebaut], "Frontfluegel "+bufferCar)) && (WertGleich(Chars[abc+ifS_.prItem], 2) || WertGleich(Chars[abc+ifS_.prItem], 10) || WertGleich(Chars[abc+ifS_.prItem], 18) || WertGleich(Chars[abc+ifS_.prItem], 27) || WertGleich(Chars[abc+ifS_.prItem], 111) || WertGleich(Chars[abc+ifS_.prItem], 112)) ) 
+							if ( (WertGleich(teile[i+ifS_.prEingebaut], "")||WertGleich(teile[i+ifS_.prEingebaut], "Frontfluegel "+bufferCar)) && (WertGleich(teile[i+ifS_.prItem], 2) || WertGleich(teile[i+ifS_.prItem], 10) || WertGleich(teile[i+ifS_.prItem], 18) || WertGleich(teile[i+ifS_.prItem], 27) || WertGleich(teile[i+ifS_.prItem], 111) || WertGleich(teile[i+ifS_.prItem], 112)) ) 
 								{
 								dbScript_.OpenDatabase("produktion");
 								tempText = "WHERE Eingebaut = 'Frontfluegel "+bufferCar+"'";
 								dbScript_.UpdateDB("produktion","Eingebaut = '' "+tempText);
-								tempText = "WHERE ID = "+Chars[abc+ifS_.prID];
+								tempText = "WHERE ID = "+teile[i+ifS_.prID];
 								dbScript_.UpdateDB("produktion","Eingebaut = 'Frontfluegel "+bufferCar+"' "+tempText);
 								dbScript_.CloseDatabase();
 								}
 
-							if ( (WertGleich(Chars[abc+ifS_.prEingebaut], "")||WertGleich(Chars[abc+ifS_.prEingebaut], "Heckfluegel "+bufferCar)) && (WertGleich(Chars[abc+ifS_.prItem], 5) || WertGleich(Chars[abc+ifS_.prItem], 12) || WertGleich(Chars[abc+ifS_.prItem], 19) || WertGleich(Chars[abc+ifS_.prItem], 28) || WertGleich(Chars[abc+ifS_.prItem], 113) || WertGleich(Chars[abc+ifS_.prItem], 114)) ) 
+							if ( (WertGleich(teile[i+ifS_.prEingebaut], "")||WertGleich(teile[i+ifS_.prEingebaut], "Heckfluegel "+bufferCar)) && (WertGleich(teile[i+ifS_.prItem], 5) || WertGleich(teile[i+ifS_.prItem], 12) || WertGleich(teile[i+ifS_.prItem], 19) || WertGleich(teile[i+ifS_.prItem], 28) || WertGleich(teile[i+ifS_.prItem], 113) || WertGleich(teile[i+ifS_.prItem], 114)) ) 
 								{
 								dbScript_.OpenDatabase("produktion");
 								tempText = "WHERE Eingebaut = 'Heckfluegel "+bufferCar+"'";
 								dbScript_.UpdateDB("produktion","Eingebaut = '' "+tempText);
-								tempText = "WHERE ID = "+Chars[abc+ifS_.prID];
+								tempText = "WHERE ID = "+teile[i+ifS_.prID];
 								dbScript_.UpdateDB("produktion","Eingebaut = 'Heckfluegel "+bufferCar+"' "+tempText);
 								dbScript_.CloseDatabase();
 								}
 
-							if ( (WertGleich(Chars[abc+ifS_.prEingebaut], "")||WertGleich(Chars[abc+ifS_.prEingebaut], "Unterboden "+bufferCar)) && (WertGleich(Chars[abc+ifS_.prItem], 3) || WertGleich(Chars[abc+ifS_.prItem], 13) || WertGleich(Chars[abc+ifS_.prItem], 23) || WertGleich(Chars[abc+ifS_.prItem], 30) || WertGleich(Chars[abc+ifS_.prItem], 117) || WertGleich(Chars[abc+ifS_.prItem], 118)) ) 
+							if ( (WertGleich(teile[i+ifS_.prEingebaut], "")||WertGleich(teile[i+ifS_.prEingebaut], "Unterboden "+bufferCar)) && (WertGleich(teile[i+ifS_.prItem], 3) || WertGleich(teile[i+ifS_.prItem], 13) || WertGleich(teile[i+ifS_.prItem], 23) || WertGleich(teile[i+ifS_.prItem], 30) || WertGleich(teile[i+ifS_.prItem], 117) || WertGleich(teile[i+ifS_.prItem], 118)) ) 
 								{
 								dbScript_.OpenDatabase("produktion");
 								tempText = "WHERE Eingebaut = 'Unterboden "+bufferCar+"'";
 								dbScript_.UpdateDB("produktion","Eingebaut = '' "+tempText);
-								tempText = "WHERE ID = "+Chars[abc+ifS_.prID];
+								tempText = "WHERE ID = "+teile[i+ifS_.prID];
 								dbScript_.UpdateDB("produktion","Eingebaut = 'Unterboden "+bufferCar+"' "+tempText);
 								dbScript_.CloseDatabase();
 								}
 
-							if ( (WertGleich(Chars[abc+ifS_.prEingebaut], "")||WertGleich(Chars[abc+ifS_.prEingebaut], "Nase "+bufferCar)) && (WertGleich(Chars[abc+ifS_.prItem], 4) || WertGleich(Chars[abc+ifS_.prItem], 16) || WertGleich(Chars[abc+ifS_.prItem], 22) || WertGleich(Chars[abc+ifS_.prItem], 32) || WertGleich(Chars[abc+ifS_.prItem], 115) || WertGleich(Chars[abc+ifS_.prItem], 116)) ) 
+							if ( (WertGleich(teile[i+ifS_.prEingebaut], "")||WertGleich(teile[i+ifS_.prEingebaut], "Nase "+bufferCar)) && (WertGleich(teile[i+ifS_.prItem], 4) || WertGleich(teile[i+ifS_.prItem], 16) || WertGleich(teile[i+ifS_.prItem], 22) || WertGleich(teile[i+ifS_.prItem], 32) || WertGleich(teile[i+ifS_.prItem], 115) || WertGleich(teile[i+ifS_.prItem], 116)) ) 
 								{
 								dbScript_.OpenDatabase("produktion");
 								tempText = "WHERE Eingebaut = 'Nase "+bufferCar+"'";
 								dbScript_.UpdateDB("produktion","Eingebaut = '' "+tempText);
-								tempText = "WHERE ID = "+Chars[abc+ifS_.prID];
+								tempText = "WHERE ID = "+teile[i+ifS_.prID];
 								dbScript_.UpdateDB("produktion","Eingebaut = 'Nase "+bufferCar+"' "+tempText);
 								dbScript_.CloseDatabase();
 								}
 
-							if ( (WertGleich(Chars[abc+ifS_.prEingebaut], "")||WertGleich(Chars[abc+ifS_.prEingebaut], "Flipup "+bufferCar)) && (WertGleich(Chars[abc+ifS_.prItem], 6) || WertGleich(Chars[abc+ifS_.prItem], 11) || WertGleich(Chars[abc+ifS_.prItem], 25) || WertGleich(Chars[abc+ifS_.prItem], 34) || WertGleich(Chars[abc+ifS_.prItem], 121) || WertGleich(Chars[abc+ifS_.prItem], 122)) ) 
+							if ( (WertGleich(teile[i+ifS_.prEingebaut], "")||WertGleich(teile[i+ifS_.prEingebaut], "Flipup "+bufferCar)) && (WertGleich(teile[i+ifS_.prItem], 6) || WertGleich(teile[i+ifS_.prItem], 11) || WertGleich(teile[i+ifS_.prItem], 25) || WertGleich(teile[i+ifS_.prItem], 34) || WertGleich(teile[i+ifS_.prItem], 121) || WertGleich(teile[i+ifS_.prItem], 122)) ) 
 								{
 								dbScript_.OpenDatabase("produktion");
 								tempText = "WHERE Eingebaut = 'Flipup "+bufferCar+"'";
 								dbScript_.UpdateDB("produktion","Eingebaut = '' "+tempText);
-								tempText = "WHERE ID = "+Chars[abc+ifS_.prID];
+								tempText = "WHERE ID = "+teile[i+ifS_.prID];
 								dbScript_.UpdateDB("produktion","Eingebaut = 'Flipup "+bufferCar+"' "+tempText);
 								dbScript_.CloseDatabase();
 								}
 
-							if ( (WertGleich(Chars[abc+ifS_.prEingebaut], "")||WertGleich(Chars[abc+ifS_.prEingebaut], "Seitenkasten "+bufferCar)) && (WertGleich(Chars[abc+ifS_.prItem], 8) || WertGleich(Chars[abc+ifS_.prItem], 14) || WertGleich(Chars[abc+ifS_.prItem], 21) || WertGleich(Chars[abc+ifS_.prItem], 29) || WertGleich(Chars[abc+ifS_.prItem], 119) || WertGleich(Chars[abc+ifS_.prItem], 120)) ) 
+							if ( (WertGleich(teile[i+ifS_.prEingebaut], "")||WertGleich(teile[i+ifS_.prEingebaut], "Seitenkasten "+bufferCar)) && (WertGleich(teile[i+ifS_.prItem], 8) || WertGleich(teile[i+ifS_.prItem], 14) || WertGleich(teile[i+ifS_.prItem], 21) || WertGleich(teile[i+ifS_.prItem], 29) || WertGleich(teile[i+ifS_.prItem], 119) || WertGleich(teile[i+ifS_.prItem], 120)) ) 
 								{
 								dbScript_.OpenDatabase("produktion");
 								tempText = "WHERE Eingebaut = 'Seitenkasten "+bufferCar+"'";
 								dbScript_.UpdateDB("produktion","Eingebaut = '' "+tempText);
-								tempText = "WHERE ID = "+Chars[abc+ifS_.prID];
+								tempText = "WHERE ID = "+teile[i+ifS_.prID];
 								dbScript_.UpdateDB("produktion","Eingebaut = 'Seitenkasten "+bufferCar+"' "+tempText);
 								dbScript_.CloseDatabase();
 								}
 
-							if ( (WertGleich(Chars[abc+ifS_.prEingebaut], "")||WertGleich(Chars[abc+ifS_.prEingebaut], "Airbox "+bufferCar)) && (WertGleich(Chars[abc+ifS_.prItem], 9) || WertGleich(Chars[abc+ifS_.prItem], 15) || WertGleich(Chars[abc+ifS_.prItem], 24) || WertGleich(Chars[abc+ifS_.prItem], 31) || WertGleich(Chars[abc+ifS_.prItem], 107) || WertGleich(Chars[abc+ifS_.prItem], 108)) ) 
+							if ( (WertGleich(teile[i+ifS_.prEingebaut], "")||WertGleich(teile[i+ifS_.prEingebaut], "Airbox "+bufferCar)) && (WertGleich(teile[i+ifS_.prItem], 9) || WertGleich(teile[i+ifS_.prItem], 15) || WertGleich(teile[i+ifS_.prItem], 24) || WertGleich(teile[i+ifS_.prItem], 31) || WertGleich(teile[i+ifS_.prItem], 107) || WertGleich(teile[i+ifS_.prItem], 108)) ) 
 								{
 								dbScript_.OpenDatabase("produktion");
 								tempText = "WHERE Eingebaut = 'Airbox "+bufferCar+"'";
 								dbScript_.UpdateDB("produktion","Eingebaut = '' "+tempText);
-								tempText = "WHERE ID = "+Chars[abc+ifS_.prID];
+								tempText = "WHERE ID = "+teile[i+ifS_.prID];
 								dbScript_.UpdateDB("produktion","Eingebaut = 'Airbox "+bufferCar+"' "+tempText);
 								dbScript_.CloseDatabase();
 								}
 
-							if ( (WertGleich(Chars[abc+ifS_.prEingebaut], "")||WertGleich(Chars[abc+ifS_.prEingebaut], "Deflektor "+bufferCar)) && (WertGleich(Chars[abc+ifS_.prItem], 7) || WertGleich(Chars[abc+ifS_.prItem], 20) || WertGleich(Chars[abc+ifS_.prItem], 26) || WertGleich(Chars[abc+ifS_.prItem], 33) || WertGleich(Chars[abc+ifS_.prItem], 109) || WertGleich(Chars[abc+ifS_.prItem], 110)) ) 
+							if ( (WertGleich(teile[i+ifS_.prEingebaut], "")||WertGleich(teile[i+ifS_.prEingebaut], "Deflektor "+bufferCar)) && (WertGleich(teile[i+ifS_.prItem], 7) || WertGleich(teile[i+ifS_.prItem], 20) || WertGleich(teile[i+ifS_.prItem], 26) || WertGleich(teile[i+ifS_.prItem], 33) || WertGleich(teile[i+ifS_.prItem], 109) || WertGleich(teile[i+ifS_.prItem], 110)) ) 
 								{
 								dbScript_.OpenDatabase("produktion");
 								tempText = "WHERE Eingebaut = 'Deflektor "+bufferCar+"'";
 								dbScript_.UpdateDB("produktion","Eingebaut = '' "+tempText);
-								tempText = "WHERE ID = "+Chars[abc+ifS_.prID];
+								tempText = "WHERE ID = "+teile[i+ifS_.prID];
 								dbScript_.UpdateDB("produktion","Eingebaut = 'Deflektor "+bufferCar+"' "+tempText);
 								dbScript_.CloseDatabase();
 								}
