@@ -8,7 +8,6 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 {
     public virtual void MenueMechanik(int w, int car)
     {
-        bool btrue = true;
         this.bufferCar = car;
         string var = string.Empty;
         GUI.BeginGroup(new Rect(90, -30, 1024, 768));
@@ -235,7 +234,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         
         GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
         this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[3]);
-        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 0;
             if (this.ifS_.mausItem_id > 0)
@@ -303,7 +302,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         
         GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
         this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[8]);
-        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 1;
             if (this.ifS_.mausItem_id > 0)
@@ -371,7 +370,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         
         GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
         this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[2]);
-        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 2;
             if (this.ifS_.mausItem_id > 0)
@@ -439,7 +438,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         
         GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
         this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[11]);
-        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 3;
             if (this.ifS_.mausItem_id > 0)
@@ -507,7 +506,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         
         GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
         this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[5]);
-        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 4;
             if (this.ifS_.mausItem_id > 0)
@@ -575,7 +574,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         
         GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
         this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[15]);
-        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 5;
             if (this.ifS_.mausItem_id > 0)
@@ -643,7 +642,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         
         GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
         this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[0]);
-        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 6;
             if (this.ifS_.mausItem_id > 0)
@@ -711,7 +710,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         
         GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
         this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[10]);
-        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 7;
             if (this.ifS_.mausItem_id > 0)
@@ -779,7 +778,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         
         GUI.Box(new Rect(0, 0, 164, 52), string.Empty);
         this.ifS_.Draw(new Rect(0, 0, 48, 48), this.ifS_.iconKomponenten[12]);
-        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp == btrue && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
+        if ((GUI.Button(new Rect(0, 0, 164, 52), string.Empty)) || (this.ifS_.MBRightUp && this.ifS_.mausItem_id > 0 && this.ifS_.timeHasMouseItem < 2))
         {
             this.selKomponente = 8;
             if (this.ifS_.mausItem_id > 0)
@@ -1022,7 +1021,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         this.ifS_.Draw(new Rect(592, 214, 148, 2), this.ifS_.listenueberschrift);
         this.ifS_.Draw(new Rect(460, 287, 160, 2), this.ifS_.listenueberschrift);
         this.ifS_.Draw(new Rect(350, 350, 240, 2), this.ifS_.listenueberschrift);
-        if (hasVerbot == btrue)
+        if (hasVerbot)
             this.ifS_.SetColor(new Color(1, 1, 1, 1f));
         else
             this.ifS_.SetColor(new Color(1, 1, 1, 0.3f));
@@ -1030,7 +1029,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
         this.ifS_.Draw(new Rect(930, 185, 32, 32), this.bmpVerboten);
         if (this.ifS_.CheckHint((int) (930 + this.windows[w].x), (int) (185 + this.windows[w].y), 32, 32))
         {
-            if (hasVerbot == btrue)
+            if (hasVerbot)
                 this.ifS_.SetHint(this.ifS_.textScript_.textD[407], (int) (this.ifS_.Mouse.x - this.windows[w].x - 350), (int) (this.ifS_.Mouse.y - this.windows[w].y));
             else
                 this.ifS_.SetHint(this.ifS_.textScript_.textD[406], (int) (this.ifS_.Mouse.x - this.windows[w].x - 330), (int) (this.ifS_.Mouse.y - this.windows[w].y));
