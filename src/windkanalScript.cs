@@ -123,20 +123,17 @@ public class windkanalScript : MonoBehaviour
 		GUI.contentColor = UnityEngine.Color.black;
 		selCar = GUI.SelectionGrid(new Rect(46, 500, 200, 100), selCar, selStrings, 2);
 		GUI.skin = ifS_.guiSkinNull;
-		object tempVar = dbScript_.GetDatabase("driver", "WHERE Fahrerposition = " + 1 + " AND AktTeam = '" + SqlText(ifS_.myTeam[ifS_.tName]) + "'");
-		Array fahrerDatabase = (Array)(tempVar is Array ? tempVar : RuntimeServices.Coerce(tempVar, typeof(Array)));
-		if ((fahrerDatabase.length) > 0)
+		Array fahrer1Database = dbScript_.GetDatabase("driver", "WHERE Fahrerposition = " + 1 + " AND AktTeam = '" + SqlText(ifS_.myTeam[ifS_.tName]) + "'");
+		if ((fahrer1Database.length) > 0)
 		{
-			ifS_.Draw(new Rect(56, 512, 100, 100), ifS_.driverPics[RuntimeServices.UnboxInt32(fahrerDatabase[ifS_.fPic])]);
+			ifS_.Draw(new Rect(56, 512, 100, 100), ifS_.driverPics[RuntimeServices.UnboxInt32(fahrer1Database[ifS_.fPic])]);
 		}
-		object tempVar_0 = dbScript_.GetDatabase("driver", "WHERE Fahrerposition = " + 2 + " AND AktTeam = '" + SqlText(ifS_.myTeam[ifS_.tName]) + "'");
-		Array fahrerDatabase_0 = (Array)(tempVar_0 is Array ? tempVar_0 : RuntimeServices.Coerce(tempVar_0, typeof(Array)));
-		if ((fahrerDatabase_0.length) > 0)
+		Array fahrer2Database = dbScript_.GetDatabase("driver", "WHERE Fahrerposition = " + 2 + " AND AktTeam = '" + SqlText(ifS_.myTeam[ifS_.tName]) + "'");
+		if ((fahrer2Database.length) > 0)
 		{
-			ifS_.Draw(new Rect(156, 512, 100, 100), ifS_.driverPics[RuntimeServices.UnboxInt32(fahrerDatabase_0[ifS_.fPic])]);
+			ifS_.Draw(new Rect(156, 512, 100, 100), ifS_.driverPics[RuntimeServices.UnboxInt32(fahrer2Database[ifS_.fPic])]);
 		}
-		object tempVar_1 = dbScript_.GetDatabase("driver", "WHERE Fahrerposition = " + (selCar + 1) + " AND AktTeam = '" + SqlText(ifS_.myTeam[ifS_.tName]) + "'");
-		Array fahrerDatabase_1 = (Array)(tempVar_1 is Array ? tempVar_1 : RuntimeServices.Coerce(tempVar_1, typeof(Array)));
+		Array selFahrerDatabase = dbScript_.GetDatabase("driver", "WHERE Fahrerposition = " + (selCar + 1) + " AND AktTeam = '" + SqlText(ifS_.myTeam[ifS_.tName]) + "'");
 		leistung = 0;
 		gewicht = 0;
 		handling = 0;
@@ -170,9 +167,9 @@ public class windkanalScript : MonoBehaviour
 		GUI.Label(new Rect(5, 80, 300, 30), ifS_.textScript_.textD[638]);
 		GUI.Label(new Rect(5, 100, 300, 30), ifS_.textScript_.textD[653]);
 		ifS_.SetWrite(1, "UR", ifS_.colorGrey);
-		if ((fahrerDatabase_1.length) > 0)
+		if ((selFahrerDatabase.length) > 0)
 		{
-			UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[]{new Rect(0, 20, 344, 30), RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", fahrerDatabase_1[ifS_.fVorname], " "), fahrerDatabase_1[ifS_.fName])}, typeof(MonoBehaviour));
+			UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[]{new Rect(0, 20, 344, 30), RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", selFahrerDatabase[ifS_.fVorname], " "), selFahrerDatabase[ifS_.fName])}, typeof(MonoBehaviour));
 		}
 		int max_speed_ = (int)(max_speed * 100);
 		int kurvenspeed_ = (int)(kurvenspeed * 100);
@@ -222,8 +219,7 @@ public class windkanalScript : MonoBehaviour
 		kurvenspeed = 0;
 		bremskraft = 0;
 		float gesamtreifendruck = 0;
-		int tempInt = ifS_.setupFrontfluegel[car];
-		switch (tempInt)
+		switch (ifS_.setupFrontfluegel[car])
 		{
 			case 0:
 				max_speed = max_speed + 0.05f;
@@ -242,8 +238,7 @@ public class windkanalScript : MonoBehaviour
 				kurvenspeed = kurvenspeed + 0.05f;
 				break;
 		}
-		int tempInt_0 = ifS_.setupHeckfluegel[car];
-		switch (tempInt_0)
+		switch (ifS_.setupHeckfluegel[car])
 		{
 			case 0:
 				max_speed = max_speed + 0.05f;
@@ -262,8 +257,7 @@ public class windkanalScript : MonoBehaviour
 				kurvenspeed = kurvenspeed + 0.05f;
 				break;
 		}
-		int tempInt_1 = ifS_.setupDeflektor[car];
-		switch (tempInt_1)
+		switch (ifS_.setupDeflektor[car])
 		{
 			case 0:
 				max_speed = max_speed + 0.03f;
@@ -282,8 +276,7 @@ public class windkanalScript : MonoBehaviour
 				kurvenspeed = kurvenspeed + 0.03f;
 				break;
 		}
-		int tempInt_2 = ifS_.setupFlipup[car];
-		switch (tempInt_2)
+		switch (ifS_.setupFlipup[car])
 		{
 			case 0:
 				max_speed = max_speed + 0.03f;
@@ -302,8 +295,7 @@ public class windkanalScript : MonoBehaviour
 				kurvenspeed = kurvenspeed + 0.03f;
 				break;
 		}
-		int tempInt_3 = ifS_.setupKuehloeffnung[car];
-		switch (tempInt_3)
+		switch (ifS_.setupKuehloeffnung[car])
 		{
 			case 0:
 				beschleunigung = beschleunigung + 0.003f;
@@ -322,8 +314,7 @@ public class windkanalScript : MonoBehaviour
 				lebensdauer = lebensdauer + 0.03f;
 				break;
 		}
-		int tempInt_4 = ifS_.setupBodenfreiheit[car];
-		switch (tempInt_4)
+		switch (ifS_.setupBodenfreiheit[car])
 		{
 			case 0:
 				handling = handling + 20;
@@ -342,8 +333,7 @@ public class windkanalScript : MonoBehaviour
 				lebensdauer = lebensdauer + 0.03f;
 				break;
 		}
-		int tempInt_5 = ifS_.setupReifendruckVorne[car];
-		switch (tempInt_5)
+		switch (ifS_.setupReifendruckVorne[car])
 		{
 			case 0:
 				gesamtreifendruck = gesamtreifendruck + 0.003f;
@@ -362,8 +352,7 @@ public class windkanalScript : MonoBehaviour
 				max_speed = max_speed + 0.03f;
 				break;
 		}
-		int tempInt_6 = ifS_.setupReifendruckHinten[car];
-		switch (tempInt_6)
+		switch (ifS_.setupReifendruckHinten[car])
 		{
 			case 0:
 				gesamtreifendruck = gesamtreifendruck + 0.003f;
@@ -382,8 +371,7 @@ public class windkanalScript : MonoBehaviour
 				max_speed = max_speed + 0.03f;
 				break;
 		}
-		int tempInt_7 = ifS_.setupRadsturzVorne[car];
-		switch (tempInt_7)
+		switch (ifS_.setupRadsturzVorne[car])
 		{
 			case 0:
 				gesamtreifendruck = gesamtreifendruck + 0.003f;
@@ -402,8 +390,7 @@ public class windkanalScript : MonoBehaviour
 				lebensdauer = lebensdauer + 0.03f;
 				break;
 		}
-		int tempInt_8 = ifS_.setupRadsturzHinten[car];
-		switch (tempInt_8)
+		switch (ifS_.setupRadsturzHinten[car])
 		{
 			case 0:
 				gesamtreifendruck = gesamtreifendruck + 0.003f;
@@ -422,8 +409,7 @@ public class windkanalScript : MonoBehaviour
 				lebensdauer = lebensdauer + 0.03f;
 				break;
 		}
-		int tempInt_9 = ifS_.setupFederungVorne[car];
-		switch (tempInt_9)
+		switch (ifS_.setupFederungVorne[car])
 		{
 			case 0:
 				handling = handling + 20;
@@ -442,8 +428,7 @@ public class windkanalScript : MonoBehaviour
 				lebensdauer = lebensdauer + 0.03f;
 				break;
 		}
-		int tempInt_10 = ifS_.setupFederungHinten[car];
-		switch (tempInt_10)
+		switch (ifS_.setupFederungHinten[car])
 		{
 			case 0:
 				handling = handling + 20;
@@ -462,8 +447,7 @@ public class windkanalScript : MonoBehaviour
 				lebensdauer = lebensdauer + 0.03f;
 				break;
 		}
-		int tempInt_11 = ifS_.setupBremsenVorne[car];
-		switch (tempInt_11)
+		switch (ifS_.setupBremsenVorne[car])
 		{
 			case 0:
 				bremskraft = bremskraft + 0.03f;
@@ -482,8 +466,7 @@ public class windkanalScript : MonoBehaviour
 				lebensdauer = lebensdauer + 0.03f;
 				break;
 		}
-		int tempInt_12 = ifS_.setupBremsenHinten[car];
-		switch (tempInt_12)
+		switch (ifS_.setupBremsenHinten[car])
 		{
 			case 0:
 				bremskraft = bremskraft + 0.03f;
@@ -502,8 +485,7 @@ public class windkanalScript : MonoBehaviour
 				lebensdauer = lebensdauer + 0.03f;
 				break;
 		}
-		int tempInt_13 = ifS_.setupAchsuebersetzung[car];
-		switch (tempInt_13)
+		switch (ifS_.setupAchsuebersetzung[car])
 		{
 			case 0:
 				beschleunigung = beschleunigung + 0.003f;
@@ -522,8 +504,7 @@ public class windkanalScript : MonoBehaviour
 				max_speed = max_speed + 0.05f;
 				break;
 		}
-		int tempInt_14 = ifS_.setupUmdrehungen[car];
-		switch (tempInt_14)
+		switch (ifS_.setupUmdrehungen[car])
 		{
 			case 0:
 				max_speed = max_speed + 0.06f;
@@ -542,8 +523,7 @@ public class windkanalScript : MonoBehaviour
 				lebensdauer = lebensdauer + 0.03f;
 				break;
 		}
-		int tempInt_15 = ifS_.setupKers[car];
-		switch (tempInt_15)
+		switch (ifS_.setupKers[car])
 		{
 			case 0:
 				max_speed = max_speed + 0.08f;
@@ -562,8 +542,7 @@ public class windkanalScript : MonoBehaviour
 				lebensdauer = lebensdauer + 0.03f;
 				break;
 		}
-		int tempInt_16 = ifS_.setupMotoreinstellung[car];
-		switch (tempInt_16)
+		switch (ifS_.setupMotoreinstellung[car])
 		{
 			case 0:
 				max_speed = max_speed + 0.1f;
