@@ -81,8 +81,6 @@ public class lieferantenScript : MonoBehaviour
 
 	public virtual void MB_MotorVertrag ()
 	{
-		int id = 0;
-		string txt_ = "";
 		Rect r_ = new Rect(0, 0, 1, 1);
 		ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, 1));
 		ifS_.Draw(new Rect(0, 0, Screen.width, Screen.height), ifS_.liste_balken);
@@ -126,19 +124,16 @@ public class lieferantenScript : MonoBehaviour
 	{
 		if (!ifS_.startFunction)
 			return;
-		int currentID_ = -1;
 		scrollAero = new Vector2(0, 0);
 		ifS_.startFunction = false;
 	}
 
 	public virtual void Menue_LieferantenAero (int windowID)
 	{
-		bool true_ = true;
 		ifS_.cameraRTT_.transform.position = new Vector3(99999, 99999, 99999);
 		SF_MenueLieferantenAero();
 		ifS_.Tutorial(ifS_.textScript_.textD[1428]);
 		int id = 0;
-		Rect r_ = new Rect(0, 0, 1, 1);
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
 		GUI.Label(new Rect(30, 45, 1024, 50), ifS_.textScript_.textD[408]);
@@ -172,7 +167,7 @@ public class lieferantenScript : MonoBehaviour
 				AddLieferant(i);
 			LieferantenCosts(i, 168, 5 + yPos_);
 			LieferantenAmount(i, 168, 25 + yPos_);
-			if (ifS_.CheckHint((int)(40 + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollAero.y), 160, 48) == true_)
+			if (ifS_.CheckHint((int)(40 + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollAero.y), 160, 48))
 				pS_.carHint = i;
 			yPos_ = yPos_ + 60;
 			i++;
@@ -239,7 +234,7 @@ public class lieferantenScript : MonoBehaviour
 			pS_.ShowHaltbarkeit(RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prHaltbarkeit]), 10 + xPos_, 10 + yPos_);
 			if (RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 106) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 139) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 140) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 141) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 142) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 143) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 144) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 145))
 				pS_.ShowMotorLeistung(RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prLeistung]), RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prGewicht]), 10 + xPos_, 10 + yPos_);
-			if (ifS_.CheckHint((int)(400 + xPos_ + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollLager.y), 160, 48) == true_)
+			if (ifS_.CheckHint((int)(400 + xPos_ + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollLager.y), 160, 48))
 				pS_.carHint = RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prItem]);
 			xPos_ = xPos_ + 185;
 			if (xPos_ > 400) {
@@ -456,11 +451,9 @@ public class lieferantenScript : MonoBehaviour
 
 	public virtual void Menue_LieferantenMechanik (int windowID)
 	{
-		bool true_ = true;
 		SF_MenueLieferantenAero();
 		ifS_.Tutorial(ifS_.textScript_.textD[1429]);
 		int id = 0;
-		Rect r_ = new Rect(0, 0, 1, 1);
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
 		GUI.Label(new Rect(30, 45, 1024, 50), ifS_.textScript_.textD[408]);
@@ -494,7 +487,7 @@ public class lieferantenScript : MonoBehaviour
 				AddLieferant(i);
 			LieferantenCosts(i, 168, 5 + yPos_);
 			LieferantenAmount(i, 168, 25 + yPos_);
-			if (ifS_.CheckHint((int)(40 + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollAero.y), 160, 48) == true_)
+			if (ifS_.CheckHint((int)(40 + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollAero.y), 160, 48))
 				pS_.carHint = i;
 			yPos_ = yPos_ + 60;
 			i++;
@@ -561,7 +554,7 @@ public class lieferantenScript : MonoBehaviour
 			pS_.ShowHaltbarkeit(RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prHaltbarkeit]), 10 + xPos_, 10 + yPos_);
 			if (RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 106) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 139) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 140) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 141) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 142) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 143) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 144) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 145))
 				pS_.ShowMotorLeistung(RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prLeistung]), RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prGewicht]), 10 + xPos_, 10 + yPos_);
-			if (ifS_.CheckHint((int)(400 + xPos_ + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollLager.y), 160, 48) == true_)
+			if (ifS_.CheckHint((int)(400 + xPos_ + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollLager.y), 160, 48))
 				pS_.carHint = RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prItem]);
 			xPos_ = xPos_ + 185;
 			if (xPos_ > 400) {
@@ -778,7 +771,6 @@ public class lieferantenScript : MonoBehaviour
 
 	public virtual void Menue_LieferantenMotor (int windowID)
 	{
-		bool true_ = true;
 		SF_MenueLieferantenAero();
 		ifS_.Tutorial(ifS_.textScript_.textD[1430]);
 		int id = 0;
@@ -821,7 +813,7 @@ public class lieferantenScript : MonoBehaviour
 			LieferantenCosts(i, 168, 23 + yPos_);
 			LieferantenAmount(i, 168, 43 + yPos_);
 			pS_.ShowMotorLeistungLieferant(i, 10, 10 + yPos_);
-			if (ifS_.CheckHint((int)(40 + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollAero.y), 160, 48) == true_)
+			if (ifS_.CheckHint((int)(40 + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollAero.y), 160, 48))
 				pS_.carHint = i;
 			GUI.skin = ifS_.guiSkinButton;
 			r_ = new Rect(172, 10 + yPos_, 130, 20);
@@ -903,7 +895,7 @@ public class lieferantenScript : MonoBehaviour
 			pS_.ShowHaltbarkeit(RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prHaltbarkeit]), 10 + xPos_, 10 + yPos_);
 			if (RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 106) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 139) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 140) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 141) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 142) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 143) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 144) || RuntimeServices.EqualityOperator(dbLieferanten[g + ifS_.prItem], 145))
 				pS_.ShowMotorLeistung(RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prLeistung]), RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prGewicht]), 10 + xPos_, 10 + yPos_);
-			if (ifS_.CheckHint((int)(400 + xPos_ + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollLager.y), 160, 48) == true_)
+			if (ifS_.CheckHint((int)(400 + xPos_ + windows[id].x), (int)(210 + yPos_ + windows[id].y - scrollLager.y), 160, 48))
 				pS_.carHint = RuntimeServices.UnboxInt32(dbLieferanten[g + ifS_.prItem]);
 			xPos_ = xPos_ + 185;
 			if (xPos_ > 400) {
@@ -1140,43 +1132,42 @@ public class lieferantenScript : MonoBehaviour
 	public virtual void AddLieferant (int i)
 	{
 		for (int i_ = 0; i_ < lieferantenAmount[i]; i_++) {
-			int cylce_ = 0;
-			int type_ = 0;
+			int leistung = 0;
+			int gewicht = 0;
 			if (i >= 139 && i <= 145) {
-				int motorItem_ = i;
-				if (motorItem_ == 139) {
-					cylce_ = 5;
-					type_ = 0;
+				if (i == 139) {
+					leistung = 5;
+					gewicht = 0;
 				}
-				else if (motorItem_ == 140) {
-					cylce_ = 8;
-					type_ = 0;
+				else if (i == 140) {
+					leistung = 8;
+					gewicht = 0;
 				}
-				else if (motorItem_ == 141) {
-					cylce_ = 10;
-					type_ = 1;
+				else if (i == 141) {
+					leistung = 10;
+					gewicht = 1;
 				}
-				else if (motorItem_ == 142) {
-					cylce_ = 12;
-					type_ = 1;
+				else if (i == 142) {
+					leistung = 12;
+					gewicht = 1;
 				}
-				else if (motorItem_ == 143) {
-					cylce_ = 14;
-					type_ = 2;
+				else if (i == 143) {
+					leistung = 14;
+					gewicht = 2;
 				}
-				else if (motorItem_ == 144) {
-					cylce_ = 16;
-					type_ = 2;
+				else if (i == 144) {
+					leistung = 16;
+					gewicht = 2;
 				}
-				else if (motorItem_ == 145) {
-					cylce_ = 18;
-					type_ = 3;
+				else if (i == 145) {
+					leistung = 18;
+					gewicht = 3;
 				}
 			}
 			ifS_.myTeam[ifS_.tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tGeld], ifS_.prodCosts[i]);
 			ifS_.myTeam[ifS_.tAusgabenLieferanten] = RuntimeServices.InvokeBinaryOperator("op_Addition", ifS_.myTeam[ifS_.tAusgabenLieferanten], ifS_.prodCosts[i]);
 			dbScript_.OpenDatabase("produktion");
-			dbScript_.AddProduktion(UnityEngine.Random.Range(0, 20000000), i, 0, cylce_, type_);
+			dbScript_.AddProduktion(UnityEngine.Random.Range(0, 20000000), i, 0, leistung, gewicht);
 			dbScript_.CloseDatabase();
 		}
 		ifS_.sS_.PlaySound(7, 1f);
