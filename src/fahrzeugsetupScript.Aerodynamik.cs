@@ -10,9 +10,9 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	//------------vorschau------------
 	ifS_.cameraRTT_.transform.position = new Vector3(3.35411f ,1.845107f,-4.44332f);
 	//zeigt auto rotation
-	var a =  ifS_.cameraRTT_.transform.rotation; 
-	a.eulerAngles = new Vector3(27.10031f, 318.3607f, 357.7916f);
-	ifS_.cameraRTT_.transform.rotation = a;
+	var rotation =  ifS_.cameraRTT_.transform.rotation; 
+	rotation.eulerAngles = new Vector3(27.10031f, 318.3607f, 357.7916f);
+	ifS_.cameraRTT_.transform.rotation = rotation;
 	
 	ifS_.SetColor (Color.white);
 	GUI.DrawTexture (new Rect (0, 0, 700, 700), ifS_.renderTexture, ScaleMode.StretchToFill, true, 0);
@@ -66,21 +66,21 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	//------------papierkorb-ende
 	
 	
-	var d =  new UnityScript.Lang.Array(); 
+	var fahrerDatabase =  new UnityScript.Lang.Array(); 
 	//zeigt den fahrer
-	d = dbScript_.GetDatabase("driver", "WHERE AktTeam = '"+System.Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'", "''")+"'");
-	for(var i= 0; i < d.length; i+=ifS_.fSize){
-	if(System.Convert.ToInt32(d[i+ifS_.fFahrerposition]) == car){
+	fahrerDatabase = dbScript_.GetDatabase("driver", "WHERE AktTeam = '"+System.Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'", "''")+"'");
+	for(var i= 0; i < fahrerDatabase.length; i+=ifS_.fSize){
+	if(System.Convert.ToInt32(fahrerDatabase[i+ifS_.fFahrerposition]) == car){
 	
 	//--------fahrer
 	GUI.BeginGroup (new Rect (870, 240 , 1024, 768));
 	ifS_.SetColor (Color.white);
 	ifS_.Draw(new Rect(0, 0, 128, 256), ifS_.foto);
 	ifS_.SetColor (Color.white);
-	ifS_.Draw(new Rect(15, 19, 128, 128), ifS_.driverPics[System.Convert.ToInt32(d[i+ifS_.fPic])]);
-	ifS_.Sterne(23, 120, System.Convert.ToSingle(d[i+ifS_.fTalent]));
+	ifS_.Draw(new Rect(15, 19, 128, 128), ifS_.driverPics[System.Convert.ToInt32(fahrerDatabase[i+ifS_.fPic])]);
+	ifS_.Sterne(23, 120, System.Convert.ToSingle(fahrerDatabase[i+ifS_.fTalent]));
 	ifS_.SetWrite(5, "UC", ifS_.colorGrey);
-	GUI.Label(new Rect(0, 136, 128, 200), d[i+ifS_.fName].ToString());
+	GUI.Label(new Rect(0, 136, 128, 200), fahrerDatabase[i+ifS_.fName].ToString());
 	
 	//-----button
 	GUI.skin = ifS_.guiSkinButton;
@@ -88,7 +88,7 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	ifS_.SetColor (Color.white);
 	if (GUI.Button (r,string.Empty)) {
 	ifS_.sS_.PlaySound(8, 1);
-	fmS_.selDriver = vINT(d[i+ifS_.fID]);
+	fmS_.selDriver = vINT(fahrerDatabase[i+ifS_.fID]);
 	ifS_.messageBox = "MB_FahrerDetails";
 	}
 	ifS_.SetWrite(0, "MC", Color.black);
@@ -120,23 +120,23 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	scrollLager = GUI.BeginScrollView (new Rect (0, 0, 850, 80), scrollLager, new Rect (0, 0, (1000+((e.length/ifS_.prSize)*175)), 60));
 	
 	//inhalt
-	var w0 =  0; 
+	var xPos =  0; 
 	for(var i1 = 0; i1 < e.length; i1 += ifS_.prSize){
 	switch(selKomponente){
 
 	case 0:
 	if(System.Convert.ToInt32(e[i1+ifS_.prItem]) == 2 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 10 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 18 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 27 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 111 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 112)
 	if(vSTRING(e[i1+ifS_.prEingebaut]).Length <= 0){
-	RenderKomponenteInLager(i1, e, w0);
-	w0 += 175;
+	RenderKomponenteInLager(i1, e, xPos);
+	xPos += 175;
 	}
 	break;
 
 	case 1:
 	if(System.Convert.ToInt32(e[i1+ifS_.prItem]) == 5 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 12 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 19 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 28 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 113 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 114)
 	if(vSTRING(e[i1+ifS_.prEingebaut]).Length == 0){
-	RenderKomponenteInLager(i1, e, w0);
-	w0 += 175;
+	RenderKomponenteInLager(i1, e, xPos);
+	xPos += 175;
 	}
 	break;
 
@@ -144,8 +144,8 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	case 2:
 	if(System.Convert.ToInt32(e[i1+ifS_.prItem]) == 3 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 13 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 23 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 30 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 117 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 118)
 	if(vSTRING(e[i1+ifS_.prEingebaut]).Length == 0){
-	RenderKomponenteInLager(i1, e, w0);
-	w0 += 175;
+	RenderKomponenteInLager(i1, e, xPos);
+	xPos += 175;
 	}
 	break;
 
@@ -153,8 +153,8 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	case 3:
 	if(System.Convert.ToInt32(e[i1+ifS_.prItem]) == 4 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 16 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 22 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 32 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 115 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 116)
 	if(vSTRING(e[i1+ifS_.prEingebaut]).Length == 0){
-	RenderKomponenteInLager(i1, e, w0);
-	w0 += 175;
+	RenderKomponenteInLager(i1, e, xPos);
+	xPos += 175;
 	}
 	break;
 
@@ -162,8 +162,8 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	case 4:
 	if(System.Convert.ToInt32(e[i1+ifS_.prItem]) == 6 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 11 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 25 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 34 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 121 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 122)
 	if(vSTRING(e[i1+ifS_.prEingebaut]).Length == 0){
-	RenderKomponenteInLager(i1, e, w0);
-	w0 += 175;
+	RenderKomponenteInLager(i1, e, xPos);
+	xPos += 175;
 	}
 	break;
 
@@ -171,8 +171,8 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	case 5:
 	if(System.Convert.ToInt32(e[i1+ifS_.prItem]) == 8 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 14 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 21 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 29 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 119 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 120)
 	if(vSTRING(e[i1+ifS_.prEingebaut]).Length == 0){
-	RenderKomponenteInLager(i1, e, w0);
-	w0 += 175;
+	RenderKomponenteInLager(i1, e, xPos);
+	xPos += 175;
 	}
 	break;
 
@@ -180,8 +180,8 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	case 6:
 	if(System.Convert.ToInt32(e[i1+ifS_.prItem]) == 9 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 15 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 24 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 31 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 107 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 108)
 	if(vSTRING(e[i1+ifS_.prEingebaut]).Length == 0){
-	RenderKomponenteInLager(i1, e, w0);
-	w0 += 175;
+	RenderKomponenteInLager(i1, e, xPos);
+	xPos += 175;
 	}
 	break;
 
@@ -189,8 +189,8 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	case 7:
 	if(System.Convert.ToInt32(e[i1+ifS_.prItem]) == 7 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 20 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 26 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 33 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 109 || System.Convert.ToInt32(e[i1+ifS_.prItem]) == 110)
 	if(vSTRING(e[i1+ifS_.prEingebaut]).Length == 0){
-	RenderKomponenteInLager(i1, e, w0);
-	w0 += 175;
+	RenderKomponenteInLager(i1, e, xPos);
+	xPos += 175;
 	}
 	break;
 	}
@@ -638,54 +638,54 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	if(object.Equals(e[i19+ifS_.prEingebaut], "Heckfluegel "+ car))ifS_.car1CarTeileScript.ShowHeckfluegel (true);
 	}
 	
-	var po =  0; 
-	var sk =  0f; 
-	var g9 =  false; 
+	var aeroPower =  0; 
+	var avgHaltbarkeit =  0f; 
+	var hasVerbot =  false; 
 	//suchen nach den fortschritten
 	for(var i20 = 0; i20 < e.length; i20 += ifS_.prSize){
 	//alle komponenten
 	if(object.Equals(e[i20+ifS_.prEingebaut], "Frontfluegel "+ car)){
-	po += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
-	sk += vINT(e[i20+ifS_.prHaltbarkeit]);
-	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)g9 = true;}
+	aeroPower += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
+	avgHaltbarkeit += vINT(e[i20+ifS_.prHaltbarkeit]);
+	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)hasVerbot = true;}
 	}
 	if(object.Equals(e[i20+ifS_.prEingebaut], "Nase "+ car)){
-	po += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
-	sk += vINT(e[i20+ifS_.prHaltbarkeit]);
-	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)g9 = true;}
+	aeroPower += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
+	avgHaltbarkeit += vINT(e[i20+ifS_.prHaltbarkeit]);
+	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)hasVerbot = true;}
 	}
 	if(object.Equals(e[i20+ifS_.prEingebaut], "Airbox "+ car)){
-	po += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
-	sk += vINT(e[i20+ifS_.prHaltbarkeit]);
-	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)g9 = true;}
+	aeroPower += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
+	avgHaltbarkeit += vINT(e[i20+ifS_.prHaltbarkeit]);
+	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)hasVerbot = true;}
 	}
 	if(object.Equals(e[i20+ifS_.prEingebaut], "Deflektor "+ car)){
-	po += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
-	sk += vINT(e[i20+ifS_.prHaltbarkeit]);
-	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)g9 = true;}
+	aeroPower += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
+	avgHaltbarkeit += vINT(e[i20+ifS_.prHaltbarkeit]);
+	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)hasVerbot = true;}
 	}
 	if(object.Equals(e[i20+ifS_.prEingebaut], "Unterboden "+ car)){
-	po += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
-	sk += vINT(e[i20+ifS_.prHaltbarkeit]);
-	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)g9 = true;}
+	aeroPower += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
+	avgHaltbarkeit += vINT(e[i20+ifS_.prHaltbarkeit]);
+	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)hasVerbot = true;}
 	}
 	if(object.Equals(e[i20+ifS_.prEingebaut], "Flipup "+ car)){
-	po += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
-	sk += vINT(e[i20+ifS_.prHaltbarkeit]);
-	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)g9 = true;}
+	aeroPower += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
+	avgHaltbarkeit += vINT(e[i20+ifS_.prHaltbarkeit]);
+	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)hasVerbot = true;}
 	}
 	if(object.Equals(e[i20+ifS_.prEingebaut], "Seitenkasten "+ car)){
-	po += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
-	sk += vINT(e[i20+ifS_.prHaltbarkeit]);
-	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)g9 = true;}
+	aeroPower += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
+	avgHaltbarkeit += vINT(e[i20+ifS_.prHaltbarkeit]);
+	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)hasVerbot = true;}
 	}
 	if(object.Equals(e[i20+ifS_.prEingebaut], "Heckfluegel "+ car)){
-	po += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
-	sk += vINT(e[i20+ifS_.prHaltbarkeit]);
-	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)g9 = true;}
+	aeroPower += fS_.KomponentenPower[System.Convert.ToInt32(e[i20+ifS_.prItem])];
+	avgHaltbarkeit += vINT(e[i20+ifS_.prHaltbarkeit]);
+	if(vINT(e[i20+ifS_.prItem]) <= 68){if(ifS_.regeln[System.Convert.ToInt32(e[i20+ifS_.prItem])] > 0)hasVerbot = true;}
 	}
 	}
-	sk /= 8;
+	avgHaltbarkeit /= 8;
 	//-----------------------------------
 	
 	//--------containerscore
@@ -715,11 +715,11 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	GUI.Label(new Rect(5, 60, 300, 20), ifS_.textScript_.textD[403]);
 
 	ifS_.SetWrite(5, "UR", Color.red);
-	GUI.Label(new Rect(5, 20, 200, 20), ifS_.textScript_.textD[304] + (" +")+ po);
+	GUI.Label(new Rect(5, 20, 200, 20), ifS_.textScript_.textD[304] + (" +")+ aeroPower);
 	GUI.Label(new Rect(5, 40, 200, 20), ifS_.textScript_.textD[304] + (" +")+ fS_.GetOptimierungAerodynamik());
 	
 	ifS_.SetColor (Color.white);
-	ifS_.Sterne(127, 60, sk);
+	ifS_.Sterne(127, 60, avgHaltbarkeit);
 	
 	GUI.EndGroup ();
 	//--------containerscore ende
@@ -736,12 +736,12 @@ public virtual void MenueAerodynamik( int w ,  int car){
 	ifS_.Draw(new Rect(538, 376, 2, 35), ifS_.listenueberschrift);
 	
 	//--verboten anzeige wenn forschungsregeln gestört wird
-	if(g9 == true)ifS_.SetColor (new Color(1f,1f,1f, 1f));
+	if(hasVerbot)ifS_.SetColor (new Color(1f,1f,1f, 1f));
 	else ifS_.SetColor (new Color(1f,1f,1f,0.3f));
 
 	ifS_.Draw(new Rect(930, 185, 32, 32), bmpVerboten);
 	if(ifS_.CheckHint ((int)(930+windows[w].x), (int)(185+windows[w].y), 32, 32))
-	if(g9 == true)ifS_.SetHint (ifS_.textScript_.textD[407], (int)(ifS_.Mouse.x - windows[w].x-350), (int)(ifS_.Mouse.y - windows[w].y));
+	if(hasVerbot)ifS_.SetHint (ifS_.textScript_.textD[407], (int)(ifS_.Mouse.x - windows[w].x-350), (int)(ifS_.Mouse.y - windows[w].y));
 	else ifS_.SetHint (ifS_.textScript_.textD[406], (int)(ifS_.Mouse.x - windows[w].x-330), (int)(ifS_.Mouse.y - windows[w].y));
 	//--verboten anzeige wenn forschungsregeln gestört wird ende
 	
