@@ -39,86 +39,86 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 		{
 			ifS_.sS_.PlaySound(8,1.0f);
 			ifS_.messageBox = String.Empty;
-			var dbID = dbScript_.GetDatabase("produktion","WHERE ID != "+ifS_.mausItem_id+" AND Need <= 0 "+" ORDER BY Haltbarkeit");
+			var teile = dbScript_.GetDatabase("produktion","WHERE ID != "+ifS_.mausItem_id+" AND Need <= 0 "+" ORDER BY Haltbarkeit");
 
-			for(i = 0; i < dbID.length; i = i + ifS_.prSize){
-				if(DbGleich(dbID[i+ifS_.prEingebaut], String.Empty) || DbGleich(dbID[i+ifS_.prEingebaut], "Bremssystem "+bufferCar)) if(DbGleich(dbID[i+ifS_.prItem], 36) || DbGleich(dbID[i+ifS_.prItem], 44) || DbGleich(dbID[i+ifS_.prItem], 52) || DbGleich(dbID[i+ifS_.prItem], 60) || DbGleich(dbID[i+ifS_.prItem], 133) || DbGleich(dbID[i+ifS_.prItem], 134)){
+			for(i = 0; i < teile.length; i = i + ifS_.prSize){
+				if(DbGleich(teile[i+ifS_.prEingebaut], String.Empty) || DbGleich(teile[i+ifS_.prEingebaut], "Bremssystem "+bufferCar)) if(DbGleich(teile[i+ifS_.prItem], 36) || DbGleich(teile[i+ifS_.prItem], 44) || DbGleich(teile[i+ifS_.prItem], 52) || DbGleich(teile[i+ifS_.prItem], 60) || DbGleich(teile[i+ifS_.prItem], 133) || DbGleich(teile[i+ifS_.prItem], 134)){
 					dbScript_.OpenDatabase("produktion");
 					dbCommand = "WHERE Eingebaut = 'Bremssystem "+bufferCar+"'";
 					dbScript_.UpdateDB("produktion","Eingebaut = '' "+dbCommand);
-					dbCommand = "WHERE ID = "+dbID[i+ifS_.prID];
+					dbCommand = "WHERE ID = "+teile[i+ifS_.prID];
 					dbScript_.UpdateDB("produktion","Eingebaut = 'Bremssystem "+bufferCar+"' "+dbCommand);
 
 					dbScript_.CloseDatabase();
 				}
-				if(DbGleich(dbID[i+ifS_.prEingebaut], String.Empty) || DbGleich(dbID[i+ifS_.prEingebaut], "Getriebe "+bufferCar)) if(DbGleich(dbID[i+ifS_.prItem], 37) || DbGleich(dbID[i+ifS_.prItem], 48) || DbGleich(dbID[i+ifS_.prItem], 56) || DbGleich(dbID[i+ifS_.prItem], 66) || DbGleich(dbID[i+ifS_.prItem], 125) || DbGleich(dbID[i+ifS_.prItem], 126)){
+				if(DbGleich(teile[i+ifS_.prEingebaut], String.Empty) || DbGleich(teile[i+ifS_.prEingebaut], "Getriebe "+bufferCar)) if(DbGleich(teile[i+ifS_.prItem], 37) || DbGleich(teile[i+ifS_.prItem], 48) || DbGleich(teile[i+ifS_.prItem], 56) || DbGleich(teile[i+ifS_.prItem], 66) || DbGleich(teile[i+ifS_.prItem], 125) || DbGleich(teile[i+ifS_.prItem], 126)){
 					dbScript_.OpenDatabase("produktion");
 					dbCommand = "WHERE Eingebaut = 'Getriebe "+bufferCar+"'";
 					dbScript_.UpdateDB("produktion","Eingebaut = '' "+dbCommand);
-					dbCommand = "WHERE ID = "+dbID[i+ifS_.prID];
+					dbCommand = "WHERE ID = "+teile[i+ifS_.prID];
 					dbScript_.UpdateDB("produktion","Eingebaut = 'Getriebe "+bufferCar+"' "+dbCommand);
 
 					dbScript_.CloseDatabase();
 				}
-				if(DbGleich(dbID[i+ifS_.prEingebaut], String.Empty) || DbGleich(dbID[i+ifS_.prEingebaut], "Aufhaengung "+bufferCar)) if(DbGleich(dbID[i+ifS_.prItem], 38) || DbGleich(dbID[i+ifS_.prItem], 46) || DbGleich(dbID[i+ifS_.prItem], 54) || DbGleich(dbID[i+ifS_.prItem], 59) || DbGleich(dbID[i+ifS_.prItem], 137) || DbGleich(dbID[i+ifS_.prItem], 138)){
+				if(DbGleich(teile[i+ifS_.prEingebaut], String.Empty) || DbGleich(teile[i+ifS_.prEingebaut], "Aufhaengung "+bufferCar)) if(DbGleich(teile[i+ifS_.prItem], 38) || DbGleich(teile[i+ifS_.prItem], 46) || DbGleich(teile[i+ifS_.prItem], 54) || DbGleich(teile[i+ifS_.prItem], 59) || DbGleich(teile[i+ifS_.prItem], 137) || DbGleich(teile[i+ifS_.prItem], 138)){
 					dbScript_.OpenDatabase("produktion");
 					dbCommand = "WHERE Eingebaut = 'Aufhaengung "+bufferCar+"'";
 					dbScript_.UpdateDB("produktion","Eingebaut = '' "+dbCommand);
-					dbCommand = "WHERE ID = "+dbID[i+ifS_.prID];
+					dbCommand = "WHERE ID = "+teile[i+ifS_.prID];
 					dbScript_.UpdateDB("produktion","Eingebaut = 'Aufhaengung "+bufferCar+"' "+dbCommand);
 
 					dbScript_.CloseDatabase();
 				}
-				if(DbGleich(dbID[i+ifS_.prEingebaut], String.Empty) || DbGleich(dbID[i+ifS_.prEingebaut], "Lenksystem "+bufferCar)) if(DbGleich(dbID[i+ifS_.prItem], 39) || DbGleich(dbID[i+ifS_.prItem], 49) || DbGleich(dbID[i+ifS_.prItem], 57) || DbGleich(dbID[i+ifS_.prItem], 61) || DbGleich(dbID[i+ifS_.prItem], 127) || DbGleich(dbID[i+ifS_.prItem], 128)){
+				if(DbGleich(teile[i+ifS_.prEingebaut], String.Empty) || DbGleich(teile[i+ifS_.prEingebaut], "Lenksystem "+bufferCar)) if(DbGleich(teile[i+ifS_.prItem], 39) || DbGleich(teile[i+ifS_.prItem], 49) || DbGleich(teile[i+ifS_.prItem], 57) || DbGleich(teile[i+ifS_.prItem], 61) || DbGleich(teile[i+ifS_.prItem], 127) || DbGleich(teile[i+ifS_.prItem], 128)){
 					dbScript_.OpenDatabase("produktion");
 					dbCommand = "WHERE Eingebaut = 'Lenksystem "+bufferCar+"'";
 					dbScript_.UpdateDB("produktion","Eingebaut = '' "+dbCommand);
-					dbCommand = "WHERE ID = "+dbID[i+ifS_.prID];
+					dbCommand = "WHERE ID = "+teile[i+ifS_.prID];
 					dbScript_.UpdateDB("produktion","Eingebaut = 'Lenksystem "+bufferCar+"' "+dbCommand);
 
 					dbScript_.CloseDatabase();
 				}
-				if(DbGleich(dbID[i+ifS_.prEingebaut], String.Empty) || DbGleich(dbID[i+ifS_.prEingebaut], "Elektronik "+bufferCar)) if(DbGleich(dbID[i+ifS_.prItem], 40) || DbGleich(dbID[i+ifS_.prItem], 45) || DbGleich(dbID[i+ifS_.prItem], 58) || DbGleich(dbID[i+ifS_.prItem], 63) || DbGleich(dbID[i+ifS_.prItem], 123) || DbGleich(dbID[i+ifS_.prItem], 124)){
+				if(DbGleich(teile[i+ifS_.prEingebaut], String.Empty) || DbGleich(teile[i+ifS_.prEingebaut], "Elektronik "+bufferCar)) if(DbGleich(teile[i+ifS_.prItem], 40) || DbGleich(teile[i+ifS_.prItem], 45) || DbGleich(teile[i+ifS_.prItem], 58) || DbGleich(teile[i+ifS_.prItem], 63) || DbGleich(teile[i+ifS_.prItem], 123) || DbGleich(teile[i+ifS_.prItem], 124)){
 					dbScript_.OpenDatabase("produktion");
 					dbCommand = "WHERE Eingebaut = 'Elektronik "+bufferCar+"'";
 					dbScript_.UpdateDB("produktion","Eingebaut = '' "+dbCommand);
-					dbCommand = "WHERE ID = "+dbID[i+ifS_.prID];
+					dbCommand = "WHERE ID = "+teile[i+ifS_.prID];
 					dbScript_.UpdateDB("produktion","Eingebaut = 'Elektronik "+bufferCar+"' "+dbCommand);
 
 					dbScript_.CloseDatabase();
 				}
-				if(DbGleich(dbID[i+ifS_.prEingebaut], String.Empty) || DbGleich(dbID[i+ifS_.prEingebaut], "Tank "+bufferCar)) if(DbGleich(dbID[i+ifS_.prItem], 41) || DbGleich(dbID[i+ifS_.prItem], 47) || DbGleich(dbID[i+ifS_.prItem], 53) || DbGleich(dbID[i+ifS_.prItem], 62) || DbGleich(dbID[i+ifS_.prItem], 131) || DbGleich(dbID[i+ifS_.prItem], 132)){
+				if(DbGleich(teile[i+ifS_.prEingebaut], String.Empty) || DbGleich(teile[i+ifS_.prEingebaut], "Tank "+bufferCar)) if(DbGleich(teile[i+ifS_.prItem], 41) || DbGleich(teile[i+ifS_.prItem], 47) || DbGleich(teile[i+ifS_.prItem], 53) || DbGleich(teile[i+ifS_.prItem], 62) || DbGleich(teile[i+ifS_.prItem], 131) || DbGleich(teile[i+ifS_.prItem], 132)){
 					dbScript_.OpenDatabase("produktion");
 					dbCommand = "WHERE Eingebaut = 'Tank "+bufferCar+"'";
 					dbScript_.UpdateDB("produktion","Eingebaut = '' "+dbCommand);
-					dbCommand = "WHERE ID = "+dbID[i+ifS_.prID];
+					dbCommand = "WHERE ID = "+teile[i+ifS_.prID];
 					dbScript_.UpdateDB("produktion","Eingebaut = 'Tank "+bufferCar+"' "+dbCommand);
 
 					dbScript_.CloseDatabase();
 				}
-				if(DbGleich(dbID[i+ifS_.prEingebaut], String.Empty) || DbGleich(dbID[i+ifS_.prEingebaut], "Abgassystem "+bufferCar)) if(DbGleich(dbID[i+ifS_.prItem], 42) || DbGleich(dbID[i+ifS_.prItem], 64) || DbGleich(dbID[i+ifS_.prItem], 65) || DbGleich(dbID[i+ifS_.prItem], 68) || DbGleich(dbID[i+ifS_.prItem], 129) || DbGleich(dbID[i+ifS_.prItem], 130)){
+				if(DbGleich(teile[i+ifS_.prEingebaut], String.Empty) || DbGleich(teile[i+ifS_.prEingebaut], "Abgassystem "+bufferCar)) if(DbGleich(teile[i+ifS_.prItem], 42) || DbGleich(teile[i+ifS_.prItem], 64) || DbGleich(teile[i+ifS_.prItem], 65) || DbGleich(teile[i+ifS_.prItem], 68) || DbGleich(teile[i+ifS_.prItem], 129) || DbGleich(teile[i+ifS_.prItem], 130)){
 					dbScript_.OpenDatabase("produktion");
 					dbCommand = "WHERE Eingebaut = 'Abgassystem "+bufferCar+"'";
 					dbScript_.UpdateDB("produktion","Eingebaut = '' "+dbCommand);
-					dbCommand = "WHERE ID = "+dbID[i+ifS_.prID];
+					dbCommand = "WHERE ID = "+teile[i+ifS_.prID];
 					dbScript_.UpdateDB("produktion","Eingebaut = 'Abgassystem "+bufferCar+"' "+dbCommand);
 
 					dbScript_.CloseDatabase();
 				}
-				if(DbGleich(dbID[i+ifS_.prEingebaut], String.Empty) || DbGleich(dbID[i+ifS_.prEingebaut], "Kers "+bufferCar))if(DbGleich(dbID[i+ifS_.prItem], 43) || DbGleich(dbID[i+ifS_.prItem], 50) || DbGleich(dbID[i+ifS_.prItem], 55) || DbGleich(dbID[i+ifS_.prItem], 67) || DbGleich(dbID[i+ifS_.prItem], 135) || DbGleich(dbID[i+ifS_.prItem], 136)){
+				if(DbGleich(teile[i+ifS_.prEingebaut], String.Empty) || DbGleich(teile[i+ifS_.prEingebaut], "Kers "+bufferCar))if(DbGleich(teile[i+ifS_.prItem], 43) || DbGleich(teile[i+ifS_.prItem], 50) || DbGleich(teile[i+ifS_.prItem], 55) || DbGleich(teile[i+ifS_.prItem], 67) || DbGleich(teile[i+ifS_.prItem], 135) || DbGleich(teile[i+ifS_.prItem], 136)){
 					dbScript_.OpenDatabase("produktion");
 					dbCommand = "WHERE Eingebaut = 'Kers "+bufferCar+"'";
 					dbScript_.UpdateDB("produktion","Eingebaut = '' "+dbCommand);
-					dbCommand = "WHERE ID = "+dbID[i+ifS_.prID];
+					dbCommand = "WHERE ID = "+teile[i+ifS_.prID];
 					dbScript_.UpdateDB("produktion","Eingebaut = 'Kers "+bufferCar+"' "+dbCommand);
 
 					dbScript_.CloseDatabase();
 				}
-				if(DbGleich(dbID[i+ifS_.prEingebaut], String.Empty) || DbGleich(dbID[i+ifS_.prEingebaut], "Motor "+bufferCar)) if(DbGleich(dbID[i+ifS_.prItem], 106) || DbGleich(dbID[i+ifS_.prItem], 139) || DbGleich(dbID[i+ifS_.prItem], 140) || DbGleich(dbID[i+ifS_.prItem], 141) || DbGleich(dbID[i+ifS_.prItem], 142) || DbGleich(dbID[i+ifS_.prItem], 143) || DbGleich(dbID[i+ifS_.prItem], 144) || DbGleich(dbID[i+ifS_.prItem], 145)){
+				if(DbGleich(teile[i+ifS_.prEingebaut], String.Empty) || DbGleich(teile[i+ifS_.prEingebaut], "Motor "+bufferCar)) if(DbGleich(teile[i+ifS_.prItem], 106) || DbGleich(teile[i+ifS_.prItem], 139) || DbGleich(teile[i+ifS_.prItem], 140) || DbGleich(teile[i+ifS_.prItem], 141) || DbGleich(teile[i+ifS_.prItem], 142) || DbGleich(teile[i+ifS_.prItem], 143) || DbGleich(teile[i+ifS_.prItem], 144) || DbGleich(teile[i+ifS_.prItem], 145)){
 					dbScript_.OpenDatabase("produktion");
 					dbCommand = "WHERE Eingebaut = 'Motor "+bufferCar+"'";
 					dbScript_.UpdateDB("produktion","Eingebaut = '' "+dbCommand);
-					dbCommand = "WHERE ID = "+dbID[i+ifS_.prID];
+					dbCommand = "WHERE ID = "+teile[i+ifS_.prID];
 					dbScript_.UpdateDB("produktion","Eingebaut = 'Motor "+bufferCar+"' "+dbCommand);
 
 					dbScript_.CloseDatabase();
