@@ -8,7 +8,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 {
     public void MB_MechanikAusbauen (int windowID)
     {
-        string daten = string.Empty;
+        string bedingung = string.Empty;
         Rect button = new Rect(0, 0, 1, 1);
         ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, 1f));
         ifS_.Draw(new Rect(0, 0, Screen.width, Screen.height), ifS_.liste_balken);
@@ -31,24 +31,24 @@ public partial class fahrzeugsetupScript : MonoBehaviour
             ifS_.sS_.PlaySound(8, 1);
             ifS_.messageBox = string.Empty;
             dbScript_.OpenDatabase("produktion");
-            daten = "WHERE Eingebaut = 'Bremssystem " + bufferCar + "'";
-            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + daten);
-            daten = "WHERE Eingebaut = 'Getriebe " + bufferCar + "'";
-            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + daten);
-            daten = "WHERE Eingebaut = 'Aufhaengung " + bufferCar + "'";
-            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + daten);
-            daten = "WHERE Eingebaut = 'Lenksystem " + bufferCar + "'";
-            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + daten);
-            daten = "WHERE Eingebaut = 'Elektronik " + bufferCar + "'";
-            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + daten);
-            daten = "WHERE Eingebaut = 'Tank " + bufferCar + "'";
-            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + daten);
-            daten = "WHERE Eingebaut = 'Abgassystem " + bufferCar + "'";
-            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + daten);
-            daten = "WHERE Eingebaut = 'Kers " + bufferCar + "'";
-            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + daten);
-            daten = "WHERE Eingebaut = 'Motor " + bufferCar + "'";
-            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + daten);
+            bedingung = "WHERE Eingebaut = 'Bremssystem " + bufferCar + "'";
+            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + bedingung);
+            bedingung = "WHERE Eingebaut = 'Getriebe " + bufferCar + "'";
+            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + bedingung);
+            bedingung = "WHERE Eingebaut = 'Aufhaengung " + bufferCar + "'";
+            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + bedingung);
+            bedingung = "WHERE Eingebaut = 'Lenksystem " + bufferCar + "'";
+            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + bedingung);
+            bedingung = "WHERE Eingebaut = 'Elektronik " + bufferCar + "'";
+            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + bedingung);
+            bedingung = "WHERE Eingebaut = 'Tank " + bufferCar + "'";
+            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + bedingung);
+            bedingung = "WHERE Eingebaut = 'Abgassystem " + bufferCar + "'";
+            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + bedingung);
+            bedingung = "WHERE Eingebaut = 'Kers " + bufferCar + "'";
+            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + bedingung);
+            bedingung = "WHERE Eingebaut = 'Motor " + bufferCar + "'";
+            dbScript_.UpdateDB("produktion", "Eingebaut = '' " + bedingung);
             dbScript_.CloseDatabase();
         }
         ifS_.SetWrite(1, "MC", Color.black);
