@@ -27,7 +27,6 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 
 	public void RenderKomponenteInLager(int i, UnityScript.Lang.Array resultA, int px)
 	{
-		bool hintExpected = true;
 		ifS_.SetWrite(1, "UL", Color.white);
 		Color hintColor;
 		hintColor = default(Color);
@@ -49,7 +48,7 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 		{
 			pS_.ShowMotorLeistung(RuntimeServices.UnboxInt32(resultA[i + ifS_.prLeistung]), RuntimeServices.UnboxInt32(resultA[i + ifS_.prGewicht]), 10 + px, 10);
 		}
-		if (ifS_.CheckHint((int)(49 + px + windows[0].x - scrollLager.x), (int)(528 + windows[0].y), 160, 48) == hintExpected)
+		if (ifS_.CheckHint((int)(49 + px + windows[0].x - scrollLager.x), (int)(528 + windows[0].y), 160, 48))
 		{
 			pS_.carHint = RuntimeServices.UnboxInt32(resultA[i + ifS_.prItem]);
 		}
@@ -57,14 +56,14 @@ public partial class fahrzeugsetupScript : MonoBehaviour
 	
 	public bool CheckRegel(int car)
 	{
-		UnityScript.Lang.Array tempA = new UnityScript.Lang.Array();
-		tempA = dbScript_.GetDatabase("produktion", "WHERE ID != " + ifS_.mausItem_id);
+		UnityScript.Lang.Array teile = new UnityScript.Lang.Array();
+		teile = dbScript_.GetDatabase("produktion", "WHERE ID != " + ifS_.mausItem_id);
 		int i = 0;
-		while (i < tempA.length)
+		while (i < teile.length)
 		{
 			foreach (string bauteil in regelBauteile)
 			{
-				if (RuntimeServices.EqualityOperator(tempA[i + ifS_.prEingebaut], bauteil + car) && vINT(tempA[i + ifS_.prItem]) <= 68 && ifS_.regeln[RuntimeServices.UnboxInt32(tempA[i + ifS_.prItem])] > 0)
+				if (RuntimeServices.EqualityOperator(teile[i + ifS_.prEingebaut], bauteil + car) && vINT(teile[i + ifS_.prItem]) <= 68 && ifS_.regeln[RuntimeServices.UnboxInt32(teile[i + ifS_.prItem])] > 0)
 				{
 					return false;
 				}
