@@ -100,7 +100,7 @@ public class lackiererScript : MonoBehaviour {
 		ifS_.cameraRTT_.transform.eulerAngles = new Vector3(29.22359f,64.88736f,0);
 
 		ifS_.SetColor(Color.white);
-		GUI.DrawTexture (new Rect(0,-210,700,700), (Texture)ifS_.renderTexture , ScaleMode.StretchToFill, true, 0);
+		GUI.DrawTexture (new Rect(0,-210,700,700), ifS_.renderTexture, ScaleMode.StretchToFill, true, 0);
 
 		GUI.EndGroup();
 		// ================================================
