@@ -99,8 +99,6 @@ public class werkstattScript : UnityEngine.MonoBehaviour
 
 	public virtual void  MB_SofortReparieren()
 	{
-		int n = 0;
-		string sBuffer = "";
 		Rect rect = new Rect(0, 0, 1, 1);
 		ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f));
 		ifS_.Draw(new Rect(0, 0, Screen.width, Screen.height), ifS_.liste_balken);
@@ -152,8 +150,6 @@ public class werkstattScript : UnityEngine.MonoBehaviour
 
 	public virtual void  SF_MenueWerkstatt()
 	{
-		int id_ = -1;
-		Vector2 pos = new Vector2(0, 0);
 		if (ifS_.startFunction == true)
 		{
 			ifS_.startFunction = false;
@@ -164,20 +160,18 @@ public class werkstattScript : UnityEngine.MonoBehaviour
 	
 	public virtual void Menue_Werkstatt(int windowID)
 	{
-		bool w = true;
-
 		ifS_.cameraRTT_.transform.position = new Vector3(99999, 99999, 99999);
 		SF_MenueWerkstatt();
 		ifS_.Tutorial(ifS_.textScript_.textD[1451]);
-		int id = 0;
+		int window = 0;
 		Rect rect = new Rect(0, 0, 1, 1);
 
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
 		GUI.Label(new Rect(30, 45, 1024, 50), ifS_.textScript_.textD[1778]);
 
-		ifS_.Tab1(new Array(ifS_.textScript_.textD[1776]), new Array("null"), windows[id]);
-		ifS_.Tab2(new Array(ifS_.textScript_.textD[1776]), new Array("null"), windows[id]);
+		ifS_.Tab1(new Array(ifS_.textScript_.textD[1776]), new Array("null"), windows[window]);
+		ifS_.Tab2(new Array(ifS_.textScript_.textD[1776]), new Array("null"), windows[window]);
 
 		ifS_.Absatz(ifS_.textScript_.textD[1779], 40, 155);
 		ifS_.Absatz(ifS_.textScript_.textD[313], 400, 155);
@@ -305,7 +299,7 @@ public class werkstattScript : UnityEngine.MonoBehaviour
 			if (RuntimeServices.EqualityOperator(prodData[item + ifS_.prItem], 106) || RuntimeServices.EqualityOperator(prodData[item + ifS_.prItem], 139) || RuntimeServices.EqualityOperator(prodData[item + ifS_.prItem], 140) || RuntimeServices.EqualityOperator(prodData[item + ifS_.prItem], 141) || RuntimeServices.EqualityOperator(prodData[item + ifS_.prItem], 142) || RuntimeServices.EqualityOperator(prodData[item + ifS_.prItem], 143) || RuntimeServices.EqualityOperator(prodData[item + ifS_.prItem], 144) || RuntimeServices.EqualityOperator(prodData[item + ifS_.prItem], 145))
 				pS_.ShowMotorLeistung(System.Convert.ToInt32(prodData[item + ifS_.prLeistung]), System.Convert.ToInt32(prodData[item + ifS_.prGewicht]), 10 + x, 10 + y);
 
-			if (ifS_.CheckHint((int)(400 + x + windows[id].x), (int)(210 + y + windows[id].y - scrollLager.y), 160, 48)==w)
+			if (ifS_.CheckHint((int)(400 + x + windows[window].x), (int)(210 + y + windows[window].y - scrollLager.y), 160, 48))
 				pS_.carHint = System.Convert.ToInt32(prodData[item + ifS_.prItem]);
 
 			x += 185;
