@@ -79,16 +79,16 @@ public class carColorScript : MonoBehaviour
 
     public virtual void SetTeamColor(int team, string database)
     {
-        var dbResult0 = dbScript_.GetDatabase(database, (RuntimeServices.op_Addition(@"WHERE ID = ", team.ToString())));
-        SetColor(RuntimeServices.UnboxInt32(dbResult0[ifS_.tColorAirbox]), 0);
-        SetColor(RuntimeServices.UnboxInt32(dbResult0[ifS_.tColorDeflektor]), 1);
-        SetColor(RuntimeServices.UnboxInt32(dbResult0[ifS_.tColorDiffusor]), 2);
-        SetColor(RuntimeServices.UnboxInt32(dbResult0[ifS_.tColorFlipup]), 3);
-        SetColor(RuntimeServices.UnboxInt32(dbResult0[ifS_.tColorFrontfluegel]), 4);
-        SetColor(RuntimeServices.UnboxInt32(dbResult0[ifS_.tColorHeckfluegel]), 5);
-        SetColor(RuntimeServices.UnboxInt32(dbResult0[ifS_.tColorNase]), 6);
-        SetColor(RuntimeServices.UnboxInt32(dbResult0[ifS_.tColorSeitenkasten]), 7);
-        SetColor(RuntimeServices.UnboxInt32(dbResult0[ifS_.tColorSpiegel]), 8);
+        var teamDaten = dbScript_.GetDatabase(database, (RuntimeServices.op_Addition(@"WHERE ID = ", team.ToString())));
+        SetColor(RuntimeServices.UnboxInt32(teamDaten[ifS_.tColorAirbox]), 0);
+        SetColor(RuntimeServices.UnboxInt32(teamDaten[ifS_.tColorDeflektor]), 1);
+        SetColor(RuntimeServices.UnboxInt32(teamDaten[ifS_.tColorDiffusor]), 2);
+        SetColor(RuntimeServices.UnboxInt32(teamDaten[ifS_.tColorFlipup]), 3);
+        SetColor(RuntimeServices.UnboxInt32(teamDaten[ifS_.tColorFrontfluegel]), 4);
+        SetColor(RuntimeServices.UnboxInt32(teamDaten[ifS_.tColorHeckfluegel]), 5);
+        SetColor(RuntimeServices.UnboxInt32(teamDaten[ifS_.tColorNase]), 6);
+        SetColor(RuntimeServices.UnboxInt32(teamDaten[ifS_.tColorSeitenkasten]), 7);
+        SetColor(RuntimeServices.UnboxInt32(teamDaten[ifS_.tColorSpiegel]), 8);
     }
 
     public virtual void Main()
