@@ -124,8 +124,6 @@ void  OnGUI (){
 //Message Boxen
 //-------------------------------------------------
 public virtual void  MB_KeineDesigner (){
-	int i=0;
-	string s="";
 	Rect r=new Rect(0,0,1,1);
 	
 	ifS_.SetColor(new Color(0.1f,0.1f,0.1f,1));	
@@ -161,8 +159,6 @@ public virtual void  MB_KeineDesigner (){
 	GUI.EndGroup();
 }
 public virtual void  MB_ForschungSchonAktiv (){
-	int i=0;
-	string s="";
 	Rect r=new Rect(0,0,1,1);
 	
 	ifS_.SetColor(new Color(0.1f,0.1f,0.1f,1));	
@@ -205,8 +201,6 @@ public virtual void  MB_ForschungSchonAktiv (){
 	GUI.EndGroup();
 }
 public virtual void  MB_BereitsErforscht (){
-	int i=0;
-	string s="";
 	Rect r=new Rect(0,0,1,1);
 	
 	ifS_.SetColor(new Color(0.1f,0.1f,0.1f,1));	
@@ -249,10 +243,8 @@ public virtual void  MB_BereitsErforscht (){
 	GUI.EndGroup();
 }
 public virtual void  MB_WirklichForschen (){
-	int i=0;
-	string s="";
 	Rect r=new Rect(0,0,1,1);
-	int cFuE=((int) (int) ifS_.forschung[selForschung])*100;	
+	int cFuE=ifS_.forschung[selForschung]*100;	
 	
 	ifS_.SetColor(new Color(0.1f,0.1f,0.1f,1));	
 	ifS_.Draw(new Rect(0,0,Screen.width,Screen.height),ifS_.liste_balken);	
@@ -316,8 +308,6 @@ public virtual void  MB_WirklichForschen (){
 	GUI.EndGroup();
 }
 public virtual void  MB_ForschungBeenden (){
-	int i=0;
-	string s="";
 	Rect r=new Rect(0,0,1,1);
 	
 	ifS_.SetColor(new Color(0.1f,0.1f,0.1f,1));	
@@ -1147,7 +1137,7 @@ public virtual void  Menue_ForschungsUebersicht (int windowID){
 
 
 	int f=0;		
-	int n=0;
+	int anzahlErforscht=0;
 	
 	GUI.BeginGroup(new Rect(46,210,1024,768));
 	ifS_.SetColor(new Color(0.5f,0.5f,0.5f,0.5f));	
@@ -1161,7 +1151,7 @@ public virtual void  Menue_ForschungsUebersicht (int windowID){
 	if(((int) ifS_.forschung[f])>0){ifS_.SetColor(Color.grey);	
 	}else{
 		ifS_.SetColor(Color.green);	
-		n++;	
+		anzahlErforscht++;	
 	}
 	ifS_.Draw(new Rect(0,f*20,940,19),ifS_.liste_balken);	
 	ifS_.SetColor(Color.white);	
@@ -1178,7 +1168,7 @@ public virtual void  Menue_ForschungsUebersicht (int windowID){
 	GUI.Label(new Rect(575,f*20,300,20),((int) ifS_.forschung[f]).ToString());	
 	ifS_.SetColor(Color.blue);	
 	int z=0;
-	if(((int) ifS_.forschung[f])>0 & ((int) ifS_.myTeam[ifS_.tLeistungDesigner])>0){z=(((int) (int) ifS_.forschung[f]/(int) ifS_.myTeam[ifS_.tLeistungDesigner]));}	
+	if(ifS_.forschung[f]>0 & ((int) ifS_.myTeam[ifS_.tLeistungDesigner])>0){z=(ifS_.forschung[f]/(int) ifS_.myTeam[ifS_.tLeistungDesigner]);}	
 	GUI.Label(new Rect(750,f*20,500,20),(z).ToString()+" "+ifS_.textScript_.textD[297]);	
 
 
@@ -1191,7 +1181,7 @@ public virtual void  Menue_ForschungsUebersicht (int windowID){
 
 	ifS_.SetWrite(2,"UL",ifS_.colorGrey);	
 	ifS_.Draw(new Rect(46,562,550,29),ifS_.liste_balken);	
-	GUI.Label(new Rect(48,562,400,30),ifS_.textScript_.textD[1822]+" "+n.ToString()+" / 106");	
+	GUI.Label(new Rect(48,562,400,30),ifS_.textScript_.textD[1822]+" "+anzahlErforscht.ToString()+" / 106");	
 }
 //-------------------------------------------------
 
@@ -1249,23 +1239,23 @@ public virtual void  Menue_ForschungAktiv (int windowID){
 	if(((int) ifS_.myTeam[ifS_.tLeistungDesigner])>0){
 	ifS_.SetColor(Color.white);	
 	
-	int z=((int) (int) 200/(int) ifS_.myTeam[ifS_.tLeistungDesigner]);
+	int z=(200/(int) ifS_.myTeam[ifS_.tLeistungDesigner]);
 	if(z>30){z=30;}	
 
 	int sp=0;
 	
-	for(;((int) sp)<((int) ifS_.myTeam[ifS_.tLeistungDesigner]);sp++){
+	for(;sp<((int) ifS_.myTeam[ifS_.tLeistungDesigner]);sp++){
 	ifS_.Draw(new Rect(250+sp*z,266,20,20),ifS_.iconDesigner);	
 	}
 	}
 	
-	if(((int) ifS_.aktForschung)>-1){	
+	if(ifS_.aktForschung>-1){	
 		GUI.skin=ifS_.guiSkinButton;	
 		r=new Rect(178,160,160,30);
 		ifS_.SetColor(Color.white);	
 		if(GUI.Button(r,"")){
 		ifS_.sS_.PlaySound(8,1);	
-			if(((int) ifS_.aktForschung)>-1){ifS_.messageBox="MB_ForschungBeenden";	
+			if(ifS_.aktForschung>-1){ifS_.messageBox="MB_ForschungBeenden";	
 			}
 		}
 		ifS_.SetWrite(0,"MC",Color.black);	
@@ -1280,8 +1270,8 @@ public virtual void  Menue_ForschungAktiv (int windowID){
 	GUI.EndGroup();
 	
 	GUI.BeginGroup(new Rect(370,290,1024,768));
-	if(((int) ifS_.aktForschung)>-1){
-		if(((int) ifS_.aktForschung)>-1){ForschungsHint(ifS_.aktForschung,65,20,Color.white);	}
+	if(ifS_.aktForschung>-1){
+		if(ifS_.aktForschung>-1){ForschungsHint(ifS_.aktForschung,65,20,Color.white);	}
 		
 		ifS_.SetColor(Color.grey);	
 		ifS_.Draw(new Rect(50,70,190,20),ifS_.liste_balken);	
@@ -1289,7 +1279,7 @@ public virtual void  Menue_ForschungAktiv (int windowID){
 		ifS_.Draw(new Rect(150,70,20,20),ifS_.iconDesigner);	
 		ifS_.SetWrite(0,"UL",ifS_.colorGrey);	
 		GUI.Label(new Rect(55,70,300,25),ifS_.textScript_.textD[315]);		
-		if(((int) ifS_.aktForschung)>-1){
+		if(ifS_.aktForschung>-1){
 		ifS_.SetWrite(1,"UL",ifS_.colorGrey);	
 		GUI.Label(new Rect(175,70,300,25),((int) ifS_.forschung[ifS_.aktForschung]).ToString());		
 		}
@@ -1342,10 +1332,10 @@ public virtual void  Menue_Forschung (int windowID){
 	
 	if(((int) ifS_.myTeam[ifS_.tLeistungDesigner])>0){
 	ifS_.SetColor(Color.white);	
-	int z=((int) (int) 200/(int) ifS_.myTeam[ifS_.tLeistungDesigner]);
+	int z=(200/(int) ifS_.myTeam[ifS_.tLeistungDesigner]);
 	if(z>30){z=30;}	
 	
-	for(int sp=0;((int) sp)<((int) ifS_.myTeam[ifS_.tLeistungDesigner]);sp++){
+	for(int sp=0;sp<((int) ifS_.myTeam[ifS_.tLeistungDesigner]);sp++){
 	ifS_.Draw(new Rect(250+sp*z,66,20,20),ifS_.iconDesigner);	
 	}
 	}	
