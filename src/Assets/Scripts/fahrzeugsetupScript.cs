@@ -58,36 +58,36 @@ public partial class fahrzeugsetupScript : MonoBehaviour
     fmS_ = (fahrermenueScript) gameObject.transform.GetComponent(typeof(fahrermenueScript));
     rS_ = (raceScript) gameObject.transform.GetComponent(typeof(raceScript));
     mmS_ = (mainmenueScript) gameObject.transform.GetComponent(typeof(mainmenueScript));
-    windows[0x00] = (Rect) ifS_.StandardRect();
-    windows[0x01] = (Rect) ifS_.StandardRect();
-    windows[0x02] = (Rect) ifS_.StandardRect();
-    windows[0x03] = (Rect) ifS_.StandardRect();
-    windows[0x04] = (Rect) ifS_.StandardRect();
-    windows[0x05] = (Rect) ifS_.StandardRect();
+    windows[0x00] = ifS_.StandardRect();
+    windows[0x01] = ifS_.StandardRect();
+    windows[0x02] = ifS_.StandardRect();
+    windows[0x03] = ifS_.StandardRect();
+    windows[0x04] = ifS_.StandardRect();
+    windows[0x05] = ifS_.StandardRect();
     windows[0x06] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x07] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x08] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x09] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x0a] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x0b] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
-    windows[0x0c] = (Rect) ifS_.StandardRect();
+    windows[0x0c] = ifS_.StandardRect();
   }
   
   public virtual void Update()
   {
-    windows[0x00] = (Rect) ifS_.StandardRect();
-    windows[0x01] = (Rect) ifS_.StandardRect();
-    windows[0x02] = (Rect) ifS_.StandardRect();
-    windows[0x03] = (Rect) ifS_.StandardRect();
-    windows[0x04] = (Rect) ifS_.StandardRect();
-    windows[0x05] = (Rect) ifS_.StandardRect();
+    windows[0x00] = ifS_.StandardRect();
+    windows[0x01] = ifS_.StandardRect();
+    windows[0x02] = ifS_.StandardRect();
+    windows[0x03] = ifS_.StandardRect();
+    windows[0x04] = ifS_.StandardRect();
+    windows[0x05] = ifS_.StandardRect();
     windows[0x06] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x07] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x08] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x09] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x0a] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
     windows[0x0b] = new Rect(0, 0, (float) Screen.width, (float) Screen.height);
-    windows[0x0c] = (Rect) ifS_.StandardRect();
+    windows[0x0c] = ifS_.StandardRect();
   }
   
   public virtual void OnGUI()
