@@ -343,7 +343,7 @@ private int[] produktionAmount = new int[200];
 	
 	Array db_lager = dbScript_.GetDatabase("produktion",sstack);
 
-	int lL = 0;
+	int needSumme = 0;
 	Color textColor = Color.white;
 	
 	GUI.BeginGroup(new Rect(390,200,1024,768));
@@ -355,7 +355,7 @@ private int[] produktionAmount = new int[200];
 	
 	iA = 0;
 	jA = 0;
-	lL = 0;
+	needSumme = 0;
 
 	textColor = Color.white;
 
@@ -369,8 +369,8 @@ private int[] produktionAmount = new int[200];
 	
 	if(ifS_.CheckHint((int)(400+iA+windows[windowIndex].x),(int)(210+jA+windows[windowIndex].y-scrollLager.y),160,48)==true) carHint = (int)db_lager[i+ifS_.prItem];
 	
-	lL+=(int)db_lager[i+ifS_.prNeed];
-	ProduktionTime(lL,10+iA,10+jA,(int)db_lager[i+ifS_.prNeed]); //Need, X, Y, NeedOrg
+	needSumme+=(int)db_lager[i+ifS_.prNeed];
+	ProduktionTime(needSumme,10+iA,10+jA,(int)db_lager[i+ifS_.prNeed]); //Need, X, Y, NeedOrg
 	
 	ShowHaltbarkeit((int)db_lager[i+ifS_.prHaltbarkeit],10+iA,10+jA);
 	
@@ -647,7 +647,7 @@ private int[] produktionAmount = new int[200];
 	Array db_lager = dbScript_.GetDatabase("produktion",sstack);
 
 	int jL = 0;
-	int lL = 0;
+	int needSumme = 0;
 	Color textColor = Color.white;
 	
 	GUI.BeginGroup(new Rect(390,200,1024,768));
@@ -659,7 +659,7 @@ private int[] produktionAmount = new int[200];
 	
 	iA = 0;
 	jL = 0;
-	lL = 0;
+	needSumme = 0;
 
 	textColor = Color.white;
 
@@ -673,8 +673,8 @@ private int[] produktionAmount = new int[200];
 	
 	if(ifS_.CheckHint((int)(400+iA+windows[windowIndex].x),(int)(210+jL+windows[windowIndex].y-scrollLager.y),160,48)==true) carHint = (int)db_lager[i+ifS_.prItem];
 	
-	lL+=(int)db_lager[i+ifS_.prNeed];
-	ProduktionTime(lL,10+iA,10+jL,(int)db_lager[i+ifS_.prNeed]); //Need, X, Y, NeedOrg
+	needSumme+=(int)db_lager[i+ifS_.prNeed];
+	ProduktionTime(needSumme,10+iA,10+jL,(int)db_lager[i+ifS_.prNeed]); //Need, X, Y, NeedOrg
 	
 	ShowHaltbarkeit((int)db_lager[i+ifS_.prHaltbarkeit],10+iA,10+jL);
 	
@@ -943,7 +943,7 @@ private int[] produktionAmount = new int[200];
 	
 	Array db_lager = dbScript_.GetDatabase("produktion",sstack);
 
-	int lL = 0;
+	int needSumme = 0;
 	Color textColor = Color.white;
 	
 	GUI.BeginGroup(new Rect(390,200,1024,768));
@@ -955,7 +955,7 @@ private int[] produktionAmount = new int[200];
 	
 	iA = 0;
 	jA = 0;
-	lL = 0;
+	needSumme = 0;
 
 	textColor = Color.white;
 
@@ -969,8 +969,8 @@ private int[] produktionAmount = new int[200];
 	
 	if(ifS_.CheckHint((int)(400+iA+windows[windowIndex].x),(int)(210+jA+windows[windowIndex].y-scrollLager.y),160,48)==true) carHint = (int)db_lager[i+ifS_.prItem];
 	
-	lL+=(int)db_lager[i+ifS_.prNeed];
-	ProduktionTime(lL,10+iA,10+jA,(int)db_lager[i+ifS_.prNeed]); //Need, X, Y, NeedOrg
+	needSumme+=(int)db_lager[i+ifS_.prNeed];
+	ProduktionTime(needSumme,10+iA,10+jA,(int)db_lager[i+ifS_.prNeed]); //Need, X, Y, NeedOrg
 	
 	ShowHaltbarkeit((int)db_lager[i+ifS_.prHaltbarkeit],10+iA,10+jA);
 	
