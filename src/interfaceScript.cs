@@ -447,7 +447,6 @@ public partial class interfaceScript : MonoBehaviour {
 	public float originalHeight = 768f;
 	
 	public virtual void Start () {
-		var boolean = true;
 		forschungScript_ = (forschungScript)gameObject.transform.GetComponent(typeof(forschungScript));
 		produktionScript_ = (produktionScript)gameObject.transform.GetComponent(typeof(produktionScript));
 		tgS_ = (teamgelaendeScript)gameObject.transform.GetComponent(typeof(teamgelaendeScript));
@@ -497,12 +496,11 @@ public partial class interfaceScript : MonoBehaviour {
 		else
 			QualitySettings.shadowDistance = 400;
 		var trans = cameraRTT_.transform;
-		var aTRTT = (AntialiasingAsPostEffect)trans.GetComponent(typeof(AntialiasingAsPostEffect));
-		if(antiAliasOn != boolean)
-			aTRTT.enabled = false;
+		var antialiasingRTT = (AntialiasingAsPostEffect)trans.GetComponent(typeof(AntialiasingAsPostEffect));
+		if(!antiAliasOn)
+			antialiasingRTT.enabled = false;
 		else
-			aTRTT.enabled = true;
-		var msgString = string.Empty;
+			antialiasingRTT.enabled = true;
 		car1CarColorScript = (carColorScript)car1_.transform.GetComponent(typeof(carColorScript));
 		car1CarTeileScript = (carTeileScript)car1_.transform.GetComponent(typeof(carTeileScript));
 		car2CarColorScript = (carColorScript)car2_.transform.GetComponent(typeof(carColorScript));
@@ -548,7 +546,6 @@ public partial class interfaceScript : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		var boolean = true;
 		windows[0] = new Rect((Screen.width - 1024) / 2, 0, 1024, 160);
 		windows[1] = new Rect((Screen.width - 1024) / 2, Screen.height / 2 + 315, 1024, 160);
 		windows[7] = new Rect((Screen.width - 1024) / 2, Screen.height - 75, 1024, 75);
@@ -577,7 +574,7 @@ public partial class interfaceScript : MonoBehaviour {
 		windows[32] = new Rect(0, 0, Screen.width, Screen.height);
 		windows[33] = new Rect(0, 0, Screen.width, Screen.height);
 		windows[34] = new Rect(0, 0, Screen.width, Screen.height);
-		if(inGame == boolean){
+		if(inGame){
 			if(myTeam.length <= 0)
 				MyTeam();
 			if(fahrerWMStand.length <= 0)
@@ -591,7 +588,7 @@ public partial class interfaceScript : MonoBehaviour {
 		if(oneSec > 2)
 			oneSec = 0;
 		scrollTextX -= Time.deltaTime * 27;
-		if(musicOn == boolean && mmS_.playMovie == -1)
+		if(musicOn && mmS_.playMovie == -1)
 			sS_.PlayMusic(UnityEngine.Random.Range(1, 11), 1);
 	}
 }
