@@ -7,8 +7,6 @@ public partial class interfaceScript : MonoBehaviour
 	//Tag-Funktionen
 	public virtual void TageVergehenLassen()
 	{
-		bool isRace = true;
-		
 		if(daysToGo>0)
 		{
 			
@@ -22,7 +20,7 @@ public partial class interfaceScript : MonoBehaviour
 				messageBox = "MB_ZuWenigGeld";
 				daysToGo = 0;
 			}
-			else if(IsTodayARace()==isRace) daysToGo=0;
+			else if(IsTodayARace()) daysToGo=0;
 			else
 			{
 				messageBox = "MB_Warten";
@@ -102,12 +100,10 @@ public partial class interfaceScript : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool isRace = true;
-		
 		cameraRTTG_.transform.position = new Vector3(99999,99999,99999);
 		garageBoden.active = false;
 		
-		if(inGame == isRace)
+		if(inGame)
 		{
 			switch (room)
 			{
@@ -202,7 +198,7 @@ public partial class interfaceScript : MonoBehaviour
 									startFunction = true;
 								}
 								
-								if(IsTodayARaceOnlyCheck() == isRace && nextEvent ==2)
+								if(IsTodayARaceOnlyCheck() && nextEvent ==2)
 								{
 								
 								}
@@ -228,7 +224,7 @@ public partial class interfaceScript : MonoBehaviour
 
 								break;
 							case 3://Werkstatt
-								if(IsTodayARaceOnlyCheck() == isRace && nextEvent ==2)
+								if(IsTodayARaceOnlyCheck() && nextEvent ==2)
 								{
 								
 								}
@@ -263,7 +259,7 @@ public partial class interfaceScript : MonoBehaviour
 									startFunction = true;
 								}
 								
-								if(IsTodayARaceOnlyCheck() == isRace && nextEvent ==2)
+								if(IsTodayARaceOnlyCheck() && nextEvent ==2)
 								{
 								
 								}
@@ -304,26 +300,26 @@ public partial class interfaceScript : MonoBehaviour
 						float relY = sY/1080.0f;
 						
 						
-						string tTT = GUI.tooltip;
-						if(tTT == textScript_.    textD[1841]) Draw(new Rect(   0*relX,570*relY,256*relX,256*relY),bmpHovers[0]);
-						else if(tTT == textScript_.    textD[1837]) Draw(new Rect( 331*relX,450*relY,400*relX,400*relY),bmpHovers[1]);
-						else if(tTT == textScript_.    textD[1842]) Draw(new Rect( 757*relX,597*relY,300*relX,300*relY),bmpHovers[2]);
-						else if(tTT == textScript_.    textD[1843]) Draw(new Rect( 894*relX,486*relY,128*relX,128*relY),bmpHovers[3]);
-						else if(tTT == textScript_.    textD[1838]) Draw(new Rect(1328*relX, 48*relY,512*relX,512*relY),bmpHovers[4]);
-						else if(tTT == textScript_.    textD[1839]) Draw(new Rect(1549*relX,510*relY,200*relX,200*relY),bmpHovers[5]);
-						else if(tTT == textScript_.    textD[1840]) Draw(new Rect(1522*relX,639*relY,256*relX,256*relY),bmpHovers[6]);
-						else if(tTT == textScript_.    textD[1847]) Draw(new Rect( 129*relX,413*relY,256*relX,256*relY),bmpHovers[7]);
-						else if(tTT == textScript_.    textD[1844]) Draw(new Rect(  18*relX,430*relY,650*relX,650*relY),bmpHovers[8]);
-						else if(tTT == textScript_.    textD[1846]) Draw(new Rect( 680*relX,445*relY,256*relX,256*relY),bmpHovers[9]);
-						else if(tTT == textScript_.    textD[1845]) Draw(new Rect(1264*relX,568*relY,512*relX,512*relY),bmpHovers[10]);
-						else if(tTT == textScript_.    textD[1848]) Draw(new Rect(1338*relX,328*relY,256*relX,256*relY),bmpHovers[15]);
-						else if(tTT == textScript_.    textD[1849]) Draw(new Rect( 557*relX,380*relY,256*relX,256*relY),bmpHovers[12]);
-						else if(tTT == textScript_.    textD[1850]) Draw(new Rect( 747*relX,383*relY,256*relX,256*relY),bmpHovers[13]);
-						else if(tTT == textScript_.    textD[1851]) Draw(new Rect(1014*relX,306*relY,340*relX,340*relY),bmpHovers[14]);
-						else if(tTT == textScript_.    textD[1852]) Draw(new Rect(   0*relX,329*relY,300*relX,300*relY),bmpHovers[11]);
-						else if(tTT == textScript_.    textD[1855]) Draw(new Rect( 510*relX,  0*relY,1024*relX,1024*relY),bmpHovers[17]);
-						else if(tTT == textScript_.    textD[1856]) Draw(new Rect(   0*relX,194*relY,711*relX,711*relY),bmpHovers[18]);
-						else if(tTT == textScript_.    textD[1857]) Draw(new Rect( 612*relX,423*relY,200*relX,200*relY),bmpHovers[19]);
+						string tooltip = GUI.tooltip;
+						if(tooltip == textScript_.    textD[1841]) Draw(new Rect(   0*relX,570*relY,256*relX,256*relY),bmpHovers[0]);
+						else if(tooltip == textScript_.    textD[1837]) Draw(new Rect( 331*relX,450*relY,400*relX,400*relY),bmpHovers[1]);
+						else if(tooltip == textScript_.    textD[1842]) Draw(new Rect( 757*relX,597*relY,300*relX,300*relY),bmpHovers[2]);
+						else if(tooltip == textScript_.    textD[1843]) Draw(new Rect( 894*relX,486*relY,128*relX,128*relY),bmpHovers[3]);
+						else if(tooltip == textScript_.    textD[1838]) Draw(new Rect(1328*relX, 48*relY,512*relX,512*relY),bmpHovers[4]);
+						else if(tooltip == textScript_.    textD[1839]) Draw(new Rect(1549*relX,510*relY,200*relX,200*relY),bmpHovers[5]);
+						else if(tooltip == textScript_.    textD[1840]) Draw(new Rect(1522*relX,639*relY,256*relX,256*relY),bmpHovers[6]);
+						else if(tooltip == textScript_.    textD[1847]) Draw(new Rect( 129*relX,413*relY,256*relX,256*relY),bmpHovers[7]);
+						else if(tooltip == textScript_.    textD[1844]) Draw(new Rect(  18*relX,430*relY,650*relX,650*relY),bmpHovers[8]);
+						else if(tooltip == textScript_.    textD[1846]) Draw(new Rect( 680*relX,445*relY,256*relX,256*relY),bmpHovers[9]);
+						else if(tooltip == textScript_.    textD[1845]) Draw(new Rect(1264*relX,568*relY,512*relX,512*relY),bmpHovers[10]);
+						else if(tooltip == textScript_.    textD[1848]) Draw(new Rect(1338*relX,328*relY,256*relX,256*relY),bmpHovers[15]);
+						else if(tooltip == textScript_.    textD[1849]) Draw(new Rect( 557*relX,380*relY,256*relX,256*relY),bmpHovers[12]);
+						else if(tooltip == textScript_.    textD[1850]) Draw(new Rect( 747*relX,383*relY,256*relX,256*relY),bmpHovers[13]);
+						else if(tooltip == textScript_.    textD[1851]) Draw(new Rect(1014*relX,306*relY,340*relX,340*relY),bmpHovers[14]);
+						else if(tooltip == textScript_.    textD[1852]) Draw(new Rect(   0*relX,329*relY,300*relX,300*relY),bmpHovers[11]);
+						else if(tooltip == textScript_.    textD[1855]) Draw(new Rect( 510*relX,  0*relY,1024*relX,1024*relY),bmpHovers[17]);
+						else if(tooltip == textScript_.    textD[1856]) Draw(new Rect(   0*relX,194*relY,711*relX,711*relY),bmpHovers[18]);
+						else if(tooltip == textScript_.    textD[1857]) Draw(new Rect( 612*relX,423*relY,200*relX,200*relY),bmpHovers[19]);
 						
 						
 						if(Input.GetKey("tab"))
@@ -397,7 +393,7 @@ public partial class interfaceScript : MonoBehaviour
 
 		}
 
-		if((inGame == isRace) && !raceOn)
+		if(inGame && !raceOn)
 		{
 			Draw(new Rect(0,0,Screen.width,104),bmpBarsPattern);
 			Draw(new Rect(0,Screen.height-(70+6),Screen.width,104),bmpBarsPattern);
@@ -432,7 +428,7 @@ public partial class interfaceScript : MonoBehaviour
 		}
 		
 		
-		if((inGame == isRace)&& !raceOn && (mausItem_id > -1))
+		if(inGame && !raceOn && (mausItem_id > -1))
 		{
 			GUI.skin = guiSkinNull;
 			windows[9] = GUI.Window(9,windows[9],WindowMausItem,string.Empty);
