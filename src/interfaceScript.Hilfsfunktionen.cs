@@ -65,26 +65,26 @@ public partial class interfaceScript : MonoBehaviour {
 
 	public virtual bool IsTodayARace () {
 		int i;
-		bool b = false;
+		bool isRace = false;
 		for(i=0;i<19;i++) {
-			if(aktTag==dateTraining[i]) { nextRace = i; nextEvent = 0; messageBox = "MB_StartEvent"; daysToGo=0; b=true;break;}
-			if(aktTag==dateQuali[i]) { nextRace = i; nextEvent = 1; messageBox = "MB_StartEvent"; daysToGo=0; b=true;break;}
-			if(aktTag==dateRace[i]) { nextRace = i; nextEvent = 2; messageBox = "MB_StartEvent"; daysToGo=0; b=true;break;}
-			b = false;
+			if(aktTag==dateTraining[i]) { nextRace = i; nextEvent = 0; messageBox = "MB_StartEvent"; daysToGo=0; isRace=true;break;}
+			if(aktTag==dateQuali[i]) { nextRace = i; nextEvent = 1; messageBox = "MB_StartEvent"; daysToGo=0; isRace=true;break;}
+			if(aktTag==dateRace[i]) { nextRace = i; nextEvent = 2; messageBox = "MB_StartEvent"; daysToGo=0; isRace=true;break;}
+			isRace = false;
 		}
-		return b;
+		return isRace;
 	}
 
 	public virtual bool IsTodayARaceOnlyCheck () {
 		int i;
-		bool b = false;
+		bool isRace = false;
 		for(i=0;i<19;i++) {
-			if(aktTag==dateTraining[i]) { nextRace = i; nextEvent = 0; b=true;break;}
-			if(aktTag==dateQuali[i]) { nextRace = i; nextEvent = 1; b=true;break;}
-			if(aktTag==dateRace[i]) { nextRace = i; nextEvent = 2; b=true;break;}
-			b = false;
+			if(aktTag==dateTraining[i]) { nextRace = i; nextEvent = 0; isRace=true;break;}
+			if(aktTag==dateQuali[i]) { nextRace = i; nextEvent = 1; isRace=true;break;}
+			if(aktTag==dateRace[i]) { nextRace = i; nextEvent = 2; isRace=true;break;}
+			isRace = false;
 		}
-		return b;
+		return isRace;
 	}
 
 	public virtual int GetPunkte (int i){
@@ -154,9 +154,9 @@ public partial class interfaceScript : MonoBehaviour {
 	public virtual Color ColorGrey() { return new Color(0.4f ,0.4f ,0.4f ,1);}
 
 	public virtual void ScaleGUI( float i, int originalWidth, int originalHeight ){
-		float ratioY = Screen.height;
-		float ratioX = Screen.width;
-		scaleGUI = new Vector3 (ratioX / originalWidth,ratioY / originalHeight,1);
+		float screenHeight = Screen.height;
+		float screenWidth = Screen.width;
+		scaleGUI = new Vector3 (screenWidth / originalWidth,screenHeight / originalHeight,1);
 		svMat = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, scaleGUI*i);
 	}
