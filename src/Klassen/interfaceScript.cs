@@ -6,11 +6,10 @@ public partial class interfaceScript : MonoBehaviour
 {
 	public virtual void CalcDay()
 	{
-		bool isTrue = true;
 		int count = 0;
 		string whereClause = String.Empty;
-		string lastName = String.Empty;
 		string firstName = String.Empty;
+		string lastName = String.Empty;
 		int number = 0;
 		int level = 0;
 		if ((aktTag == 1))
@@ -61,8 +60,7 @@ public partial class interfaceScript : MonoBehaviour
 		{
 			CalcMonat(10);
 		}
-		int eventRoll = UnityEngine.Random.Range(0, 1000);
-		int eventCase = eventRoll;
+		int eventCase = UnityEngine.Random.Range(0, 1000);
 		if ((eventCase == 0))
 		{
 			AddEmail(((string)textScript_.textD[1730]), ((string)textScript_.textD[1731]), (GetDatum(aktTag, true) + " " + aktJahr.ToString()), ((string)textScript_.textD[1719]));
@@ -169,11 +167,11 @@ public partial class interfaceScript : MonoBehaviour
 		if (UnityEngine.Random.Range(0, 10) == 1)
 		{
 			dbScript_.OpenDatabase("mitarbeiter");
-			lastName = ((string)textScript_.textVorname[UnityEngine.Random.Range(0, 1007)]);
-			firstName = ((string)textScript_.textVorname[UnityEngine.Random.Range(0, 1007)]);
+			firstName = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
+			lastName = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
 			number = UnityEngine.Random.Range(1, 2000000000);
 			level = UnityEngine.Random.Range(1, 7);
-			dbScript_.AddMitarbeiter(((int)(number)), (firstName + " " + lastName), ((int)(level)), ((string)(String.Empty)), ((int)(UnityEngine.Random.Range(20, 60))), ((int)(UnityEngine.Random.Range(1, 365))), ((int)(UnityEngine.Random.Range(1, 8))), ((int)(vINT(level * 1850))), "mitarbeiter");
+			dbScript_.AddMitarbeiter(number, (lastName + " " + firstName), level, String.Empty, UnityEngine.Random.Range(20, 60), UnityEngine.Random.Range(1, 365), UnityEngine.Random.Range(1, 8), vINT(level * 1850), "mitarbeiter");
 			dbScript_.CloseDatabase();
 		}
 		if (UnityEngine.Random.Range(0, 10) == 1)
@@ -199,10 +197,10 @@ public partial class interfaceScript : MonoBehaviour
 			if (count < 10 && UnityEngine.Random.Range(0, 30) == 1)
 			{
 				dbScript_.OpenDatabase("driver");
-				lastName = ((string)textScript_.textVorname[UnityEngine.Random.Range(0, 1007)]);
-				firstName = ((string)textScript_.textVorname[UnityEngine.Random.Range(0, 1007)]);
+				firstName = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
+				lastName = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
 				number = UnityEngine.Random.Range(1, 2000000000);
-				dbScript_.AddDriver(((int)(number)), firstName, lastName, ((string)("driver")));
+				dbScript_.AddDriver(number, lastName, firstName, "driver");
 				whereClause = (" WHERE ID = " + number.ToString());
 				dbScript_.UpdateDB("driver", (("Age = " + UnityEngine.Random.Range(14, 18).ToString()) + whereClause));
 				dbScript_.UpdateDB("driver", ((("AktTeam = '" + SqlText(myTeam[tName])) + "'") + whereClause));
@@ -214,7 +212,7 @@ public partial class interfaceScript : MonoBehaviour
 				dbScript_.UpdateDB("driver", (("Gewicht = " + UnityEngine.Random.Range(50, 89).ToString()) + whereClause));
 				dbScript_.UpdateDB("driver", (("Nation = " + UnityEngine.Random.Range(0, 40).ToString()) + whereClause));
 				dbScript_.CloseDatabase();
-				AddEmail(((string)textScript_.textD[488]), (lastName + " " + firstName), (GetDatum(aktTag, true) + " " + aktJahr.ToString()), ((string)textScript_.textD[489]));
+				AddEmail(textScript_.textD[488], (firstName + " " + lastName), (GetDatum(aktTag, true) + " " + aktJahr.ToString()), textScript_.textD[489]);
 			}
 		}
 		if ((vINT(myTeam[tFormel3000Team]) > 0))
@@ -231,10 +229,10 @@ public partial class interfaceScript : MonoBehaviour
 			if (count < 10 && UnityEngine.Random.Range(0, 30) == 1)
 			{
 				dbScript_.OpenDatabase("driver");
-				lastName = ((string)textScript_.textVorname[UnityEngine.Random.Range(0, 1007)]);
-				firstName = ((string)textScript_.textVorname[UnityEngine.Random.Range(0, 1007)]);
+				firstName = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
+				lastName = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
 				number = UnityEngine.Random.Range(1, 2000000000);
-				dbScript_.AddDriver(((int)(number)), firstName, lastName, ((string)("driver")));
+				dbScript_.AddDriver(number, lastName, firstName, "driver");
 				whereClause = (" WHERE ID = " + number.ToString());
 				dbScript_.UpdateDB("driver", (("Age = " + UnityEngine.Random.Range(18, 20).ToString()) + whereClause));
 				dbScript_.UpdateDB("driver", ((("AktTeam = '" + SqlText(myTeam[tName])) + "'") + whereClause));
@@ -246,7 +244,7 @@ public partial class interfaceScript : MonoBehaviour
 				dbScript_.UpdateDB("driver", (("Gewicht = " + UnityEngine.Random.Range(50, 89).ToString()) + whereClause));
 				dbScript_.UpdateDB("driver", (("Nation = " + UnityEngine.Random.Range(0, 40).ToString()) + whereClause));
 				dbScript_.CloseDatabase();
-				AddEmail(((string)textScript_.textD[488]), (lastName + " " + firstName), (GetDatum(aktTag, true) + " " + aktJahr.ToString()), ((string)textScript_.textD[489]));
+				AddEmail(textScript_.textD[488], (firstName + " " + lastName), (GetDatum(aktTag, true) + " " + aktJahr.ToString()), textScript_.textD[489]);
 			}
 		}
 		dbScript_.OpenDatabase("driver");
@@ -255,17 +253,16 @@ public partial class interfaceScript : MonoBehaviour
 		dbScript_.CloseDatabase();
 		float talent;
 		int salary;
-		int traitRoll;
 		int trait;
 		if (UnityEngine.Random.Range(0, 30) == 1)
 		{
 			dbScript_.OpenDatabase("driver");
-			lastName = ((string)textScript_.textVorname[UnityEngine.Random.Range(0, 1007)]);
-			firstName = ((string)textScript_.textVorname[UnityEngine.Random.Range(0, 1007)]);
+			firstName = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
+			lastName = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
 			number = UnityEngine.Random.Range(1, 2000000000);
 			talent = UnityEngine.Random.Range(1, 80);
 			salary = vINT(10000 + talent * 275 + UnityEngine.Random.Range(0, 100) * 10);
-			dbScript_.AddDriver(((int)(number)), firstName, lastName, ((string)("driver")));
+			dbScript_.AddDriver(number, lastName, firstName, "driver");
 			whereClause = (" WHERE ID = " + number.ToString());
 			dbScript_.UpdateDB("driver", (("Age = " + UnityEngine.Random.Range(18, 28).ToString()) + whereClause));
 			dbScript_.UpdateDB("driver", (("Klasse = " + UnityEngine.Random.Range(4, 11)) + whereClause));
@@ -277,8 +274,7 @@ public partial class interfaceScript : MonoBehaviour
 			dbScript_.UpdateDB("driver", (("Gehalt = " + salary.ToString()) + whereClause));
 			if (!((talent <= 70)))
 			{
-				traitRoll = UnityEngine.Random.Range(0, 9);
-				trait = traitRoll;
+				trait = UnityEngine.Random.Range(0, 9);
 				if ((trait == 0))
 				{
 					dbScript_.UpdateDB("driver", ("Kurvenfahrt = 0" + whereClause));
@@ -348,13 +344,13 @@ public partial class interfaceScript : MonoBehaviour
 				}
 			}
 			dbScript_.CloseDatabase();
-			AddEmail(((string)textScript_.textD[490]), (lastName + " " + firstName), (GetDatum(aktTag, true) + " " + aktJahr.ToString()), ((string)textScript_.textD[491]));
+			AddEmail(textScript_.textD[490], (firstName + " " + lastName), (GetDatum(aktTag, true) + " " + aktJahr.ToString()), textScript_.textD[491]);
 		}
 		dbScript_.OpenDatabase("driver");
 		whereClause = " WHERE Vertragsangebot > 0";
 		dbScript_.UpdateDB("driver", ("Vertragsangebot = Vertragsangebot-1" + whereClause));
 		dbScript_.CloseDatabase();
-		if ((faS_.toggleAutobestellung == isTrue))
+		if (faS_.toggleAutobestellung)
 		{
 			if ((vINT(myTeam[tAufkleber]) < autoAufkleber))
 			{
@@ -1092,8 +1088,7 @@ public partial class interfaceScript : MonoBehaviour
 			}
 			mechanicCapacity -= vINT(rows[index + prNeed]);
 			dbScript_.OpenDatabase("produktion");
-			idClause = null;
-			idClause = (" WHERE ID =" + ((object)rows[index + prID]).ToString());
+			idClause = (" WHERE ID =" + rows[index + prID].ToString());
 			dbScript_.UpdateDB("produktion", ("Need = " + remaining.ToString()) + idClause);
 			dbScript_.CloseDatabase();
 			if ((mechanicCapacity <= 0))
@@ -1171,7 +1166,7 @@ public partial class interfaceScript : MonoBehaviour
 				repairCapacity -= remaining;
 			}
 			dbScript_.OpenDatabase("produktion");
-			idClause = (" WHERE ID =" + ((object)rows[index + prID]).ToString());
+			idClause = (" WHERE ID =" + rows[index + prID].ToString());
 			dbScript_.UpdateDB("produktion", ("Haltbarkeit = " + (durability + remaining).ToString()) + idClause);
 			if (((durability + remaining) >= 100))
 			{
@@ -1185,7 +1180,7 @@ public partial class interfaceScript : MonoBehaviour
 			}
 			index += prSize;
 		}
-		if ((repairFinished == isTrue))
+		if (repairFinished)
 		{
 			AddEmail(((string)textScript_.textD[1807]), ((string)textScript_.textD[1808]), (GetDatum(aktTag, true) + " " + aktJahr.ToString()), ((string)textScript_.textD[1809]));
 		}
@@ -1239,7 +1234,7 @@ public partial class interfaceScript : MonoBehaviour
 		float newTalent;
 		while ((index < rows.length))
 		{
-			idClause = (" WHERE ID =" + ((object)rows[index + fID]).ToString());
+			idClause = (" WHERE ID =" + rows[index + fID].ToString());
 			if ((vINT(rows[index + fGeburtstag]) == aktTag))
 			{
 				newValue = vINT(rows[index + fAge]) + 1;
