@@ -4,7 +4,6 @@ public partial class interfaceScript : MonoBehaviour
 {
    public virtual void WindowMainbar(int windowID)
    {
-      bool b = true;
       SetWrite(4, "UL", Color.white);
       Draw(new Rect(0,0,1024,128), gui_overlay_oben);
       //label kalender
@@ -17,7 +16,7 @@ public partial class interfaceScript : MonoBehaviour
          if(oneSec < 1)Draw(new Rect(42,78,16,16), iconEmail);
 
       if(CheckHint((int)(42+windows[0].x),(int)(78+windows[0].y),16,16)==true && messageBox == ""){
-         if(MBLeftUp == b){menue = "Menue_EmailEingang" ;sS_.PlaySound(8,1.0F);MBLeftUp=false;}
+         if(MBLeftUp){menue = "Menue_EmailEingang" ;sS_.PlaySound(8,1.0F);MBLeftUp=false;}
          SetColor(Color.red);
          Draw(new Rect(42,78,16,16), iconEmail);
       }
@@ -101,27 +100,26 @@ public partial class interfaceScript : MonoBehaviour
    
    public virtual string GetMoney( int i )
    { 
-      bool negativ = true;
       bool negativeSign = false;
       if(i < 0){i -= (i*2);negativeSign = true;}
-		string v2 = i.ToString();
-		int v3 = v2.Length;
-		string v4 = "";
-		int v5 = 0;
-		for(int v1 = v3; v1 > 0; v1--)
+		string text = i.ToString();
+		int length = text.Length;
+		string formatted = "";
+		int groupDigits = 0;
+		for(int pos = length; pos > 0; pos--)
 		{
-			v4 = (v2.Substring((v1-1), (v1-(v1-1))) + v4);
-			v5++;
-			if(v5 == 3 && v1 > 1)
+			formatted = (text.Substring((pos-1), (pos-(pos-1))) + formatted);
+			groupDigits++;
+			if(groupDigits == 3 && pos > 1)
 			{
-				v4 = ("." + v4);
-				v5 = 0;
+				formatted = ("." + formatted);
+				groupDigits = 0;
 			};
 		};
-		v2 = (v4 + "$");
+		text = (formatted + "$");
 		
-		if(negativeSign == negativ)v2 = ("-" + v2);
-      return v2;
+		if(negativeSign)text = ("-" + text);
+      return text;
    }
    
    public virtual bool CheckHint(int x, int y, int width, int height)
@@ -139,22 +137,20 @@ public partial class interfaceScript : MonoBehaviour
    {
       if(hintString.Length <= 0){return;}
       
-      Vector2 mv = guiStyle001.CalcSize(new GUIContent(hintString));
+      Vector2 size = guiStyle001.CalcSize(new GUIContent(hintString));
       GUI.skin = guiSkinHint;
       SetColor(Color.white);
-      GUI.Button(new Rect(hintPos.x,hintPos.y,mv.x+30,30),"");
+      GUI.Button(new Rect(hintPos.x,hintPos.y,size.x+30,30),"");
       SetColor(Color.black);
-      GUI.Label(new Rect(hintPos.x,hintPos.y,mv.x+30,30),hintString);
+      GUI.Label(new Rect(hintPos.x,hintPos.y,size.x+30,30),hintString);
       hintString = "";
    }
    
    public virtual string GetDatum(int tag, bool small)
    {
-      bool negativer = true;
-
       int tag2 = tag;
       int smallint = 0;
-      if(small == negativer)smallint += 12;
+      if(small)smallint += 12;
       
       string text = null;
            if(tag2 >= 1 && tag2 <= 31){text = tag2.ToString()+"."+textScript_.textD[500+smallint];}
@@ -177,11 +173,9 @@ public partial class interfaceScript : MonoBehaviour
    }
    public virtual string GetMonat(int tag, bool small)
    {
-      bool negativer = true;
-
       int tag2 = tag;
       int smallint = 0;
-      if(small == negativer)smallint += 12;
+      if(small)smallint += 12;
       
       string text = null;
            if(tag2 >= 1 && tag2 <= 31){text = textScript_.textD[500+smallint];}
@@ -229,8 +223,6 @@ public partial class interfaceScript : MonoBehaviour
    
    public virtual void UpdateInput()
    {
-      bool b = true;
-
    MouseMove.x = Mouse.x - Input.mousePosition.x;
    MouseMove.y = Mouse.y - (Screen.height - Input.mousePosition.y);
    Mouse.x = Input.mousePosition.x;
@@ -243,17 +235,17 @@ public partial class interfaceScript : MonoBehaviour
     {
        MBLeftDown = true;
     }
-    if (Input.GetMouseButton(0)== false && MBLeftDown == b)
+    if (Input.GetMouseButton(0)== false && MBLeftDown)
     {
        MBLeftDown = false;
        MBLeftUp = true;
        
-       if(inGame == b)SaveMyTeam();
+       if(inGame)SaveMyTeam();
 
     }
 
     if (Input.GetMouseButton(1)) MBRightDown = true;
-    if (Input.GetMouseButton(1)== false && MBRightDown == b)
+    if (Input.GetMouseButton(1)== false && MBRightDown)
     {
        MBRightDown = false;
        MBRightUp = true;
