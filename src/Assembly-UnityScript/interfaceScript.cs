@@ -9,20 +9,19 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour
 		i = 0;
 		while (i < matches.length)
 		{
-			int ausgang = System.Convert.ToInt32(matches[i + tStaerke]);
-			ausgang += UnityEngine.Random.Range(System.Convert.ToInt32(-10), System.Convert.ToInt32(10));
-			if (ausgang < 0)
+			int staerke = System.Convert.ToInt32(matches[i + tStaerke]);
+			staerke += UnityEngine.Random.Range(-10, 10);
+			if (staerke < 0)
 			{
-				ausgang = 10;
+				staerke = 10;
 			}
-			if (ausgang > 99)
+			if (staerke > 99)
 			{
-				ausgang = 99;
+				staerke = 99;
 			}
 			dbScript_.OpenDatabase("teams");
-			string Bedingung = null;
-			Bedingung = " WHERE ID = " + matches[i + tID];
-			dbScript_.UpdateDB("teams", "Staerke = " + ausgang + Bedingung);
+			string Bedingung = " WHERE ID = " + matches[i + tID];
+			dbScript_.UpdateDB("teams", "Staerke = " + staerke + Bedingung);
 			dbScript_.CloseDatabase();
 			i += tSize;
 		}
@@ -32,7 +31,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour
 			if ((vINT(myTeam[tKartFoerderung]) > 0) && (vINT(myTeam[tKartFoerderung]) <= 5000))
 			{
 				newKartL = System.Convert.ToInt32(myTeam[tKartLeistung]);
-				newKartL -= UnityEngine.Random.Range(System.Convert.ToInt32(-5), System.Convert.ToInt32(2));
+				newKartL -= UnityEngine.Random.Range(-5, 2);
 				if (newKartL > 25)
 				{
 					newKartL = 25;
@@ -45,7 +44,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour
 			if ((vINT(myTeam[tKartFoerderung]) > 5000) && (vINT(myTeam[tKartFoerderung]) <= 10000))
 			{
 				newKartL = System.Convert.ToInt32(myTeam[tKartLeistung]);
-				newKartL -= UnityEngine.Random.Range(System.Convert.ToInt32(-3), System.Convert.ToInt32(3));
+				newKartL -= UnityEngine.Random.Range(-3, 3);
 				if (newKartL > 25)
 				{
 					newKartL = 25;
@@ -58,7 +57,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour
 			if ((vINT(myTeam[tKartFoerderung]) > 10000) && (vINT(myTeam[tKartFoerderung]) <= 15000))
 			{
 				newKartL = System.Convert.ToInt32(myTeam[tKartLeistung]);
-				newKartL -= UnityEngine.Random.Range(System.Convert.ToInt32(-2), System.Convert.ToInt32(5));
+				newKartL -= UnityEngine.Random.Range(-2, 5);
 				if (newKartL > 25)
 				{
 					newKartL = 25;
@@ -71,7 +70,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour
 			if ((vINT(myTeam[tKartFoerderung]) > 15000))
 			{
 				newKartL = System.Convert.ToInt32(myTeam[tKartLeistung]);
-				newKartL -= UnityEngine.Random.Range(System.Convert.ToInt32(-1), System.Convert.ToInt32(6));
+				newKartL -= UnityEngine.Random.Range(-1, 6);
 				if (newKartL > 25)
 				{
 					newKartL = 25;
@@ -89,7 +88,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour
 			if ((vINT(myTeam[tFormel3000Foerderung]) > 0) && (vINT(myTeam[tFormel3000Foerderung]) <= 25000))
 			{
 				newFormelL = System.Convert.ToInt32(myTeam[tFormel3000Leistung]);
-				newFormelL -= UnityEngine.Random.Range(System.Convert.ToInt32(-5), System.Convert.ToInt32(2));
+				newFormelL -= UnityEngine.Random.Range(-5, 2);
 				if (newFormelL > 25)
 				{
 					newFormelL = 25;
@@ -102,7 +101,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour
 			if ((vINT(myTeam[tFormel3000Foerderung]) > 25000) && (vINT(myTeam[tFormel3000Foerderung]) <= 50000))
 			{
 				newFormelL = System.Convert.ToInt32(myTeam[tFormel3000Leistung]);
-				newFormelL -= UnityEngine.Random.Range(System.Convert.ToInt32(-3), System.Convert.ToInt32(3));
+				newFormelL -= UnityEngine.Random.Range(-3, 3);
 				if (newFormelL > 25)
 				{
 					newFormelL = 25;
@@ -115,7 +114,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour
 			if ((vINT(myTeam[tFormel3000Foerderung]) > 50000) && (vINT(myTeam[tFormel3000Foerderung]) <= 75000))
 			{
 				newFormelL = System.Convert.ToInt32(myTeam[tFormel3000Leistung]);
-				newFormelL -= UnityEngine.Random.Range(System.Convert.ToInt32(-2), System.Convert.ToInt32(5));
+				newFormelL -= UnityEngine.Random.Range(-2, 5);
 				if (newFormelL > 25)
 				{
 					newFormelL = 25;
@@ -128,7 +127,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour
 			if ((vINT(myTeam[tFormel3000Foerderung]) > 75000))
 			{
 				newFormelL = System.Convert.ToInt32(myTeam[tFormel3000Leistung]);
-				newFormelL -= UnityEngine.Random.Range(System.Convert.ToInt32(-1), System.Convert.ToInt32(6));
+				newFormelL -= UnityEngine.Random.Range(-1, 6);
 				if (newFormelL > 25)
 				{
 					newFormelL = 25;
