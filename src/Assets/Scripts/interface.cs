@@ -3,7 +3,6 @@ using System;
 public partial class interfaceScript : UnityEngine.MonoBehaviour {
     public virtual  void  MB_Siegpraemien (int windowID
     )  {
-        System.Boolean  lpReifen = true;
         UnityScript.Lang.Array  driverDB = new UnityScript.Lang.Array();
         driverDB = dbScript_.GetDatabase("driver",  ("WHERE Nachwuchs = 0 AND POS > 0 AND AktTeam = '" +  Convert.ToString(myTeam[tName]).Replace("'", "''") +  "'"));
         SetColor( new UnityEngine.Color( 0.1f,  0.1f,  0.1f,  1));
@@ -16,7 +15,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
         UnityEngine.GUI.Label(new UnityEngine.Rect(0,  30,  500,  300),  textScript_.textD[1654]);
         UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(70,  60,  1024,  768));
         System.Int32  yyPosition = 0;
-        System.Int32  xSpr = 0;
+        System.Int32  siegpraemienSumme = 0;
         {int  fmax_idx = driverDB.length;
         for (System.Int32  idx = 0; idx < fmax_idx; idx += fSize) {
             SetColor( colorGrey);
@@ -40,7 +39,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
             Draw(new UnityEngine.Rect(0,  0,  64,  128), foto);
             Draw(new UnityEngine.Rect(7,  10,  64,  64),  driverPics[Convert.ToInt32(driverDB[(idx + fPic)])]);
             UnityEngine.GUI.EndGroup();
-            xSpr += GetSiegpraemie(Convert.ToInt32(driverDB[(idx + fPos)]));
+            siegpraemienSumme += GetSiegpraemie(Convert.ToInt32(driverDB[(idx + fPos)]));
             yyPosition += 85;
         }}
         UnityEngine.GUI.EndGroup();
@@ -50,9 +49,9 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
         if (UnityEngine.GUI.Button(rectB, "")) {
             messageBox = "";
             sS_.PlaySound(8,  1f);
-            myTeam[tGeld] = (vINT(myTeam[tGeld]) + xSpr);
-            myTeam[tEinnahmenRennpraemien] = (vINT(myTeam[tEinnahmenRennpraemien]) + xSpr);
-            if (reifenregel == lpReifen) {
+            myTeam[tGeld] = (vINT(myTeam[tGeld]) + siegpraemienSumme);
+            myTeam[tEinnahmenRennpraemien] = (vINT(myTeam[tEinnahmenRennpraemien]) + siegpraemienSumme);
+            if (reifenregel) {
                 messageBox = "MB_ReifenRegel";
             }
             {int  fmax_idx = 5;
@@ -159,7 +158,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
     }
     public virtual  void  MB_WMKueren (int windowID
     )  {
-        System.String  lpUebergabebox = "";
+        System.String  bedingung = "";
         SetColor( new UnityEngine.Color( 0.1f,  0.1f,  0.1f,  1));
         Draw(new UnityEngine.Rect(0,  0,  UnityEngine.Screen.width,  UnityEngine.Screen.height),  liste_balken);
         UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(((UnityEngine.Screen.width / 2) - 250),  ((UnityEngine.Screen.height / 2) - 150),  500,  300));
@@ -188,9 +187,9 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
         UnityEngine.GUI.Label(new UnityEngine.Rect(0,  0 + 20 * 2 + 18,  350,  300),  (fahrerWMStand[((1 * fSize) + fVorname)] +  " " +  fahrerWMStand[((1 * fSize) + fName)]));
         UnityEngine.GUI.Label(new UnityEngine.Rect(0,  0 + 20 * 4 + 18,  350,  300),  (fahrerWMStand[((2 * fSize) + fVorname)] +  " " +  fahrerWMStand[((2 * fSize) + fName)]));
         UnityEngine.GUI.EndGroup();
-        System.String  fahrerWM1 = "";
-        System.String  fahrerWM2 = "";
-        System.String  fahrerWM3 = "";
+        System.String  gold = "";
+        System.String  silber = "";
+        System.String  bronze = "";
         UnityEngine.GUI.skin =  guiSkinButton;
         UnityEngine.Rect  rectB = new UnityEngine.Rect(210,  235,  100,  25);
         SetColor( UnityEngine.Color.white);
@@ -202,8 +201,8 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
                 ++fWM;
                 if (idx == 0) {
                     dbScript_.OpenDatabase( "driver");
-                    lpUebergabebox = " WHERE ID = " +  fahrerWMStand[(idx + fID)];
-                    dbScript_.UpdateDB( "driver",  "WMs = WMs + 1" +  lpUebergabebox);
+                    bedingung = " WHERE ID = " +  fahrerWMStand[(idx + fID)];
+                    dbScript_.UpdateDB( "driver",  "WMs = WMs + 1" +  bedingung);
                     if (object.Equals(fahrerWMStand[(idx + fAktTeam)], myTeam[tName])) {
                         myTeam[tGeld] = (vINT(myTeam[tGeld]) - vINT(fahrerWMStand[(idx + fWMPraemie)]));
                         myTeam[tAusgabenFahrer] = (vINT(myTeam[tAusgabenFahrer]) + vINT(fahrerWMStand[(idx + fWMPraemie)]));
@@ -211,13 +210,13 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
                     dbScript_.CloseDatabase();
                 }
                 if (fWM == 1) {
-                    fahrerWM1 = fahrerWMStand[(idx + fVorname)] +  " " +  fahrerWMStand[(idx + fName)];
+                    gold = fahrerWMStand[(idx + fVorname)] +  " " +  fahrerWMStand[(idx + fName)];
                 }
                 if (fWM == 2) {
-                    fahrerWM2 = fahrerWMStand[(idx + fVorname)] +  " " +  fahrerWMStand[(idx + fName)];
+                    silber = fahrerWMStand[(idx + fVorname)] +  " " +  fahrerWMStand[(idx + fName)];
                 }
                 if (fWM == 3) {
-                    fahrerWM3 = fahrerWMStand[(idx + fVorname)] +  " " +  fahrerWMStand[(idx + fName)];
+                    bronze = fahrerWMStand[(idx + fVorname)] +  " " +  fahrerWMStand[(idx + fName)];
                 }
                 if (object.Equals(fahrerWMStand[(idx + fAktTeam)], myTeam[tName])) {
                     if (fWM == 1) {
@@ -235,7 +234,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
                 }
             }}
             dbScript_.OpenDatabase("history_driver");
-            dbScript_.AddHistoryDriver(UnityEngine.Random.Range(1,  99999999),  aktJahr,  fahrerWM1,  fahrerWM2,  fahrerWM3);
+            dbScript_.AddHistoryDriver(UnityEngine.Random.Range(1,  99999999),  aktJahr,  gold,  silber,  bronze);
             dbScript_.CloseDatabase();
             SaveMyTeam();
             System.Int32  tWM = 0;
@@ -244,18 +243,18 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
                 ++tWM;
                 if (idx == 0) {
                     dbScript_.OpenDatabase( "teams");
-                    lpUebergabebox = " WHERE ID = " +  teamWMStand[(idx + tID)];
-                    dbScript_.UpdateDB( "teams",  "WMs = WMs + 1" +  lpUebergabebox);
+                    bedingung = " WHERE ID = " +  teamWMStand[(idx + tID)];
+                    dbScript_.UpdateDB( "teams",  "WMs = WMs + 1" +  bedingung);
                     dbScript_.CloseDatabase();
                 }
                 if (tWM == 1) {
-                    fahrerWM1 = Convert.ToString(teamWMStand[(idx + tName)]);
+                    gold = Convert.ToString(teamWMStand[(idx + tName)]);
                 }
                 if (tWM == 2) {
-                    fahrerWM2 = Convert.ToString(teamWMStand[(idx + tName)]);
+                    silber = Convert.ToString(teamWMStand[(idx + tName)]);
                 }
                 if (tWM == 3) {
-                    fahrerWM3 = Convert.ToString(teamWMStand[(idx + tName)]);
+                    bronze = Convert.ToString(teamWMStand[(idx + tName)]);
                 }
                 if (object.Equals(teamWMStand[(idx + tName)], myTeam[tName])) {
                     if (tWM == 1) {
@@ -275,7 +274,7 @@ public partial class interfaceScript : UnityEngine.MonoBehaviour {
             MyTeam();
             messageBox = "MB_WMKuerenTeam";
             dbScript_.OpenDatabase("history_teams");
-            dbScript_.AddHistoryTeams(UnityEngine.Random.Range(1,  99999999),  aktJahr,  fahrerWM1,  fahrerWM2,  fahrerWM3);
+            dbScript_.AddHistoryTeams(UnityEngine.Random.Range(1,  99999999),  aktJahr,  gold,  silber,  bronze);
             dbScript_.CloseDatabase();
         }
         SetWrite(1,  "MC",  UnityEngine.Color.black);
