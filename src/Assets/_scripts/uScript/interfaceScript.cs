@@ -7,7 +7,6 @@ public partial class interfaceScript : MonoBehaviour
 	public virtual  void  WindowBudget ( int window  )
 	{
 		int i = 6;
-		Rect r = new Rect ( 0 , 0 , 1 , 1 );
 		
 		GUI.DragWindow(new Rect(0,0,windows[i].width-50,200));
 		
@@ -61,28 +60,28 @@ public partial class interfaceScript : MonoBehaviour
 		SetWrite(1, "UR", colorGrey);
 		GUI.Label (new Rect(5,0,200,50),GetMoney(RuntimeServices.UnboxInt32(myTeam[tGeld])));
 		SetWrite(0, "UR", colorGrey);
-		int tA = RuntimeServices.UnboxInt32(myTeam[tAusgabenFahrer]);
-			tA += vINT(myTeam[tAusgabenMechaniker]);
-			tA += vINT(myTeam[tAusgabenDesigner]);
-			tA += vINT(myTeam[tAusgabenBueropersonal]);
-			tA += vINT(myTeam[tAusgabenBoxencrew]);
-			tA += vINT(myTeam[tAusgabenTrainer]);
-			tA += vINT(myTeam[tAusgabenRenningenieur]);
-			tA += vINT(myTeam[tAusgabenFanbetreuer]);
-		GUI.Label (new Rect(5,30,200,50),GetMoney(tA)); // Personal
+		int ausgabenPersonal = RuntimeServices.UnboxInt32(myTeam[tAusgabenFahrer]);
+			ausgabenPersonal += vINT(myTeam[tAusgabenMechaniker]);
+			ausgabenPersonal += vINT(myTeam[tAusgabenDesigner]);
+			ausgabenPersonal += vINT(myTeam[tAusgabenBueropersonal]);
+			ausgabenPersonal += vINT(myTeam[tAusgabenBoxencrew]);
+			ausgabenPersonal += vINT(myTeam[tAusgabenTrainer]);
+			ausgabenPersonal += vINT(myTeam[tAusgabenRenningenieur]);
+			ausgabenPersonal += vINT(myTeam[tAusgabenFanbetreuer]);
+		GUI.Label (new Rect(5,30,200,50),GetMoney(ausgabenPersonal)); // Personal
 		GUI.Label (new Rect(5,45,200,50),GetMoney(RuntimeServices.UnboxInt32(myTeam[tAusgabenLieferanten])));
 		GUI.Label (new Rect(5,60,200,50),GetMoney(RuntimeServices.UnboxInt32(myTeam[tAusgabenTeamgelaende])));
 		GUI.Label (new Rect(5,75,200,50),GetMoney(RuntimeServices.UnboxInt32(myTeam[tAusgabenFanartikel])));
 		GUI.Label (new Rect(5,90,200,50),GetMoney(RuntimeServices.UnboxInt32(myTeam[tAusgabenBank])));
 		GUI.Label (new Rect(5,105,200,50),GetMoney(RuntimeServices.UnboxInt32(myTeam[tAusgabenSonstiges])));
 //		---
-		int ges = tA;
-		ges += vINT(myTeam[tAusgabenLieferanten]);
-		ges += vINT(myTeam[tAusgabenTeamgelaende]);
-		ges += vINT(myTeam[tAusgabenFanartikel]);
-		ges += vINT(myTeam[tAusgabenBank]);
-		ges += vINT(myTeam[tAusgabenSonstiges]);
-		GUI.Label (new Rect(5,120,200,50),GetMoney(ges));
+		int ausgabenGesamt = ausgabenPersonal;
+		ausgabenGesamt += vINT(myTeam[tAusgabenLieferanten]);
+		ausgabenGesamt += vINT(myTeam[tAusgabenTeamgelaende]);
+		ausgabenGesamt += vINT(myTeam[tAusgabenFanartikel]);
+		ausgabenGesamt += vINT(myTeam[tAusgabenBank]);
+		ausgabenGesamt += vINT(myTeam[tAusgabenSonstiges]);
+		GUI.Label (new Rect(5,120,200,50),GetMoney(ausgabenGesamt));
 		
 		
 ////////////////////////////////////////////////////////////////////////		
@@ -93,15 +92,15 @@ public partial class interfaceScript : MonoBehaviour
 		GUI.Label (new Rect(5,195,200,50),GetMoney(RuntimeServices.UnboxInt32(myTeam[tEinnahmenRennpraemien])));
 		GUI.Label (new Rect(5,210,200,50),GetMoney(RuntimeServices.UnboxInt32(myTeam[tEinnahmenSonstiges])));
 //		---
-		int ge = RuntimeServices.UnboxInt32(myTeam[tEinnahmenSponsoren]);
-		ge += vINT(myTeam[tEinnahmenFanartikel]);
-		ge += vINT(myTeam[tEinnahmenBank]);
-		ge += vINT(myTeam[tEinnahmenRennpraemien]);
-		ge += vINT(myTeam[tEinnahmenSonstiges]);
-		GUI.Label (new Rect(5,225,200,50),GetMoney(ge));
+		int einnahmenGesamt = RuntimeServices.UnboxInt32(myTeam[tEinnahmenSponsoren]);
+		einnahmenGesamt += vINT(myTeam[tEinnahmenFanartikel]);
+		einnahmenGesamt += vINT(myTeam[tEinnahmenBank]);
+		einnahmenGesamt += vINT(myTeam[tEinnahmenRennpraemien]);
+		einnahmenGesamt += vINT(myTeam[tEinnahmenSonstiges]);
+		GUI.Label (new Rect(5,225,200,50),GetMoney(einnahmenGesamt));
 //// --- Gesamt
 		SetWrite(1, "UR", colorGrey);
-		GUI.Label (new Rect(5,240,200,50),GetMoney(ge - ges));
+		GUI.Label (new Rect(5,240,200,50),GetMoney(einnahmenGesamt - ausgabenGesamt));
 
 		
 		GUI.EndScrollView();
@@ -126,8 +125,6 @@ public partial class interfaceScript : MonoBehaviour
 
 	public virtual  void  MB_LadenOderSaven (int windowID)
 	{
-		int ii = 0;
-		string weiterText = string.Empty;
 		Rect r = new Rect ( 0 , 0 , 1 , 1 );
 		SetColor (new Color (0.1f,0.1f,0.1f,1));
 		Draw(new Rect(0,0,Screen.width,Screen.height), liste_balken);
@@ -201,8 +198,6 @@ public partial class interfaceScript : MonoBehaviour
 	
 	public virtual  void  MB_SpielVerlassen (int windowID)
 	{
-		int ii = 0;
-		string weiterText = string.Empty;
 		Rect r = new Rect ( 0 , 0 , 1 , 1 );
 		SetColor (new Color (0.1f,0.1f,0.1f,1));
 		Draw(new Rect(0,0,Screen.width,Screen.height), liste_balken);
@@ -265,8 +260,6 @@ public partial class interfaceScript : MonoBehaviour
 	
 	public virtual  void  MB_Untermenue_Fahrer (int windowID)
 	{
-		int ii = 0;
-		string weiterText = string.Empty;
 		Rect r = new Rect ( 0 , 0 , 1 , 1 );
 		SetColor (new Color (0.1f,0.1f,0.1f,1));
 		Draw(new Rect(0,0,Screen.width,Screen.height), liste_balken);
@@ -327,8 +320,6 @@ public partial class interfaceScript : MonoBehaviour
 	
 	public virtual  void  MB_Untermenue_Telefon (int windowID)
 	{
-		int ii = 0;
-		string weiterText = string.Empty;
 		Rect r = new Rect ( 0 , 0 , 1 , 1 );
 		
 		SetColor (new Color (0.1f,0.1f,0.1f,1));
@@ -421,8 +412,6 @@ public partial class interfaceScript : MonoBehaviour
 	
 	public virtual  void  MB_Untermenue_FuE (int windowID)
 	{
-		int ii = 0;
-		string weiterText = string.Empty;
 		Rect r = new Rect ( 0 , 0 , 1 , 1 );
 		
 		SetColor (new Color (0.1f,0.1f,0.1f,1));
@@ -481,8 +470,6 @@ public partial class interfaceScript : MonoBehaviour
 	
 	public virtual  void  MB_Untermenue_Zeitschrift (int windowID)
 	{
-		int ii = 0;
-		string weiterText = string.Empty;
 		Rect r = new Rect ( 0 , 0 , 1 , 1 );
 		
 		SetColor (new Color (0.1f,0.1f,0.1f,1));
@@ -542,8 +529,6 @@ public partial class interfaceScript : MonoBehaviour
 
 	public virtual  void  MB_NeueSaison (int windowID)
 	{
-		int ii = 0;
-		string weiterText = string.Empty;
 		Rect r = new Rect ( 0 , 0 , 1 , 1 );
 		SetColor (new Color (0.1f,0.1f,0.1f,1));
 		Draw(new Rect(0,0,Screen.width,Screen.height), liste_balken);
