@@ -6,8 +6,6 @@ public partial class interfaceScript : MonoBehaviour {
 
 	public virtual void MB_KomponentenFehlen (int windowID) {
 
-		int i = 0;
-		string s = "";
 		Rect r = new Rect(0,0,1,1);
 
 		// Hintergrund dimmen
@@ -56,8 +54,6 @@ public partial class interfaceScript : MonoBehaviour {
 
 	public virtual void MB_VerboteneKomponente (int windowID) {
 
-		int i = 0;
-		string s = "";
 		Rect r = new Rect(0,0,1,1);
 
 		// Hintergrund dimmen
@@ -106,8 +102,6 @@ public partial class interfaceScript : MonoBehaviour {
 
 	public virtual void MB_ReifenRegel (int windowID) {
 
-		int i = 0;
-		string s = "";
 		Rect r = new Rect(0,0,1,1);
 
 		// Hintergrund dimmen
@@ -157,9 +151,6 @@ public partial class interfaceScript : MonoBehaviour {
 
 	public virtual void MB_Warten (int windowID) {
 
-		int i = 0;
-		string s = "";
-		Rect r = new Rect(0,0,1,1);
 
 		// Hintergrund dimmen
 
@@ -187,8 +178,6 @@ public partial class interfaceScript : MonoBehaviour {
 	public virtual void MB_Optionen (int windowID) {
 
 		int i = 0;
-		string s = "";
-		Rect r = new Rect(0,0,1,1);
 
 
 		// Hintergrund dimmen
@@ -202,8 +191,6 @@ public partial class interfaceScript : MonoBehaviour {
 	public virtual void MB_Saven (int windowID) {
 
 		int i = 0;
-		string s = "";
-		Rect r = new Rect(0,0,1,1);
 
 
 		// Hintergrund dimmen
@@ -217,8 +204,6 @@ public partial class interfaceScript : MonoBehaviour {
 	public virtual void MB_Laden (int windowID) {
 
 		int i = 0;
-		string s = "";
-		Rect r = new Rect(0,0,1,1);
 
 		// Hintergrund dimmen
 
@@ -230,8 +215,6 @@ public partial class interfaceScript : MonoBehaviour {
 
 	public virtual void MB_Tutorial (int windowID) {
 
-		int i = 0;
-		string s = "";
 		Rect r = new Rect(0,0,1,1);
 
 		// Hintergrund dimmen
@@ -521,19 +504,18 @@ public partial class interfaceScript : MonoBehaviour {
 		GUI.Label(new Rect(9, 9, 985, 50), textScript_.textD[700+streckenkalender[nextRace]]);
 
 		SetWrite(2, "UR", Color.black);
-		string s = "";
-		int version = nextEvent;
-		if(version == 0) {
-			s = textScript_.textD[216];	// Training
-			GUI.Label(new Rect(9, 39, 985, 50), GetDatum(dateTraining[nextRace], false) + ", " + s);
+		string eventName = "";
+		if(nextEvent == 0) {
+			eventName = textScript_.textD[216];	// Training
+			GUI.Label(new Rect(9, 39, 985, 50), GetDatum(dateTraining[nextRace], false) + ", " + eventName);
 		}
-		else if(version == 1) {
-			s = textScript_.textD[217];	// Quali
-			GUI.Label(new Rect(9, 39, 985, 50), GetDatum(dateQuali[nextRace], false) + ", " + s);
+		else if(nextEvent == 1) {
+			eventName = textScript_.textD[217];	// Quali
+			GUI.Label(new Rect(9, 39, 985, 50), GetDatum(dateQuali[nextRace], false) + ", " + eventName);
 		}
-		else if(version == 2) {
-			s = textScript_.textD[218];	// Rennen
-			GUI.Label(new Rect(9, 39, 985, 50), GetDatum(dateRace[nextRace], false) + ", " + s);
+		else if(nextEvent == 2) {
+			eventName = textScript_.textD[218];	// Rennen
+			GUI.Label(new Rect(9, 39, 985, 50), GetDatum(dateRace[nextRace], false) + ", " + eventName);
 		}
 
 	} // Windowles
