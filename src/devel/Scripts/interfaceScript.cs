@@ -231,7 +231,6 @@ public partial class interfaceScript : MonoBehaviour
 	
 	public virtual void  InitNewSaison()
 	{
-		bool zufall = true;
 		int i = 0;
 		int strecke = 0;
 		int freiePos = 0;
@@ -273,13 +272,10 @@ public partial class interfaceScript : MonoBehaviour
 		i = 0;
 		while (i < daten.length)
 		{
-			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThanOrEqual", daten[i + fVertragsende], aktJahr - 1)) || mmS_.zufaelligeFahrerverteilung == zufall)
+			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThanOrEqual", daten[i + fVertragsende], aktJahr - 1)) || mmS_.zufaelligeFahrerverteilung)
 			{
 				dbScript_.OpenDatabase("driver");
-				object idText = RuntimeServices.InvokeBinaryOperator("op_Addition", " WHERE ID = ", daten[i + fID]);
-				if (!(idText is string))
-					idText = RuntimeServices.Coerce(idText, typeof(string));
-				where = (string)idText;
+				where = " WHERE ID = " + daten[i + fID];
 				dbScript_.UpdateDB("driver", RuntimeServices.op_Addition("AktTeam = ''", where));
 				dbScript_.UpdateDB("driver", RuntimeServices.op_Addition("Vertragsende = 0", where));
 				dbScript_.UpdateDB("driver", RuntimeServices.op_Addition("WMPraemie = 0", where));
@@ -309,10 +305,7 @@ public partial class interfaceScript : MonoBehaviour
 			if (vSTRING(daten[i + fAktTeamNext]).Length > 0)
 			{
 				dbScript_.OpenDatabase("driver");
-				object idText2 = RuntimeServices.InvokeBinaryOperator("op_Addition", " WHERE ID = ", daten[i + fID]);
-				if (!(idText2 is string))
-					idText2 = RuntimeServices.Coerce(idText2, typeof(string));
-				where = (string)idText2;
+				where = " WHERE ID = " + daten[i + fID];
 				dbScript_.UpdateDB("driver", RuntimeServices.op_Addition("AktTeam = AktTeam_next", where));
 				dbScript_.UpdateDB("driver", RuntimeServices.op_Addition("Vertragsende = Vertragsende_next", where));
 				dbScript_.UpdateDB("driver", RuntimeServices.op_Addition("Gehalt = Gehalt_next", where));
@@ -378,14 +371,14 @@ public partial class interfaceScript : MonoBehaviour
 					while (j < 2)
 					{
 						dbScript_.OpenDatabase("driver");
-						string name1 = null;
-						string name2 = null;
+						string vorname = null;
+						string nachname = null;
 						int fahrerID = default(int);
-						name1 = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
-						name2 = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
+						vorname = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
+						nachname = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
 						fahrerID = UnityEngine.Random.Range(1, 2000000000);
 						talent = UnityEngine.Random.Range(30, 50);
-						dbScript_.AddDriver(fahrerID, name2, name1, "driver");
+						dbScript_.AddDriver(fahrerID, nachname, vorname, "driver");
 						where = RuntimeServices.op_Addition(" WHERE ID = ", fahrerID.ToString());
 						dbScript_.UpdateDB("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Age = ", UnityEngine.Random.Range(18, 24).ToString()), where));
 						dbScript_.UpdateDB("driver", "AktTeam = '" + SqlText(daten[i + tName]) + "'" + where);
@@ -404,15 +397,15 @@ public partial class interfaceScript : MonoBehaviour
 				if (fahrerAnzahl == 1)
 				{
 					dbScript_.OpenDatabase("driver");
-					string name3 = null;
-					string name4 = null;
-					int fahrerID2 = default(int);
-					name3 = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
-					name4 = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
-					fahrerID2 = UnityEngine.Random.Range(1, 2000000000);
+					string vorname = null;
+					string nachname = null;
+					int fahrerID = default(int);
+					vorname = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
+					nachname = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
+					fahrerID = UnityEngine.Random.Range(1, 2000000000);
 					talent = UnityEngine.Random.Range(30, 50);
-					dbScript_.AddDriver(fahrerID2, name4, name3, "driver");
-					where = RuntimeServices.op_Addition(" WHERE ID = ", fahrerID2.ToString());
+					dbScript_.AddDriver(fahrerID, nachname, vorname, "driver");
+					where = RuntimeServices.op_Addition(" WHERE ID = ", fahrerID.ToString());
 					dbScript_.UpdateDB("driver", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Age = ", UnityEngine.Random.Range(18, 24).ToString()), where));
 					dbScript_.UpdateDB("driver", "AktTeam = '" + SqlText(daten[i + tName]) + "'" + where);
 					dbScript_.UpdateDB("driver", RuntimeServices.op_Addition("Klasse = 1", where));
@@ -431,10 +424,7 @@ public partial class interfaceScript : MonoBehaviour
 				while (j < teamFahrer.length)
 				{
 					dbScript_.OpenDatabase("driver");
-					object idText3 = RuntimeServices.InvokeBinaryOperator("op_Addition", " WHERE ID = ", teamFahrer[j + fID]);
-					if (!(idText3 is string))
-						idText3 = RuntimeServices.Coerce(idText3, typeof(string));
-					where = (string)idText3;
+					where = " WHERE ID = " + teamFahrer[j + fID];
 					if (position == 0)
 						dbScript_.UpdateDB("driver", RuntimeServices.op_Addition("Fahrerposition = 1", where));
 					if (position == 1)
